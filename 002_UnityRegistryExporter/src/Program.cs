@@ -117,10 +117,10 @@ namespace UnityRegistryExporter
                 }
                 else //no Unity hive found
                 {
-                    System.Console.WriteLine("The HKEY_CURRENT_USER\\Software\\Unity  key is not present");
+                    System.Console.WriteLine("The HKEY_CURRENT_USER\\Software\\Kakapo\\Unity key is not present");
                     if (sw != null)
                     {
-                        sw.WriteLine("The HKEY_CURRENT_USER\\Software\\Unity  key is not present");
+                        sw.WriteLine("The HKEY_CURRENT_USER\\Software\\Kakapo\\Unity key is not present");
                     }
                 }
             }
