@@ -2,9 +2,6 @@ using System;
 using System.Drawing;
 using System.Text;
 using System.Windows.Forms;
-using UnityDashboard.Lib;
-using UnityDashboard.Lib.Common;
-using UnityDashboard.Properties;
 
 
 namespace UnityDashboard
@@ -109,7 +106,7 @@ namespace UnityDashboard
                 {
                     // The text boxes and checkboxes keep their designer defaults here: empty text,
                     // both boxes checked.
-                    WallBoardApp.LogInfo("WallBoardApp.Instance.objSettings is null");
+                    WallBoardApp.LogInfo("WallBoardApp.Instance.ObjSettings is null");
                 }
             }
             catch (Exception e)

@@ -4,9 +4,6 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
-using DevExpress.XtraGauges.Core.Model;
-using QueueStatistics.Models;
-using QueueStatistics.Pojo;
 using System;
 
 namespace UnityDashboard
@@ -176,11 +173,11 @@ namespace UnityDashboard
                         // Each label is the centre name followed by a localised type in brackets,
                         // as Name + " (" + tag value + ")". Any type other than ContactCenter or
                         // OmniChannel gets the generic call-centre tag.
-                        if (objCallCenter.CallcenterType == Abstractions.Enums.Common.CallCenterType.QueueType.ContactCenter)
+                        if (objCallCenter.CallcenterType == QueueType.ContactCenter)
                         {
                             CallCenterList.Add(new CallCenterData(objCallCenter.LoginId, new System.Text.StringBuilder(objCallCenter.Name).Append(" (").Append(WallBoardApp.Instance.GetLanguageTagValue("Misc.ContactCenter")).Append(")").ToString()));
                         }
-                        else if (objCallCenter.CallcenterType == Abstractions.Enums.Common.CallCenterType.QueueType.OmniChannel)
+                        else if (objCallCenter.CallcenterType == QueueType.OmniChannel)
                         {
                             CallCenterList.Add(new CallCenterData(objCallCenter.LoginId, new System.Text.StringBuilder(objCallCenter.Name).Append(" (").Append(WallBoardApp.Instance.GetLanguageTagValue("Misc.OmniChannel")).Append(")").ToString()));
                         }

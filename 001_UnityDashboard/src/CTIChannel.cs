@@ -3,16 +3,6 @@ using System.Data.SqlClient;
 
 namespace UnityDashboard
 {
-    public enum CTIChannelEventType
-    {
-        Add,
-        Update,
-        Remove,
-        /// <summary>
-        /// Clear carries no single channel, so uniqueId may be irrelevant for it.
-        /// </summary>
-        Clear
-    }
     /// <summary>
     /// Event data for a channel change; fields are readonly, so handlers receiving it cannot change
     /// the notice.

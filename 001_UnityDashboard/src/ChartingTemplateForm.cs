@@ -8,10 +8,8 @@ using Font = System.Drawing.Font;
 using Size = System.Drawing.Size;
 using System.ComponentModel;
 using DevExpress.XtraEditors.Controls;
-using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.XtraEditors.Popup;
 using Dashboard.View.Forms;
-using DevExpress.Utils;
 using DevExpress.Utils.Win;
 using DevExpress.XtraEditors;
 

@@ -55,7 +55,7 @@ namespace UnityDashboard
                 {
                     // Staffing is tracked only for queues whose type is not the enum's default
                     // value. The events are still logged below for those queues.
-                    if (c.CallcenterType != default(BWCallCenterType))
+                    if (c.CallcenterType != default(QueueType))
                     {
                         if (WallBoardApp.Instance.BWUserdictionary.ContainsKey(LoginId))
                         {

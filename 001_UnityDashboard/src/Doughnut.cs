@@ -1,4 +1,3 @@
-using DevExpress.XtraCharts;
 using System;
 using System.Collections.Generic;
 using System.Windows.Forms;

@@ -1,18 +1,10 @@
 using System;
 using System.Xml.Linq;
-using BroadworksConnector.Ocip.Models;
 using System.ComponentModel;
-using DevExpress.XtraCharts;
-using DevExpress.XtraGauges.Core.Drawing;
 using System.Collections.Generic;
 using System.Linq;
-using DevExpress.XtraGrid.Columns;
-using DevExpress.XtraLayout;
 using System.Windows.Forms;
-using DevExpress.XtraBars;
-using DevExpress.XtraEditors;
 using System.Text.RegularExpressions;
-using BroadworksConnector.Ocip;
 using System.Collections.Concurrent;
 namespace UnityDashboard
 {

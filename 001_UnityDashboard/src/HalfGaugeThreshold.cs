@@ -8,7 +8,6 @@ namespace UnityDashboard
     using System.Text;
     using System.Windows.Forms;
     using DevExpress.XtraGauges.Win;
-    using DevExpress.XtraGauges.Win.Gauges.Circular;
 
     /// <summary>
     /// Settings dialog for one UCHalfGauge. Its objHalfGauge is changed only when OK passes
@@ -331,7 +330,7 @@ namespace UnityDashboard
             try
             {
                 // The call-centre status column is never offered as a half-gauge statistic.
-                var list = WallBoardApp.Instance.GeneralSummaryHalfGaugeDictionary.Values.Where(q => q.Column != SummaryStatsColumn.Type.CallcenterStatus).ToList();
+                var list = WallBoardApp.Instance.GeneralSummaryHalfGaugeDictionary.Values.Where(q => q.ColumnType != SummaryStatsColumn.Type.CallcenterStatus).ToList();
 
                 // The members are set before DataSource so the items bind with them already in
                 // place.

@@ -9,8 +9,6 @@ using System.Text;
 using System.Drawing;
 using System.Net;
 using System.Diagnostics;
-using DevExpress.Utils.Design;
-using IBWSdk;
 
 namespace UnityDashboard
 {
@@ -933,7 +931,7 @@ namespace UnityDashboard
                 }
                 else
                 {
-                    WallBoardApp.LogInfo("(WallBoardApp.Instance.objBranding.LogoPath is l");
+                    WallBoardApp.LogInfo("(WallBoardApp.Instance.ObjBranding.LogoPath is l");
                     logoBtn.Image = Dashboard.Properties.Resources.kakapo;
                 }
             }

@@ -4,7 +4,7 @@ using System.IO;
 using System.Linq;
 using System.Windows.Forms;
 using System.Xml.Serialization;
-using UnityDashboard.Dashboard.View.Forms.Settings;
+using Dashboard.View.Forms.Settings;
 
 namespace UnityDashboard
 {
@@ -17,7 +17,7 @@ namespace UnityDashboard
         private CallCenterLogin objCallCenterLogin;
         private CallcenterList objCallCenter;
         private Display objDisplay;
-        private UnityDashboard.Dashboard.View.Forms.Settings.ServiceLevel objServiceLevel;
+        private Dashboard.View.Forms.Settings.ServiceLevel objServiceLevel;
         private CallCenterWallboard objCallCenterWallboard;
         private Statistics objStatistics;
         private Proxy objProxy;

@@ -1,4 +1,3 @@
-using DevExpress.XtraCharts;
 using System;
 
 namespace UnityDashboard

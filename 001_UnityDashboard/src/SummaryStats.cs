@@ -39,6 +39,17 @@ namespace UnityDashboard
         [XmlIgnore]
         public SummaryStatsColumn CurrentSelectedIncludedColumn { get; set; }
 
+        /// <summary>
+        /// The "show" choices in their index order, the values of QueueDisplayOption.
+        /// </summary>
+        public enum QueueDisplayOptions
+        {
+            TopNinDescending,
+            TopNinAscending,
+            All,
+            Donotshow
+        }
+
         //Inbound
         public List<string> QueueDisplayOptionList { get; set; }
         public int QueueDisplayOption { get; set; }

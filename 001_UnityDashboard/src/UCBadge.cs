@@ -68,8 +68,8 @@ namespace UnityDashboard
             ucDashboardLabel1.GetLabelComponent().AppearanceText.Format = new DevExpress.XtraGauges.Core.Drawing.StringFormatObject(StringAlignment.Center, StringAlignment.Far, StringTrimming.EllipsisCharacter, StringFormatFlags.FitBlackBox);
             if (objBadge.valueStat != null)
             {
-                // A statistic missing from GeneralSummaryDictionary is formatted as NORMAL.
-                StatsColumn.DataType dataType = WallBoardApp.Instance.GeneralSummaryDictionary.ContainsKey(objBadge.valueStat) ? WallBoardApp.Instance.GeneralSummaryDictionary[objBadge.valueStat].ValueType : StatsColumn.DataType.NORMAL;
+                // A statistic missing from GeneralSummaryDictionary is formatted as OTHERS.
+                StatsColumn.DataType dataType = WallBoardApp.Instance.GeneralSummaryDictionary.ContainsKey(objBadge.valueStat) ? WallBoardApp.Instance.GeneralSummaryDictionary[objBadge.valueStat].ValueType : StatsColumn.DataType.OTHERS;
                 SetLabelThresholds(WallBoardApp.Instance.GetLanguageTagValue(BadgeHeader), dataType);
                 // Makes the CallCenterStatsValue call below update the UI synchronously on this
                 // thread.

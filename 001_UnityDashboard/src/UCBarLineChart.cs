@@ -1,7 +1,4 @@
-using DevExpress.Data;
 using DevExpress.XtraCharts;
-using DevExpress.XtraGauges.Base;
-using DevExpress.XtraGauges.Win.Gauges.Digital;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;

@@ -5,7 +5,6 @@ using System.Data;
 using System.Drawing;
 using System.Windows.Forms;
 using System.Linq;
-using DevExpress.XtraEditors;
 using DevExpress.Utils;
 
 namespace UnityDashboard

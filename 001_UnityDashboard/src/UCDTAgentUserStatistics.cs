@@ -7,8 +7,6 @@ using System.Text;
 using System.Windows.Forms;
 using Dashboard;
 using Dashboard.Properties;
-using Dashboard.Classes.Model;
-using Dashboard.Classes;
 
 
 namespace UnityDashboard

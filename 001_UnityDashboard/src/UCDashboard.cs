@@ -4,7 +4,6 @@ namespace UnityDashboard
     using System.Drawing;
     using System.Linq;
     using System.Windows.Forms;
-    using Utilities;
     /// <summary>
     /// UCDashboard class. You can use this control anywhere on your application.
     /// </summary>

@@ -53,6 +53,21 @@ namespace UnityDashboard
         }
 
         /// <summary>
+        /// The add items of the menu; UCHorizontalBand and UCVerticalBand do the adding.
+        /// </summary>
+        public virtual void AddTile_Click(object sender, EventArgs e)
+        {
+        }
+
+        public virtual void AddBadge_Click(object sender, EventArgs e)
+        {
+        }
+
+        public virtual void AddPercentageBadge_Click(object sender, EventArgs e)
+        {
+        }
+
+        /// <summary>
         /// Shows the add items only while the table holds no controls and hides them once it holds
         /// one. AddComponents calls this with null arguments to refresh the menu after each add.
         /// </summary>

@@ -1,24 +1,11 @@
 #region Using directives
-using DevExpress.XtraGauges.Base;
 using DevExpress.XtraGauges.Win.Base;
-using DevExpress.XtraGauges.Win.Gauges.Circular;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Data.SqlClient;
 using System.Drawing;
 using System.Windows.Forms;
-using DevExpress.XtraGauges.Core.Base;
-using DevExpress.XtraGauges.Core.Drawing;
-using DevExpress.XtraGauges.Core.Model;
-using DevExpress.XtraGauges.Core.Primitive;
-using DevExpress.XtraGauges.Win;
-using DevExpress.Data;
-using DevExpress.Utils;
-using DevExpress.XtraCharts;
-using DevExpress.XtraEditors.Controls;
-using DevExpress.XtraCharts.Native;
-using DevExpress.LookAndFeel;
 
 
 #endregion

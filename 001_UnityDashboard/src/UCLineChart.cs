@@ -5,8 +5,6 @@ using System.Windows.Forms;
 using System.Data;
 using System.Linq;
 using DevExpress.XtraCharts;
-using DevExpress.XtraGauges.Core.Model;
-using DevExpress.Data;
 using DevExpress.XtraCharts.Native;
 
 namespace UnityDashboard

@@ -39,8 +39,8 @@ namespace UnityDashboard
                 this.ucDashboardLabel1.GetLabelComponent().AppearanceText.Format = new StringFormatObject(StringAlignment.Center, StringAlignment.Far, StringTrimming.EllipsisCharacter, StringFormatFlags.FitBlackBox);
                 if (ObjBadge.valueStat != null)
                 {
-                    // Stats unknown to GeneralSummaryDictionary are passed on as DataType.Invalid.
-                    StatsColumn.DataType dt = ObjBadge.valueStat != null && WallBoardApp.Instance.GeneralSummaryDictionary.ContainsKey(ObjBadge.valueStat) ? WallBoardApp.Instance.GeneralSummaryDictionary[ObjBadge.valueStat].ValueType : StatsColumn.DataType.Invalid;
+                    // Stats unknown to GeneralSummaryDictionary are passed on as DataType.OTHERS.
+                    StatsColumn.DataType dt = ObjBadge.valueStat != null && WallBoardApp.Instance.GeneralSummaryDictionary.ContainsKey(ObjBadge.valueStat) ? WallBoardApp.Instance.GeneralSummaryDictionary[ObjBadge.valueStat].ValueType : StatsColumn.DataType.OTHERS;
                     this.SetLabelThresholds(WallBoardApp.Instance.GetLanguageTagValue(badgeHeader), dt);
                     // Set before CallCenterStatsValue so that, if that call leads to
                     // SetBadgeThresholds, the first value bypasses the IsHandleCreated check and

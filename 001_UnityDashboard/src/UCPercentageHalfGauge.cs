@@ -1,3 +1,4 @@
+using DevExpress.XtraGauges.Core.Base;
 using DevExpress.XtraGauges.Core.Drawing;
 using DevExpress.XtraGauges.Core.Model;
 using DevExpress.XtraGauges.Win.Gauges.Circular;

@@ -1,7 +1,5 @@
 namespace UnityDashboard
 {
-    using DevExpress.XtraGauges.Win.Base;
-    using DevExpress.XtraGauges.Win.Gauges.Circular;
     using System;
     using System.ComponentModel;
     using System.Drawing;

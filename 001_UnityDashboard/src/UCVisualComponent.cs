@@ -1,15 +1,6 @@
 #region Using directives
 using DevExpress.Utils;
 using DevExpress.XtraCharts;
-using DevExpress.XtraGauges.Base;
-using DevExpress.XtraGauges.Win;
-using DevExpress.XtraGauges.Win.Base;
-using DevExpress.XtraGauges.Win.Gauges.Linear;
-using DevExpress.XtraGauges.Win.Gauges.State;
-using DevExpress.XtraGrid;
-using DevExpress.XtraGrid.Columns;
-using DevExpress.XtraGrid.Views.Grid;
-using DevExpress.XtraTab.ViewInfo;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
@@ -18,7 +9,6 @@ using System.Drawing;
 using System.Linq;
 using System.Text;
 using System.Windows.Forms;
-using XtraGrid = DevExpress.XtraGrid.Views.Grid.GridView;
 #endregion
 
 namespace UnityDashboard

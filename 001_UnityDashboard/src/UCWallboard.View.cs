@@ -2,28 +2,8 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;
-using UnityReports.BusinessEntities;
-using DevExpress.XtraCharts;
-using wtelparam;
 using static UnityReports.Controller_Module.enumClasses;
-using UnityReports.Localization;
-using DevExpress.XtraGauges.Core.Linear;
-using DevExpress.XtraGauges.Core.Base;
-using DevExpress.XtraGauges.Win;
-using DevExpress.XtraGauges.Win.Gauges.Digital;
-using DevExpress.XtraGauges.Core.Primitive;
-using UnityReports.Report;
-using DevExpress.XtraCharts.Designer.Native;
-using DevExpress.XtraGauges.Core.Frames.Base;
-using DevExpress.XtraGauges.Core.Frames;
-using DevExpress.XtraGauges.Core.Drawing;
-using Localization;
-using IntelliVUEReport.IntelliVUEDataBase;
 using static UnityReports.alert.PanelDetailView;
-using UnityReports.DAL;
-using UnityReports.Controller_Module;
-using DevExpress.LookAndFeel;
-using DevExpress.XtraCharts.Designer;
 
 namespace UnityDashboard
 {    
@@ -49,11 +29,11 @@ namespace UnityDashboard
                 {
                     // With the Donotshow option nothing runs at all. The list keeps whatever order
                     // it already had, and the direction and statistic arguments are ignored.
-                    if (objDispTemplate.DisplaySummaryStats.QueueDisplayOption != (int) DisplaySummaryStats.QueueDisplayOptions.Donotshow) 
+                    if (objDispTemplate.DisplaySummaryStats.QueueDisplayOption != (int) SummaryStats.QueueDisplayOptions.Donotshow) 
                     {
                         // This branch sorts by QueueBasedOnValue through the ascending take helper
                         // with NumberOfQueues. It then runs an optional second pass.
-                        if (objDispTemplate.DisplaySummaryStats.QueueDisplayOption == (int)DisplaySummaryStats.QueueDisplayOptions.TopNinDescending)
+                        if (objDispTemplate.DisplaySummaryStats.QueueDisplayOption == (int)SummaryStats.QueueDisplayOptions.TopNinDescending)
                         {
                             // This pass must run before the optional one below. The second call
                             // works on its output, so the second ordering is the one that ends up
@@ -67,7 +47,7 @@ namespace UnityDashboard
                             if (WallBoardApp.Instance.SelectedWallBoardView != null && WallBoardApp.Instance.SelectedWallBoardView.EnableSortOrderofCallcenter == true)
                                 this.SortTakeQueuebasedOnOrderByDescending(WallBoardApp.Instance.SelectedWallBoardView.SortOrderofCallcenter, objDispTemplate.DisplaySummaryStats.NumberOfQueues);
                         }
-                        else if (objDispTemplate.DisplaySummaryStats.QueueDisplayOption == (int)DisplaySummaryStats.QueueDisplayOptions.TopNinAscending)
+                        else if (objDispTemplate.DisplaySummaryStats.QueueDisplayOption == (int)SummaryStats.QueueDisplayOptions.TopNinAscending)
                         {
                             // This branch mirrors the one above with the helpers swapped. The
                             // descending take helper runs first with QueueBasedOnValue. The

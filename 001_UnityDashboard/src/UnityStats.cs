@@ -1,12 +1,9 @@
-using DevExpress.XtraCharts;
 using System;
 using System.Collections.Generic;
 using System.Collections.Concurrent;
 using System.Windows.Forms;
 using System.Net.NetworkInformation;
 using System.Management;
-using DevExpress.XtraCharts.Native;
-using DevExpress.XtraEditors;
 
 namespace UnityDashboard
 {

@@ -1,7 +1,4 @@
 using System.Windows.Forms;
-using DevExpress.Data;
-using DevExpress.XtraCharts;
-using DevExpress.XtraEditors;
 
 namespace UnityDashboard
 {

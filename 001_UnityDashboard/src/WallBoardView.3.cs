@@ -1,21 +1,7 @@
-using DevExpress.XtraGauges.Base;
-using DevExpress.XtraGauges.Core.Drawing;
-using DevExpress.XtraGauges.Core.Model;
-using DevExpress.XtraGauges.Core.Presentation;
-using DevExpress.XtraGauges.Core.Primitive;
-using DevExpress.XtraGauges.Win.Base;
-using DevExpress.XtraGauges.Win.Gauges.Bar;
-using DevExpress.XtraGauges.Win.Gauges.Linear;
-using DevExpress.XtraPrinting.Native;
-using UnityBusinessLogic;
-using UnityBusinessLogic.CCalls;
 using System;
 using System.Data;
 using System.Linq;
 using System.Windows.Forms;
-using DevExpress.Data;
-using DevExpress.XtraGrid.Views.BandedGrid;
-using SatisfactionSurveyReport.ReportQuery;
 
 namespace UnityDashboard
 {

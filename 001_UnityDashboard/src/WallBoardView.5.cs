@@ -2,8 +2,6 @@ using System;
 using System.Linq;
 
 using System.Windows.Forms;
-using DevExpress.XtraCharts;
-using DevExpress.XtraEditors;
 using UnityDashboard;
 
 namespace UnityDashboard

@@ -2,11 +2,8 @@ using System;
 using System.Linq;
 using System.Windows.Forms;
 using System.Net.NetworkInformation;
-using DevExpress.XtraGauges.Core.Base;
 using System.Management;
-using DevExpress.XtraGauges.Core.Model;
 using System.Data;
-using DevExpress.XtraCharts;
 
 namespace UnityDashboard
 {

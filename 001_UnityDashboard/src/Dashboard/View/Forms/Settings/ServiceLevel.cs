@@ -4,7 +4,6 @@ using System.Linq;
 using System.Text;
 using System.Linq.Expressions;
 using System.ComponentModel;
-using System.Reflection.Emit;
 using System.Windows.Forms;
 using System.Drawing;
 using System.Resources;
@@ -1081,7 +1080,7 @@ namespace Dashboard.View.Forms.Settings
                             {
                                 objDisplays.DisplaySummaryStats.GetAvailableColumnsList().Add(new SummaryStatsColumn("queueServiceLevel1", SummaryStatsColumn.Type.ServiceLevel1, StatsColumn.DataType.PERCENTAGE));
                                 objDisplays.DisplaySummaryStats.GetAvailableColumnsList().Add(new SummaryStatsColumn("queueCallsAnsweredSL1", SummaryStatsColumn.Type.CallsAnseweredSL1, StatsColumn.DataType.INTEGER));
-                                objDisplays.DisplaySummaryStats.GetAvailableColumnsList().Add(new SummaryStatsColumn("queueAvgServiceLevel1", SummaryStatsColumn.Type.ServiceLevel, StatsColumn.DataType.PERCENTAGE));
+                                objDisplays.DisplaySummaryStats.GetAvailableColumnsList().Add(new SummaryStatsColumn("queueAvgServiceLevel1", SummaryStatsColumn.Type.AvgServiceLevel1, StatsColumn.DataType.PERCENTAGE));
                                 WallBoardApp.LogInfo(objDisplays.Name + " Service level 1 & Service Level Added");
                             }
                         }
