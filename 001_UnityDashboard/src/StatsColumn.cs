@@ -4,6 +4,7 @@ using System;
 
 namespace UnityDashboard
 {
+    [Serializable]
     public abstract class StatsColumn
     {
         public string Header { get; set; }

@@ -1,8 +1,10 @@
+using System;
 using System.Collections.Generic;
 using System.Xml.Serialization;
 
 namespace UnityDashboard
 {
+    [Serializable]
     public class SummaryStats
     {
         /// <summary>

@@ -2,8 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;
-using static UnityReports.Controller_Module.enumClasses;
-using static UnityReports.alert.PanelDetailView;
 
 namespace UnityDashboard
 {    

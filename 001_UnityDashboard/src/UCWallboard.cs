@@ -75,7 +75,7 @@ namespace UnityDashboard
                 {
                     return;
                 }
-                if (WallBoardApp.Instance.MainForm.ucDashboardusercontrol != null)
+                if (WallBoardApp.Instance.MainForm != null && WallBoardApp.Instance.MainForm.ucDashboardusercontrol != null)
                 {
                     if (objViewMap.DisplayDuration > 0)
                     {
@@ -404,7 +404,7 @@ namespace UnityDashboard
         {
             try
             {
-                if (e.Button == MouseButtons.Right && WallBoardApp.Instance.MainForm.ucDashboardusercontrol != null)
+                if (e.Button == MouseButtons.Right && WallBoardApp.Instance.MainForm != null && WallBoardApp.Instance.MainForm.ucDashboardusercontrol != null)
                 {
                     // A new menu on each right click, bound by the dashboard like the charting one.
                     ViewContextMenu = new ContextMenu();

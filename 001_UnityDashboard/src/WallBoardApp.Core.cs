@@ -4,7 +4,6 @@ using System.Drawing;
 using System.IO;
 using System.Linq;
 using System.Net.NetworkInformation;
-using System.Windows.Forms;
 using System.Xml.Serialization;
 using Dashboard.Properties;
 
@@ -33,7 +32,7 @@ namespace UnityDashboard
 
         public static string ApplicationVersion
         {
-            get { return Application.ProductVersion; }
+            get { return typeof(WallBoardApp).Assembly.GetName().Version.ToString(); }
         }
 
         private WallBoardApp()
@@ -231,26 +230,26 @@ namespace UnityDashboard
             try
             {
                 AddIcons(new[] { "InboundCalls", "AnsweredCalls", "BouncedCalls", "OutboundCalls", "TotalCalls", "InboundCallDuration", "InboundAverageCallDuration",
-                    "OutboundCallDuration", "OutboundAverageCallDuration", "TotalCallDuration", "AverageCallDuration", "queueCallsInQueue", "queueLongestWaitTime",
-                    "queueAverageWaitTime", "queueCurrentHandleTime", "queueCurrentAnswerSpeed", "queueAbandonedCalls", "queueTotalMissedCalls", "queueEscapedCalls",
-                    "queueSupervisorTransferred", "queueOverflowedCalls", "queueOverflowedCallsWaitTime", "queueOverflowedCallsQueueSize", "queueStrandedCalls",
-                    "queueStaffedRatio", "queueAgentsAvailable", "queueAverageAbandonedTime", "queueCallcenterStatus", "queueLiveCalls", "queueInboundCallsPercentage",
-                    "AnsweredCallsPercentage", "BouncedCallsPercentage", "queueAbandonedCallsPercentage", "queueTotalMissedCallsPercentage", "queueEscapedCallsPercentage",
-                    "queueSupervisorTransferredPercentage", "queueOverflowedCallsPercentage", "queueOutboundCallsPercentage",
-                    "queueServiceLevel1", "queueServiceLevel2", "queueServiceLevel3", "queueServiceLevel4", "queueServiceLevel5",
-                    "queueCallsAnsweredSL1", "queueCallsAnsweredSL2", "queueCallsAnsweredSL3", "queueCallsAnsweredSL4", "queueCallsAnsweredSL5",
-                    "queueAvgServiceLevel1", "queueAvgServiceLevel2", "queueAvgServiceLevel3", "queueAvgServiceLevel4", "queueAvgServiceLevel5" },
-                new Image[] { Resources.InboundCalls, Resources.Answered_Calls, Resources.BouncedCalls, Resources.OutboundCalls, Resources.Inboundand_OutboundTotalCalls,
-                    Resources.Inbound_Calls_Duration, Resources.Inbound_Average_Call_Duration, Resources.Outbound_Calls_Duration, Resources.Outbound_Average_Call_Duration,
-                    Resources.Inbound_and_Outbound_Total_Call_Duration, Resources.Inbound_and_Outbound_Average_Call_Duration, Resources.CallsinQueue, Resources.LongestWaitTime,
-                    Resources.AverageWaitTime, Resources.CurrentHandleTime, Resources.CurrentSpeedofAnswer, Resources.Abandoned_Calls, Resources.MissedCalls, Resources.EscapedCalls,
-                    Resources.SupervisorTransferred, Resources.CallsOverFlowed, Resources.OverflowedCallsWaitTime, Resources.OverflowedCallsQueuesize, Resources.StrandedCalls,
-                    Resources.StaffedRatio, Resources.Agents_Available, Resources.Average_Abandoned_Time, Resources.CallCenterstatus, Resources.Live_calls, Resources.Inbound_Calls_Percentage,
-                    Resources.Answered_Calls_Percentage, Resources.Bounced_Calls_Percentage, Resources.Abandoned_Calls_Percentage, Resources.Missed_Calls_Percentage, Resources.Escaped_Calls_Percentage,
-                    Resources.Supervisor_Transferred_Percentage, Resources.OverFlowed_Calls_Percentage, Resources.Outbound_Calls_Percentage,
-                    Resources.Percentage__ServiceLevel_1, Resources.Percentage_ServiceLevel_2, Resources.Percentage_ServiceLevel_3, Resources.Percentage_ServiceLevel_4, Resources.Percentage_ServiceLevel_5,
-                    Resources.ServiceLevel_1, Resources.ServiceLevel_2, Resources.ServiceLevel_3, Resources.ServiceLevel_4, Resources.ServiceLevel_5,
-                    Resources.Cumilative__ServiceLevel_1, Resources.Cumilative__ServiceLevel_2, Resources.Cumilative_ServiceLevel_3, Resources.Cumilative_ServiceLevel_4, Resources.Cumilative_ServiceLevel_5 });
+                        "OutboundCallDuration", "OutboundAverageCallDuration", "TotalCallDuration", "AverageCallDuration", "queueCallsInQueue", "queueLongestWaitTime",
+                        "queueAverageWaitTime", "queueCurrentHandleTime", "queueCurrentAnswerSpeed", "queueAbandonedCalls", "queueTotalMissedCalls", "queueEscapedCalls",
+                        "queueSupervisorTransferred", "queueOverflowedCalls", "queueOverflowedCallsWaitTime", "queueOverflowedCallsQueueSize", "queueStrandedCalls",
+                        "queueStaffedRatio", "queueAgentsAvailable", "queueAverageAbandonedTime", "queueCallcenterStatus", "queueLiveCalls", "queueInboundCallsPercentage",
+                        "AnsweredCallsPercentage", "BouncedCallsPercentage", "queueAbandonedCallsPercentage", "queueTotalMissedCallsPercentage", "queueEscapedCallsPercentage",
+                        "queueSupervisorTransferredPercentage", "queueOverflowedCallsPercentage", "queueOutboundCallsPercentage",
+                        "queueServiceLevel1", "queueServiceLevel2", "queueServiceLevel3", "queueServiceLevel4", "queueServiceLevel5",
+                        "queueCallsAnsweredSL1", "queueCallsAnsweredSL2", "queueCallsAnsweredSL3", "queueCallsAnsweredSL4", "queueCallsAnsweredSL5",
+                        "queueAvgServiceLevel1", "queueAvgServiceLevel2", "queueAvgServiceLevel3", "queueAvgServiceLevel4", "queueAvgServiceLevel5" },
+                    new Image[] { Resources.InboundCalls, Resources.Answered_Calls, Resources.BouncedCalls, Resources.OutboundCalls, Resources.Inboundand_OutboundTotalCalls,
+                        Resources.Inbound_Calls_Duration, Resources.Inbound_Average_Call_Duration, Resources.Outbound_Calls_Duration, Resources.Outbound_Average_Call_Duration,
+                        Resources.Inbound_and_Outbound_Total_Call_Duration, Resources.Inbound_and_Outbound_Average_Call_Duration, Resources.CallsinQueue, Resources.LongestWaitTime,
+                        Resources.AverageWaitTime, Resources.CurrentHandleTime, Resources.CurrentSpeedofAnswer, Resources.Abandoned_Calls, Resources.MissedCalls, Resources.EscapedCalls,
+                        Resources.SupervisorTransferred, Resources.CallsOverFlowed, Resources.OverflowedCallsWaitTime, Resources.OverflowedCallsQueuesize, Resources.StrandedCalls,
+                        Resources.StaffedRatio, Resources.Agents_Available, Resources.Average_Abandoned_Time, Resources.CallCenterstatus, Resources.Live_calls, Resources.Inbound_Calls_Percentage,
+                        Resources.Answered_Calls_Percentage, Resources.Bounced_Calls_Percentage, Resources.Abandoned_Calls_Percentage, Resources.Missed_Calls_Percentage, Resources.Escaped_Calls_Percentage,
+                        Resources.Supervisor_Transferred_Percentage, Resources.OverFlowed_Calls_Percentage, Resources.Outbound_Calls_Percentage,
+                        Resources.Percentage__ServiceLevel_1, Resources.Percentage_ServiceLevel_2, Resources.Percentage_ServiceLevel_3, Resources.Percentage_ServiceLevel_4, Resources.Percentage_ServiceLevel_5,
+                        Resources.ServiceLevel_1, Resources.ServiceLevel_2, Resources.ServiceLevel_3, Resources.ServiceLevel_4, Resources.ServiceLevel_5,
+                        Resources.Cumilative__ServiceLevel_1, Resources.Cumilative__ServiceLevel_2, Resources.Cumilative_ServiceLevel_3, Resources.Cumilative_ServiceLevel_4, Resources.Cumilative_ServiceLevel_5 });
             }
             catch (Exception ex)
             {
@@ -500,6 +499,28 @@ namespace UnityDashboard
             catch (Exception ex)
             {
                 LogException("WallBoardApp", "SetGroupIdInViews", ex);
+            }
+        }
+
+        /// <summary>
+        /// load the graphical templates from file, if it exists.
+        /// </summary>
+        public void LoadVisualDisplayTemplates()
+        {
+            try
+            {
+                string path = Path.Combine(ApplicationFolderPath, "VisualTemplate.xml");
+                if (File.Exists(path) && !string.IsNullOrEmpty(LastLoginUser))
+                {
+                    using (StreamReader reader = new StreamReader(path))
+                    {
+                        VisualTemplateList = (List<VisualTemplate>)new XmlSerializer(typeof(List<VisualTemplate>)).Deserialize(reader);
+                    }
+                }
+            }
+            catch (Exception ex)
+            {
+                LogException("WallBoardApp", "LoadVisualDisplayTemplates", ex);
             }
         }
 
