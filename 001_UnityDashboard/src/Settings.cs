@@ -64,6 +64,7 @@ namespace UnityDashboard
                     SaveUserSettings();
                     objNetwork.loadStatus();
                 }
+                WallBoardApp.Instance.ObjLicensing.updateTreeDisplayInSettings += new Licensing.UpdateTreeDisplayInSettings(UpdateTreeDisplay);
             }
             catch (Exception ex)
             {
@@ -140,7 +141,8 @@ namespace UnityDashboard
                     && WallBoardApp.Instance.ObjSettings.Password != null
                     && WallBoardApp.Instance.ObjSettings.Password.Length >= 1)
                 {
-                    authentication = new TreeNode(WallBoardApp.Instance.GetLanguageTagValue("Settings.Connection.Authentication"));
+                    callCenters = new TreeNode(WallBoardApp.Instance.GetLanguageTagValue("Settings.Connection.Authentication.CallCenters"));
+                    authentication = new TreeNode(WallBoardApp.Instance.GetLanguageTagValue("Settings.Connection.Authentication"), new TreeNode[1] { callCenters });
 
                     this.Display = new TreeNode(WallBoardApp.Instance.GetLanguageTagValue("Settings.UnitySettings.Display"));
                     ServiceLevel = new TreeNode(WallBoardApp.Instance.GetLanguageTagValue("ReportViewer.ServiceLevel"));
@@ -168,7 +170,7 @@ namespace UnityDashboard
                 connectionsarray = new TreeNode[3] { network, proxy, authentication };
                 connections = new TreeNode(WallBoardApp.Instance.GetLanguageTagValue("Settings.Connection"), connectionsarray);
 
-                if (WallBoardApp.Instance.HideTreeDisplay)
+                if (WallBoardApp.Instance.HideTreeDisplay || displayMain == null)
                 {
                     array = new TreeNode[1] { connections };
                 }

@@ -6,6 +6,8 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
+using System.Text;
+using System.Xml;
 using System.Xml.Serialization;
 
 namespace StandinServers
@@ -45,9 +47,10 @@ namespace StandinServers
 
         public string Save()
         {
-            var writer = new StringWriter();
-            new XmlSerializer(typeof(State)).Serialize(writer, this);
-            return writer.ToString();
+            var stream = new MemoryStream();
+            using (XmlWriter writer = XmlWriter.Create(stream, new XmlWriterSettings { Encoding = new UTF8Encoding(false), Indent = true }))
+                new XmlSerializer(typeof(State)).Serialize(writer, this);
+            return Encoding.UTF8.GetString(stream.ToArray());
         }
 
         public double At(DateTime utc)
