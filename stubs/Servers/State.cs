@@ -33,6 +33,9 @@ namespace StandinServers
         [XmlArray("conversations"), XmlArrayItem("conversation")]
         public List<Conversation> Conversations = new List<Conversation>();
 
+        [XmlElement("telephony")]
+        public TelephonyData Telephony = new TelephonyData();
+
         /// <summary>The moment "at" = 0 of the conversation times.</summary>
         [XmlIgnore]
         public DateTime Start = DateTime.UtcNow;
@@ -109,6 +112,8 @@ namespace StandinServers
         [XmlAttribute("extension")] public string Extension;
         [XmlAttribute("online")] public bool Online;
         [XmlAttribute("supervisor")] public bool Supervisor;
+        /// <summary>Call-centre agent state: Available, Unavailable, Wrap-Up, Sign-In or Sign-Out.</summary>
+        [XmlAttribute("acdState")] public string AcdState;
     }
 
     public class Queue

@@ -13,6 +13,7 @@ namespace UnityDashboard.Tests
             string loginDetails = Ui.Run(() => Path.Combine(WallBoardApp.Instance.AppFolderPath, "LoginDetails.txt"));
             Assert.StartsWith(Ui.ConfigHome, loginDetails);
             File.Delete(loginDetails);
+            Ui.Run(() => WallBoardApp.Instance.MainForm = null);
 
             Form loading = Ui.Run(() =>
             {
