@@ -1047,9 +1047,10 @@ namespace UnityDashboard
                 try
                 {
                     // The inner exception is expected to be a ConfigurationException whose
-                    // Filename is the user.config path. Any other shape is caught and logged by
+                    // Filename is the user.config path (under Mono there is no inner one and the
+                    // exception itself names the file). Any other shape is caught and logged by
                     // the inner catch.
-                    string fileName = (((ConfigurationException)(ex.InnerException)).Filename);
+                    string fileName = (((ConfigurationException)(ex.InnerException ?? ex)).Filename);
                     DialogResult DR = MessageBox.Show(WallBoardApp.Instance.GetLanguageTagValue("Settings.ConfigurationException"), WallBoardApp.Instance.GetLanguageTagValue("Unity.Caption"), MessageBoxButtons.YesNo, MessageBoxIcon.Error);                    
                     if (DR == DialogResult.Yes)
                     {

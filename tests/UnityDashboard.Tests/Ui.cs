@@ -28,6 +28,7 @@ namespace UnityDashboard.Tests
         {
             Directory.CreateDirectory(ConfigHome);
             Environment.SetEnvironmentVariable("XDG_CONFIG_HOME", ConfigHome);
+            Environment.SetEnvironmentVariable("XDG_DATA_HOME", ConfigHome); // user.config (window bounds)
         }
 
         static void EnsureStarted()
