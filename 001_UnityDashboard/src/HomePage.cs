@@ -999,9 +999,13 @@ namespace UnityDashboard
             try
             {
                 // The close was already confirmed by a restart or exit path, so the app closes
-                // without asking again.
+                // without asking again. A close raised by Application.Exit itself is not exited
+                // again: under Mono that would recurse until the process crashes.
                 if (WallBoardApp.Instance.ClosingPending)
-                    System.Windows.Forms.Application.Exit();
+                {
+                    if (e.CloseReason != CloseReason.ApplicationExitCall)
+                        System.Windows.Forms.Application.Exit();
+                }
                 else
                 {
                     DialogResult DR = MessageBox.Show(WallBoardApp.Instance.GetLanguageTagValue("Prompt.Shutdown"), WallBoardApp.Instance.GetLanguageTagValue("Unity.Caption"), MessageBoxButtons.YesNo, MessageBoxIcon.Question);
