@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Data;
+using System.Linq;
 using System.Xml.Serialization;
 
 namespace UnityDashboard
@@ -427,6 +428,9 @@ namespace UnityDashboard
             MediaStreamsInRoutingDictionary = new Dictionary<string, QueuedMediaStream>();
             LiveNowConversationDictionary = new Dictionary<string, QueuedMediaStream>();
             TransferedConversationDictionary = new Dictionary<string, HashSet<string>>();
+            HistoricalData15min = NewHistoricalTable();
+            HistoricalData30min = NewHistoricalTable();
+            HistoricalData1hour = NewHistoricalTable();
             try
             {
                 // A queue counts its service levels with the bands of the settings; the
@@ -562,6 +566,173 @@ namespace UnityDashboard
                 case SampleDuration.Sixty:
                     Raise(HistoricalData1HourHandlerChanged);
                     break;
+            }
+        }
+
+        /// <summary>
+        /// One queue's figure for a chart statistic (a slice of the pie and donut charts, a column
+        /// of the historical tables). Answered callbacks, e-mails, tweets and SMS include those
+        /// closed by a supervisor, as on the badges.
+        /// </summary>
+        public int StatCount(string Stat)
+        {
+            switch (Stat)
+            {
+                case "InboundCalls":
+                case "TotalCallSL":
+                    return InboundTotalCalls;
+                case "OutboundCalls":
+                    return OutboundTotalCalls;
+                case "TotalCalls":
+                    return InboundandOutboundTotalCalls;
+                case "AnsweredCalls":
+                    return InboundAnsweredCalls;
+                case "queueTotalMissedCalls":
+                    return InboundMissedCalls;
+                case "BouncedCalls":
+                    return InboundBouncedCalls;
+                case "queueAbandonedCalls":
+                    return InboundAbandonedCalls;
+                case "queueSupervisorTransferred":
+                    return InboundTransferredCalls;
+                case "queueEscapedCalls":
+                    return InboundEscapedCalls;
+                case "queueOverflowedCalls":
+                    return InboundOverflowedCalls;
+                case "queueOverflowedCallsQueueSize":
+                    return InboundOverflowedCallsSize;
+                case "queueOverflowedCallsWaitTime":
+                    return InboundOverflowedCallsTime;
+                case "queueStrandedCalls":
+                    return InboundStrandedCalls;
+                case "queueAgentsAvailable":
+                    return AgentsAvailable;
+                case "queueWebChatLiveNow":
+                    return WebChatsLiveNow;
+                case "queueCallbackLiveNow":
+                    return CallbacksLiveNow;
+                case "queueEmailLiveNow":
+                    return EmailsLiveNow;
+                case "queueTweetLiveNow":
+                    return TweetsLiveNow;
+                case "queueSMSLiveNow":
+                    return SMSLiveNow;
+                case "queueTotalConversationAnswered":
+                    return WebChatsAnswered + CallbacksAnswered + CallbackClosedBySupervisor + EmailsAnswered + EmailClosedBySupervisor + TweetsAnswered + TweetClosedBySupervisor + SMSAnswered + SMSClosedBySupervisor;
+                case "queueTotalConversationMissed":
+                    return WebChatsMissed;
+                case "queueTotalConversationUnStaffed":
+                    return WebChatsUnstaffed;
+                case "queueTotalConversationUnAnswered":
+                    return CallbackUnAnswered + EmailUnanswered + TwitterUnanswered + SMSUnAnswered;
+                default:
+                    return 0;
+            }
+        }
+
+        /// <summary>
+        /// An empty historical table: Duration (the interval's start as time of day) and one column
+        /// per chart statistic (the line and bar-line statistics, the stacked bar slices and the
+        /// service-level total), whole counts as Int32, times (ms) and percentages as Double.
+        /// </summary>
+        private static DataTable NewHistoricalTable()
+        {
+            DataTable table = new DataTable();
+            table.Columns.Add("Duration", typeof(TimeSpan));
+            try
+            {
+                WallBoardApp app = WallBoardApp.Instance;
+                IEnumerable<string> stats = Enum.GetNames(typeof(StatsEnum)).Concat(app.GroupstatDictionary.Values.Concat(app.PercentageGroupstatDictionary.Values).SelectMany(group => group.GroupStatList.Select(stat => stat.Name))).Concat(new[] { "TotalCallSL" });
+                foreach (string stat in stats.Distinct())
+                {
+                    bool count = stat == "TotalCallSL" || stat.StartsWith("queueAvgServiceLevel") || (app.GeneralSummaryDictionary.ContainsKey(stat) && app.GeneralSummaryDictionary[stat].ValueType == StatsColumn.DataType.INTEGER);
+                    table.Columns.Add(stat, count ? typeof(int) : typeof(double));
+                }
+            }
+            catch (Exception ex)
+            {
+                WallBoardApp.LogException("CallCenter", "NewHistoricalTable", ex);
+            }
+            return table;
+        }
+
+        /// <summary>
+        /// Samples the queue into the historical table of the interval at its boundary. The first
+        /// sample only keeps the counters as row 0, which the charts never draw; each later one adds
+        /// a row of the interval's counts (counters now less row 0; the current value of the figures
+        /// that are not running totals), labelled with the interval's start, keeps the last
+        /// Intervals rows (Charting page) and tells the charts. Figures with no counter stay 0.
+        /// </summary>
+        public void SampleHistoricalData(SampleDuration interval, TimeSpan boundary, int Intervals)
+        {
+            try
+            {
+                DataTable table = interval == SampleDuration.Fifteen ? HistoricalData15min : interval == SampleDuration.Thirty ? HistoricalData30min : HistoricalData1hour;
+                DataRow counters = table.NewRow();
+                counters[0] = boundary;
+                for (int i = 1; i < table.Columns.Count; i++)
+                    counters[i] = table.Columns[i].DataType == typeof(int) ? (object)StatCount(table.Columns[i].ColumnName) : 0.0;
+                if (table.Rows.Count == 0)
+                {
+                    table.Rows.Add(counters);
+                    return;
+                }
+                DataRow sample = table.NewRow();
+                sample.ItemArray = counters.ItemArray;
+                sample[0] = table.Rows[0][0];
+                for (int i = 1; i < table.Columns.Count; i++)
+                {
+                    string stat = table.Columns[i].ColumnName;
+                    if (table.Columns[i].DataType == typeof(int) && !stat.Contains("LiveNow") && !stat.StartsWith("queueAgents"))
+                        sample[i] = Math.Max(0, (int)counters[i] - (int)table.Rows[0][i]);
+                }
+                table.Rows[0].ItemArray = counters.ItemArray;
+                table.Rows.Add(sample);
+                while (table.Rows.Count > Intervals + 1)
+                    table.Rows.RemoveAt(1);
+                HistoricalDataTableValueChanged(interval);
+            }
+            catch (Exception ex)
+            {
+                WallBoardApp.LogException("CallCenter", "SampleHistoricalData", ex);
+            }
+        }
+
+        private static System.Windows.Forms.Timer historicalDataTimer;
+        private static DateTime lastSample;
+
+        /// <summary>
+        /// Started on the UI thread, on which the charts draw, once the queues are loaded: samples
+        /// every queue at once and then at each 15, 30 and 60 minute boundary.
+        /// </summary>
+        public static void StartHistoricalDataTimer()
+        {
+            if (historicalDataTimer != null)
+                return;
+            historicalDataTimer = new System.Windows.Forms.Timer { Interval = 1000 };
+            historicalDataTimer.Tick += (sender, e) => SampleQueues(DateTime.Now);
+            SampleQueues(DateTime.Now);
+            historicalDataTimer.Start();
+        }
+
+        private static void SampleQueues(DateTime now)
+        {
+            try
+            {
+                Setting settings = WallBoardApp.Instance.ObjSettings ?? new Setting();
+                foreach (Tuple<int, SampleDuration, int> sampling in new[] { Tuple.Create(15, SampleDuration.Fifteen, settings.FifteenMinInterval), Tuple.Create(30, SampleDuration.Thirty, settings.ThirtyMinInterval), Tuple.Create(60, SampleDuration.Sixty, settings.OnehrInterval) })
+                {
+                    DateTime boundary = now.Date.AddMinutes((int)now.TimeOfDay.TotalMinutes / sampling.Item1 * sampling.Item1);
+                    if (lastSample >= boundary)
+                        continue;
+                    foreach (CallCenter queue in WallBoardApp.Instance.BWCallCenterDictionary.Values.ToList())
+                        queue.SampleHistoricalData(sampling.Item2, boundary.TimeOfDay, sampling.Item3 == 0 ? 12 : sampling.Item3);
+                }
+                lastSample = now;
+            }
+            catch (Exception ex)
+            {
+                WallBoardApp.LogException("CallCenter", "SampleQueues", ex);
             }
         }
 

@@ -185,6 +185,7 @@ namespace UnityDashboard
                     WallBoardApp.Instance.ObjLicensing.StartLicenseTimer();
                 if (WallBoardApp.Instance.getGroupConversationsPerQueue != null)
                     WallBoardApp.Instance.getGroupConversationsPerQueue.StartCSSConversationsTimer();
+                CallCenter.StartHistoricalDataTimer();
                 Hide();
                 homePage = new HomePage(status);
                 homePage.FormClosed += (s, args) => Close();

@@ -132,7 +132,7 @@ namespace UnityDashboard
                 {
                     return;
                 }
-                CurrentValues = new Group(SelectedGroup.Name, SelectedGroup.GroupType, SelectedGroup.GroupStatList.Select(stat => new GroupStat(stat.Name, (object)ChartModel.CheckedQueueList.Where(queue => WallBoardApp.Instance.BWCallCenterDictionary.ContainsKey(queue)).Sum(queue => GetStatCount(WallBoardApp.Instance.BWCallCenterDictionary[queue], stat.Name)))).ToList());
+                CurrentValues = new Group(SelectedGroup.Name, SelectedGroup.GroupType, SelectedGroup.GroupStatList.Select(stat => new GroupStat(stat.Name, (object)ChartModel.CheckedQueueList.Where(queue => WallBoardApp.Instance.BWCallCenterDictionary.ContainsKey(queue)).Sum(queue => WallBoardApp.Instance.BWCallCenterDictionary[queue].StatCount(stat.Name)))).ToList());
                 if (InvokeRequired)
                 {
                     if (IsHandleCreated)
@@ -194,57 +194,6 @@ namespace UnityDashboard
             catch (Exception ex)
             {
                 WallBoardApp.LogException("UCGroupChart", "BindSeries", ex);
-            }
-        }
-
-        /// <summary>
-        /// One queue's count for a slice statistic. Answered callbacks, e-mails, tweets and SMS
-        /// include those closed by a supervisor, as on the badges.
-        /// </summary>
-        private static int GetStatCount(CallCenter cc, string Stat)
-        {
-            switch (Stat)
-            {
-                case "InboundCalls":
-                    return cc.InboundTotalCalls;
-                case "OutboundCalls":
-                    return cc.OutboundTotalCalls;
-                case "AnsweredCalls":
-                    return cc.InboundAnsweredCalls;
-                case "queueTotalMissedCalls":
-                    return cc.InboundMissedCalls;
-                case "BouncedCalls":
-                    return cc.InboundBouncedCalls;
-                case "queueAbandonedCalls":
-                    return cc.InboundAbandonedCalls;
-                case "queueSupervisorTransferred":
-                    return cc.InboundTransferredCalls;
-                case "queueEscapedCalls":
-                    return cc.InboundEscapedCalls;
-                case "queueOverflowedCalls":
-                    return cc.InboundOverflowedCalls;
-                case "queueStrandedCalls":
-                    return cc.InboundStrandedCalls;
-                case "queueWebChatLiveNow":
-                    return cc.WebChatsLiveNow;
-                case "queueCallbackLiveNow":
-                    return cc.CallbacksLiveNow;
-                case "queueEmailLiveNow":
-                    return cc.EmailsLiveNow;
-                case "queueTweetLiveNow":
-                    return cc.TweetsLiveNow;
-                case "queueSMSLiveNow":
-                    return cc.SMSLiveNow;
-                case "queueTotalConversationAnswered":
-                    return cc.WebChatsAnswered + cc.CallbacksAnswered + cc.CallbackClosedBySupervisor + cc.EmailsAnswered + cc.EmailClosedBySupervisor + cc.TweetsAnswered + cc.TweetClosedBySupervisor + cc.SMSAnswered + cc.SMSClosedBySupervisor;
-                case "queueTotalConversationMissed":
-                    return cc.WebChatsMissed;
-                case "queueTotalConversationUnStaffed":
-                    return cc.WebChatsUnstaffed;
-                case "queueTotalConversationUnAnswered":
-                    return cc.CallbackUnAnswered + cc.EmailUnanswered + cc.TwitterUnanswered + cc.SMSUnAnswered;
-                default:
-                    return 0;
             }
         }
 
