@@ -139,5 +139,157 @@ namespace UnityDashboard.Tests
                     form.Close();
             });
         }
+    
+        static IEnumerable<T> Find<T>(Control root) where T : Control
+        {
+            foreach (Control child in root.Controls)
+            {
+                if (child is T)
+                    yield return (T)child;
+                foreach (T found in Find<T>(child))
+                    yield return found;
+            }
+        }
+
+        [Fact]
+        public void ChartsFollowTheQueuesFiguresAndTheSampledIntervals()
+        {
+            Ui.Run(() =>
+            {
+                CallCenter cc = Centre();
+                cc.HistoricalData30min.Rows.Clear();
+                cc.InboundTotalCalls = 3;
+                cc.SampleHistoricalData(SampleDuration.Thirty, new TimeSpan(9, 0, 0), 2);
+                UCLineChart line = (UCLineChart)InView(new LineChart { valueStatDescription = "InboundCalls", Is30Minute = true, Header = "", CheckedQueueList = { Queue } });
+                UCPieChart pie = (UCPieChart)InView(new PieChart { valueStat = "InboundCalls", CheckedQueueList = { Queue } });
+                UCDonut donut = (UCDonut)InView(new Doughnut { ValueStat = "InboundCalls", CheckedQueueList = { Queue } });
+                Form[] forms = new UCVisualComponent[] { line, pie, donut }.Select(Host).ToArray();
+
+                foreach (int calls in new[] { 10, 11, 12, 13 })
+                {
+                    cc.InboundAnsweredCalls = calls - 2;
+                    cc.InboundMissedCalls = 2;
+                    cc.InboundTotalCalls = calls;
+                    cc.SampleHistoricalData(SampleDuration.Thirty, new TimeSpan(9, 0, 0).Add(TimeSpan.FromMinutes(30 * (calls - 9))), 2);
+                }
+                // The last two intervals (the Charting page's count), each with its own calls.
+                Assert.Equal(new object[] { new TimeSpan(10, 0, 0), 1, new TimeSpan(10, 30, 0), 1 },
+                    line.objLineChart.HistoricalData.Rows.Cast<System.Data.DataRow>().SelectMany(row => row.ItemArray).ToArray());
+                foreach (UCGroupChart chart in new UCGroupChart[] { pie, donut })
+                    Assert.Equal(new[] { 11.0, 2.0 }, chart.GetChartControl().Series[0].Points.Cast<DevExpress.XtraCharts.SeriesPoint>().Select(point => point.Values[0]));
+                foreach (Form form in forms)
+                    form.Close();
+            });
+        }
+
+        [Fact]
+        public void EachThresholdDialogRefusesWhatItsChecksRefuse()
+        {
+            Ui.Run(() =>
+            {
+                Centre();
+                Func<string, bool> refused = tag =>
+                {
+                    bool seen = Ui.SawMessage(WallBoardApp.Instance.GetLanguageTagValue(tag));
+                    Ui.Messages.Clear();
+                    return seen;
+                };
+                Ui.Messages.Clear();
+                UCBadge badge = new UCBadge();
+                UCPercentageBadge percentageBadge = new UCPercentageBadge();
+                UCFullGauge full = new UCFullGauge();
+                UCPercentageHalfGauge half = new UCPercentageHalfGauge();
+                UCTileComponent tile = new UCTileComponent();
+                Configure(new BadgeThreshold(badge), "InboundCalls", new[] { "0", "10", "Red" }, new[] { "10", "20", "Green" });
+                Assert.True(refused("DisplayTemplate.ThresholdAlreadyEntered"));
+                Configure(new TileThreshold(tile), "InboundCalls", new[] { "5", "", "Red" });
+                Assert.True(refused("DisplayTemplate.ThresholdEnterEndValue"));
+                Configure(new PercentageBadgeThreshold(percentageBadge), "AnsweredCallsPercentage", new[] { "0", "101", "Red" });
+                Assert.True(refused("DisplayTemplate.ThresholdPercentValidation"));
+                Configure(new FullGaugeThreshold(full), "AnsweredCallsPercentage", new[] { "60", "40", "Red" });
+                Assert.True(refused("DisplayTemplate.ThresholdStartValue"));
+                Configure(new PercentageHalfGaugeThreshold(half), "AnsweredCallsPercentage", new[] { "0", "x", "Red" });
+                Assert.True(refused("DisplayTemplate.ThresholdValidation"));
+                Configure(new TileThreshold(tile), "queueAverageWaitTime", new[] { "00:00:00", "00:01:00", null });
+                Assert.True(refused("DisplayTemplate.IncorrectThreshold"));
+                // Nothing was saved into any of the models.
+                Assert.All(new SingleValueComponent[] { badge.objBadge, percentageBadge.objBadge, full.objFullGauge, half.objPercentageHalfGauge, tile.objTile }, model => Assert.Null(model.valueStat));
+                // Time thresholds of a tile are hh:mm:ss and pass.
+                Configure(new TileThreshold(tile), "queueAverageWaitTime", new[] { "00:00:00", "00:01:00", "Red" });
+                Assert.Equal("queueAverageWaitTime", tile.objTile.valueStat);
+                Assert.Equal("00:01:00", tile.objTile.IconThresholdList.Single().End);
+            });
+        }
+
+        [Fact]
+        public void EveryComponentIsAddedFromItsBandsMenuRemovedAndKeptInTheSavedTemplate()
+        {
+            Ui.Run(() =>
+            {
+                Centre();
+                WallBoardApp app = WallBoardApp.Instance;
+                string user = app.LastLoginUser;
+                app.LastLoginUser = user ?? "w10@example.test";
+                VisualTemplate template = new VisualTemplate("W10 graphical", app.LayoutTemplateDictionary.Keys.First(), true);
+                ChartingTemplateForm editor = new ChartingTemplateForm(new UCManageDisplayTemplate(), template);
+                editor.Show();
+                UCHorizontalBand row = Find<UCHorizontalBand>(editor).Single();
+                UCFixedBand fixedBand = Find<UCFixedBand>(editor).Single();
+
+                row.AddTile_Click(null, null);
+                row.AddBadge_Click(null, null);
+                row.AddPercentageBadge_Click(null, null);
+                for (int i = 0; i < 8; i++)
+                    row.AddBadge_Click(null, null);
+                Assert.True(Ui.SawMessage(app.GetLanguageTagValue("VisualDisplayTemplate.Band.LimitValidation")));
+                Assert.Equal(10, row.objTableLayoutPanel.Controls.Count);
+                Assert.Equal(10, row.ObjBand.ComponentsList.Count);
+                UCBadge last = Find<UCBadge>(row).Last();
+                Ui.Call(last, "Remove_Click", null, EventArgs.Empty);
+                Assert.Equal(9, row.ObjBand.ComponentsList.Count);
+                Assert.Equal(9, row.objTableLayoutPanel.Controls.Count);
+
+                foreach (string add in new[] { "AddBar_Click", "AddBarLine_Click", "AddDonut_Click", "AddFullGauge_Click", "AddHalfGauge_Click", "AddLine_Click", "AddPie_Click", "AddPercHalfGauge_Click" })
+                    Ui.Call(fixedBand, add, null, EventArgs.Empty);
+                Assert.Equal(new[] { "StackedBarChart", "BarLineChart", "Doughnut", "Gauge", "HalfGauge", "LineChart", "PieChart", "PercentageHalfGauge" }, fixedBand.ObjBand.ComponentsList.Select(c => c.GetType().Name));
+
+                Ui.Field<TextBox>(editor, "txtbx_Name").Text = template.Title;
+                Ui.Field<List<string>>(editor, "defaultDatasourceLocalList").Add(Queue);
+                Ui.Call(editor, "btn_save_Click", null, EventArgs.Empty);
+                app.VisualTemplateList = null;
+                app.LoadVisualDisplayTemplates();
+                Band saved = app.GetChartingTemplateByID(template.Id).BandList[0];
+                Assert.IsType<Tile>(saved.BandList[0].ComponentsList[0]);
+                Assert.Single(saved.BandList[0].ComponentsList.OfType<Badge>().Where(badge => badge.IsPercentageBadge));
+                Assert.Equal(9, saved.BandList[0].ComponentsList.Count);
+                Assert.Equal(8, saved.BandList[1].ComponentsList.Count);
+                app.LastLoginUser = user;
+            });
+        }
+
+        [Fact]
+        public void DayViewSettingsOpenFromTheDayViewChart()
+        {
+            Ui.Run(() =>
+            {
+                UCContactCenterStackedBarChart chart = new UCContactCenterStackedBarChart();
+                Form form = Host(chart);
+                bool opened = false;
+                Timer close = new Timer { Interval = 200 };
+                close.Tick += (sender, e) =>
+                {
+                    foreach (DayViewSettings settings in Application.OpenForms.OfType<DayViewSettings>().ToList())
+                    {
+                        opened = settings.Visible;
+                        settings.Close();
+                    }
+                };
+                close.Start();
+                Ui.Call(chart, "btnSettings_Click", null, EventArgs.Empty);
+                close.Stop();
+                Assert.True(opened);
+                form.Close();
+            });
+        }
     }
 }
