@@ -260,7 +260,7 @@ namespace UnityDashboard.Tests
                 app.LoadVisualDisplayTemplates();
                 Band saved = app.GetChartingTemplateByID(template.Id).BandList[0];
                 Assert.IsType<Tile>(saved.BandList[0].ComponentsList[0]);
-                Assert.Single(saved.BandList[0].ComponentsList.OfType<Badge>().Where(badge => badge.IsPercentageBadge));
+                Assert.Single(saved.BandList[0].ComponentsList.OfType<Badge>(), badge => badge.IsPercentageBadge);
                 Assert.Equal(9, saved.BandList[0].ComponentsList.Count);
                 Assert.Equal(8, saved.BandList[1].ComponentsList.Count);
                 app.LastLoginUser = user;
