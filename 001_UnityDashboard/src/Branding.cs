@@ -165,7 +165,7 @@ namespace UnityDashboard
 
                 if (decryptedResponse == null || decryptedResponse == string.Empty)
                 {
-                    if (File.Exists(filePath + "/Branding.txt"))
+                    if (File.Exists(Path.Combine(filePath, "Branding.txt")))
                     {
                         string brandingFileResponse = File.ReadAllText(Path.Combine(filePath, "Branding.txt"));
                         decryptedResponse = desCodec.Decrypt(brandingFileResponse);
@@ -184,7 +184,7 @@ namespace UnityDashboard
                     {
                         try
                         {
-                            File.WriteAllText(filePath + "\\Branding.txt", encryptedResponse);
+                            File.WriteAllText(Path.Combine(filePath, "Branding.txt"), encryptedResponse);
                             WallBoardApp.LogInfo("Branding Response Success Stored Response into a text file Branding.txt");
                         }
                         catch (Exception e)

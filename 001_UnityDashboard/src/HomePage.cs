@@ -888,7 +888,7 @@ namespace UnityDashboard
         {
             try
             {
-                string folderPath = Path.Combine(WallBoardApp.Instance.AppFolderPath, WallBoardApp.Instance.LastLoginUser + "\\Branding");
+                string folderPath = Path.Combine(WallBoardApp.Instance.AppFolderPath, WallBoardApp.Instance.LastLoginUser, "Branding");
                 // An empty LogoPath, or one with only a single character, falls back to the
                 // built-in logo.
                 if (WallBoardApp.Instance.ObjBranding != null && WallBoardApp.Instance.ObjBranding.LogoPath != null && WallBoardApp.Instance.ObjBranding.LogoPath.Length > 1)
@@ -903,7 +903,7 @@ namespace UnityDashboard
                     // than four characters throws, and the outer catch then shows the built-in
                     // logo.
                     imageName = imageName.Substring(0, imageName.Length - 4);
-                    string path = folderPath + "\\" + imageName + ".jpg";
+                    string path = Path.Combine(folderPath, imageName + ".jpg");
                     // The logo is downloaded only when no cached file exists under this name. A
                     // new image published under the same name is not fetched again until the file
                     // is deleted.
@@ -1000,8 +1000,10 @@ namespace UnityDashboard
             {
                 // The close was already confirmed by a restart or exit path, so the app closes
                 // without asking again.
+                // (Application.Exit here would re-enter the Exit that is closing the forms; under
+                // Mono that recursion crashes the process before Application.Restart starts anew.)
                 if (WallBoardApp.Instance.ClosingPending)
-                    System.Windows.Forms.Application.Exit();
+                    return;
                 else
                 {
                     DialogResult DR = MessageBox.Show(WallBoardApp.Instance.GetLanguageTagValue("Prompt.Shutdown"), WallBoardApp.Instance.GetLanguageTagValue("Unity.Caption"), MessageBoxButtons.YesNo, MessageBoxIcon.Question);

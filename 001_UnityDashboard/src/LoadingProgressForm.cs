@@ -3,6 +3,7 @@ using System.ComponentModel;
 using System.Drawing;
 using System.IO;
 using System.Windows.Forms;
+using System.Xml;
 
 namespace UnityDashboard
 {
@@ -106,7 +107,13 @@ namespace UnityDashboard
             ShowStep(3, "Prompt.DownloadingLibraries");
             if (!new AvailableLanguage().SendAvailableLanguageRequest())
                 return "LanguageFailed";
-            new LanguageTagRequest().SendLanguageTagRequest(app.ObjSettings.LanguageSelected);
+            // The phrases are fetched only when the language's file is absent (the Language page's
+            // refresh deletes it).
+            string languageFile = Path.Combine(app.AppFolderPath, "Language", app.ObjSettings.LanguageSelected + ".txt");
+            if (File.Exists(languageFile))
+                LoadPhrases(languageFile);
+            else
+                new LanguageTagRequest().SendLanguageTagRequest(app.ObjSettings.LanguageSelected);
             foreach (SummaryStatsColumn column in app.GeneralSummaryDictionary.Values)
                 column.keyValue = app.GetLanguageTagValue(column.Header);
 
@@ -141,6 +148,25 @@ namespace UnityDashboard
             return status;
         }
 
+        private static void LoadPhrases(string languageFile)
+        {
+            try
+            {
+                XmlDocument phrases = new XmlDocument();
+                phrases.LoadXml(File.ReadAllText(languageFile));
+                foreach (XmlNode phrase in phrases.GetElementsByTagName("phrase"))
+                {
+                    if (!WallBoardApp.Instance.SelectedLanguageDictionary.ContainsKey(phrase.Attributes["tag"].Value))
+                        WallBoardApp.Instance.SelectedLanguageDictionary.Add(phrase.Attributes["tag"].Value, phrase.InnerText);
+                }
+                WallBoardApp.LogLanguage("Phrases read from", languageFile);
+            }
+            catch (Exception ex)
+            {
+                WallBoardApp.LogException("LoadingProgressForm", "LoadPhrases", ex);
+            }
+        }
+
         /// <summary>
         /// When the portal knows queues for this user: the messaging connection, the open
         /// conversations, today's statistics and the interval charts' data.
@@ -154,6 +180,12 @@ namespace UnityDashboard
                 app.IsContactCenterAssigned = true;
                 app.getTransferedConversations = new GetTransferedConversationList();
                 imConnection = new IMConnection(app.ObjBranding.IMServerHost, app.ObjBranding.IMserverPort, Protocol.IM);
+                imConnection.imEventHandler += imEvent =>
+                {
+                    WallBoardApp.LogContactCenter("IM channel event: " + imEvent.Type + " " + imEvent.CustomMessage);
+                    if (imEvent.Type == IMChannelEventType.OverRiddenReceived)
+                        app.IMOverRiddenReceived = true;
+                };
                 if (imConnection.Connect())
                 {
                     imConnection.Authenticate();
