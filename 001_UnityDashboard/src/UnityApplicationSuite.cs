@@ -655,7 +655,9 @@ namespace UnityDashboard
             Setting settings = WallBoardApp.Instance.ObjSettings;
             Branding branding = WallBoardApp.Instance.ObjBranding;
             string host = string.IsNullOrWhiteSpace(settings.CtiServer) ? branding.CtiServerHost : settings.CtiServer;
-            string portText = string.IsNullOrWhiteSpace(settings.CtiPort) ? branding.CtiServerPort : settings.CtiPort;
+            // The CTI address is not typed in (the Network page shows it read-only) but comes from
+            // branding, and then so does its port: the page's port keeps its default 8011.
+            string portText = string.IsNullOrWhiteSpace(settings.CtiPort) || (string.IsNullOrWhiteSpace(settings.CtiServer) && !string.IsNullOrWhiteSpace(branding.CtiServerPort)) ? branding.CtiServerPort : settings.CtiPort;
             int port;
             if (string.IsNullOrWhiteSpace(host) || !int.TryParse(portText, out port))
             {

@@ -1,0 +1,117 @@
+using System.Net;
+using System.Net.Sockets;
+using Xunit;
+
+namespace UnityDashboard.Tests
+{
+    // D1 login and CTI steps: the telephony client (WallBoardApp.Instance.App) against the telephony
+    // stand-in, called as LoadingProgressForm calls it. The CTI steps lie behind the licence, whose
+    // state the tests set themselves.
+    public class TelephonyTests
+    {
+        const string Sales = "sales@example.test";
+        const string Agent = "agent3@example.test";
+
+        static string LogIn(string password)
+        {
+            // Ui first: its private settings folder is set before StandIns reads any folder.
+            Setting settings = Ui.Run(() => new Setting { LoginID = "agent1@example.test", Password = password, CtiApplicationAndChannelSetId = "UDB_tests" });
+            StandIns.Start();
+            StandIns.UseFor(settings);
+            WallBoardApp.Instance.ObjSettings = settings;
+            return WallBoardApp.Instance.App.LoginAndLoadDirectory();
+        }
+
+        static string ConnectLicensed()
+        {
+            WallBoardApp.Instance.ObjLicensing.LicenseType = LicenseType.Graphical100;
+            WallBoardApp.Instance.ObjLicensing.LicensingResponseSuccess = true;
+            return WallBoardApp.Instance.App.ConnectCti();
+        }
+
+        static int PortWithNothingListening()
+        {
+            TcpListener listener = new TcpListener(IPAddress.Loopback, 0);
+            listener.Start();
+            int port = ((IPEndPoint)listener.LocalEndpoint).Port;
+            listener.Stop();
+            return port;
+        }
+
+        [Fact]
+        public void AWrongPasswordFailsAndTheRightOneFillsTheProfileAndDirectory()
+        {
+            Assert.Equal("AuthenticationFailed", LogIn("agent2pass"));
+            Assert.Equal("Success", LogIn("agent1pass"));
+
+            WallBoardApp app = WallBoardApp.Instance;
+            Assert.Equal("Alice Archer", app.ObjUserProfile.Name);
+            Assert.Equal("ExampleGroup", app.ObjUserProfile.GroupId);
+            Assert.Equal("ExampleProvider", app.ObjUserProfile.ServiceProviderId);
+            Assert.Equal("2001", app.ObjUserProfile.Extension);
+            Assert.Equal("Carol Clark", app.BWUserdictionary[Agent].Name);
+            Assert.Contains("super1@example.test", app.BWGroupdictionary["ExampleGroup"].BWUserIdList);
+            Assert.Equal("Premium", app.BWCallCenterDictionary[Sales].Type);
+            Assert.Equal(new[] { "agent1@example.test", "agent2@example.test", "agent4@example.test" }, app.BWCallCenterDictionary[Sales].IncludedUserList);
+            Assert.Contains(app.UnavailableCodeList, c => c.Code == "1001" && c.Description == "Lunch");
+            Assert.Equal("22.0_1.1123", app.BroadworksCurrentlyRunOnVersion);
+        }
+
+        [Fact]
+        public void WithNothingListeningTheLoginGivesOCIConnectionFailed()
+        {
+            Assert.Equal("Success", LogIn("agent1pass"));
+            WallBoardApp.Instance.ObjSettings.OciPort = PortWithNothingListening().ToString();
+            Assert.Equal("OCIConnectionFailed", WallBoardApp.Instance.App.LoginAndLoadDirectory());
+        }
+
+        [Fact]
+        public void QueueCallsAndAgentStatesFromTheTelephonyServerChangeTheFigures()
+        {
+            Assert.Equal("Success", LogIn("agent1pass"));
+            WallBoardApp app = WallBoardApp.Instance;
+            try
+            {
+                Assert.Equal("StartUpComplete", ConnectLicensed());
+                CallCenter sales = app.BWCallCenterDictionary[Sales];
+                BWUser agent = app.BWUserdictionary[Agent];
+                // The queue's two subscriptions and the agent's have sent their first events.
+                Assert.True(Ui.WaitFor(() => app.BWUserdictionary[Sales].SubscriptionIdSet.Count == 2 && agent.ACDState == "Available"));
+                int queued = sales.InboundQueuedCalls, abandoned = sales.InboundAbandonedCalls;
+
+                string call = StandIns.Control("/control/call/add?queue=" + Sales).Trim();
+                Assert.True(Ui.WaitFor(() => sales.InboundQueuedCalls == queued + 1));
+                StandIns.Control("/control/call/release?id=" + call);
+                Assert.True(Ui.WaitFor(() => sales.InboundQueuedCalls == queued && sales.InboundAbandonedCalls == abandoned + 1));
+
+                StandIns.Control("/control/agent/state?agent=" + Agent + "&state=Unavailable&code=1002");
+                Assert.True(Ui.WaitFor(() => agent.ACDState == "Unavailable (Meeting)"));
+            }
+            finally
+            {
+                StandIns.Control("/control/agent/state?agent=" + Agent + "&state=Available");
+                app.App.Stop();
+            }
+        }
+
+        [Fact]
+        public void WithoutACtiServerInTheSettingsTheChannelGoesToTheBrandingsServerAndPort()
+        {
+            // As the Settings screen leaves a first start: no CTI address, the port box's default.
+            Assert.Equal("Success", LogIn("agent1pass"));
+            WallBoardApp app = WallBoardApp.Instance;
+            app.ObjSettings.CtiServer = "";
+            app.ObjSettings.CtiPort = PortWithNothingListening().ToString();
+            app.ObjBranding.CtiServerHost = "127.0.0.1";
+            app.ObjBranding.CtiServerPort = StandIns.Cti.ToString();
+            try
+            {
+                Assert.Equal("StartUpComplete", ConnectLicensed());
+            }
+            finally
+            {
+                app.App.Stop();
+            }
+        }
+    }
+}
