@@ -25,6 +25,8 @@ namespace UnityDashboard.Tests
             {
                 if (process != null)
                     return;
+                // The dashboard's folders follow the tests' private settings folder, set by Ui first.
+                Directory.CreateDirectory(Ui.ConfigHome);
                 Http = FreePort();
                 Im = FreePort();
                 Oci = FreePort();
