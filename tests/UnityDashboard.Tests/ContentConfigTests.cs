@@ -1,0 +1,199 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Threading;
+using System.Windows.Forms;
+using DevExpress.XtraEditors;
+using DevExpress.XtraEditors.Controls;
+using Xunit;
+
+namespace UnityDashboard.Tests
+{
+    // D16-D19, D22: user groups, tabular and graphical templates and views, each made on its screen
+    // from HomePage's buttons behind the licence and saved to its file.
+    public class ContentConfigTests
+    {
+        const string User = "w9tests@example.test";
+
+        /// <summary>Saved settings, the licence state set by the test itself, a directory of two users and a queue, then HomePage.</summary>
+        static HomePage Home()
+        {
+            return Ui.Run(() =>
+            {
+                WallBoardApp app = WallBoardApp.Instance;
+                app.LastLoginUser = User;
+                app.ObjSettings = app.ObjSettings ?? new Setting();
+                app.ObjLicensing.LicenseType = LicenseType.Graphical100;
+                app.ObjLicensing.LicensingResponseSuccess = true;
+                foreach (string name in new[] { "Ann", "Bob" })
+                    app.BWUserdictionary[name + "@w9"] = new BWUser { LoginID = name + "@w9", Name = name, IsSubscribedAdvancedCall = true };
+                app.BWCallCenterDictionary["sales@w9"] = new CallCenter { LoginId = "sales@w9", Name = "Sales W9" };
+                HomePage home = new HomePage("StartUpComplete");
+                home.Show();
+                return home;
+            });
+        }
+
+        static T Page<T>(HomePage home, string button, string field)
+        {
+            Ui.Run(() => Ui.Call(home, button, null, EventArgs.Empty));
+            return Ui.Run(() => Ui.Field<T>(home, field));
+        }
+
+        /// <summary>Clicks a button that opens a modal form and returns the form once it shows.</summary>
+        static T Open<T>(object owner, string handler) where T : Form
+        {
+            new Thread(() => Ui.Run(() => Ui.Call(owner, handler, null, EventArgs.Empty))) { IsBackground = true }.Start();
+            T form = null;
+            Assert.True(Ui.WaitFor(() => (form = Application.OpenForms.OfType<T>().FirstOrDefault(f => f.Visible)) != null));
+            return form;
+        }
+
+        static string Tag(string tag)
+        {
+            return Ui.Run(() => WallBoardApp.Instance.GetLanguageTagValue(tag));
+        }
+
+        static void Close(Form form)
+        {
+            Ui.Run(() => { if (!form.IsDisposed) form.Close(); });
+        }
+
+        [Fact]
+        public void UserGroupFormSavesTheGroupToUserGroupsXml()
+        {
+            HomePage home = Home();
+            Ui.Run(() => WallBoardApp.Instance.BWUserGroupList.RemoveAll(g => g.Name == "Team W9"));
+            UCManageUserGroup page = Page<UCManageUserGroup>(home, "btnUserGroup_Click", "uCManageUserGroupUerCtrl");
+            UserGroupForm form = Open<UserGroupForm>(page, "btn_addusergroup_Click");
+            Ui.Run(() =>
+            {
+                Ui.Field<TextBox>(form, "txt_name").Text = " Team W9 ";
+                ListBox available = Ui.Field<ListBox>(form, "lst_available");
+                available.SelectedItem = available.Items.Cast<BWUser>().First(u => u.LoginID == "Ann@w9");
+                Ui.Call(form, "btn_add_Click", null, EventArgs.Empty);
+                Ui.Call(form, "btn_ok_Click", null, EventArgs.Empty);
+            });
+            Assert.True(Ui.WaitFor(() => form.IsDisposed || !form.Visible));
+
+            List<UserGroup> loaded = Ui.Run(() =>
+            {
+                WallBoardApp.Instance.BWUserGroupList = new List<UserGroup>();
+                WallBoardApp.Instance.LoadUserGroups();
+                return WallBoardApp.Instance.BWUserGroupList;
+            });
+            UserGroup group = loaded.Single(g => g.Name == "Team W9");
+            Assert.Equal(new[] { "Ann@w9" }, group.IncludedUserList);
+            Close(home);
+        }
+
+        [Fact]
+        public void TabularTemplateIsSavedToDisplayTemplatesXml()
+        {
+            HomePage home = Home();
+            Ui.Run(() => WallBoardApp.Instance.DisplayTemplateList.RemoveAll(t => t.Name == "Tab W9"));
+            UCManageDisplayTemplate page = Page<UCManageDisplayTemplate>(home, "btnDisplayTemplate_Click", "uCManageDisplayTemplateUerCtrl");
+            DisplayTemplateForm form = Open<DisplayTemplateForm>(page, "btn_addtabular_Click");
+            string summaryColumn = null, userColumn = null;
+            Ui.Run(() =>
+            {
+                UCDTMain main = Ui.Field<UCDTMain>(form, "ucdtMain1");
+                main.DisplayTemplateTextbox.Text = "Tab W9";
+                ListBox available = Ui.Field<ListBox>(main.ucdtSummaryStatistics, "lst_available");
+                available.SelectedIndex = 0;
+                summaryColumn = ((SummaryStatsColumn)available.SelectedItem).Column;
+                Ui.Call(main.ucdtSummaryStatistics, "btn_add_Click", null, EventArgs.Empty);
+                available = Ui.Field<ListBox>(main.ucdtAgentUserStatistics, "lst_available");
+                available.SelectedIndex = 0;
+                userColumn = ((UserStatsColumn)available.SelectedItem).Column;
+                Ui.Call(main.ucdtAgentUserStatistics, "btn_add_Click", null, EventArgs.Empty);
+                Ui.Call(form, "btn_ok_Click", null, EventArgs.Empty);
+            });
+            Assert.True(Ui.WaitFor(() => form.IsDisposed));
+
+            DisplayTemplate template = Ui.Run(() =>
+            {
+                WallBoardApp.Instance.DisplayTemplateList = new List<DisplayTemplate>();
+                WallBoardApp.Instance.LoadDisplayTemplates();
+                return WallBoardApp.Instance.DisplayTemplateList.Single(t => t.Name == "Tab W9");
+            });
+            Assert.Equal(new[] { summaryColumn }, template.DisplaySummaryStats.IncludedColumnsList.Select(c => c.Column));
+            Assert.Equal(new[] { userColumn }, template.DisplayUserStats.IncludedColumnsList.Select(c => c.Column));
+            Close(home);
+        }
+
+        [Fact]
+        public void GraphicalTemplateIsSavedToVisualTemplateXml()
+        {
+            HomePage home = Home();
+            Ui.Run(() => WallBoardApp.Instance.VisualTemplateList.RemoveAll(t => t.Title == "Chart W9"));
+            UCManageDisplayTemplate page = Page<UCManageDisplayTemplate>(home, "btnDisplayTemplate_Click", "uCManageDisplayTemplateUerCtrl");
+            ChartingTemplateForm form = Open<ChartingTemplateForm>(page, "btn_addcharting_Click");
+            string layout = null;
+            Ui.Run(() =>
+            {
+                Ui.Field<TextBox>(form, "txtbx_Name").Text = "Chart W9";
+                form.cmb_template.SelectedIndex = form.cmb_template.Items.Count - 1;
+                layout = form.cmb_template.Text;
+                DevExpress.XtraEditors.CheckedComboBoxEdit sources = Ui.Field<DevExpress.XtraEditors.CheckedComboBoxEdit>(form, "DefaultDataSource");
+                sources.Properties.Items["sales@w9"].CheckState = CheckState.Checked;
+                Ui.Call(form, "Properties_Closed", sources, new ClosedEventArgs(PopupCloseMode.Normal));
+                Ui.Call(form, "btn_save_Click", null, EventArgs.Empty);
+            });
+            Assert.True(Ui.WaitFor(() => form.IsDisposed));
+
+            VisualTemplate template = Ui.Run(() =>
+            {
+                WallBoardApp.Instance.VisualTemplateList = new List<VisualTemplate>();
+                WallBoardApp.Instance.LoadVisualDisplayTemplates();
+                return WallBoardApp.Instance.VisualTemplateList.Single(t => t.Title == "Chart W9");
+            });
+            Assert.Equal(layout, template.SelectedLayout);
+            Assert.Equal(new[] { "sales@w9" }, template.DefaultDatasourceList);
+            Assert.NotEmpty(template.BandList);
+            Close(home);
+        }
+
+        [Fact]
+        public void ViewIsSavedToViewMapsXmlAndJoinsTheRotation()
+        {
+            HomePage home = Home();
+            Ui.Run(() =>
+            {
+                WallBoardApp.Instance.ViewMapList.RemoveAll(v => v.Name == "View W9");
+                if (WallBoardApp.Instance.DisplayTemplateList.Count == 0)
+                    WallBoardApp.Instance.DisplayTemplateList.Add(new DisplayTemplate("Base W9", false));
+            });
+            UCManageView page = Page<UCManageView>(home, "btnView_Click", "uCManageViewUerCtrl");
+            string templateId = null;
+            Ui.Run(() =>
+            {
+                Ui.Call(page, "btn_addview_Click", null, EventArgs.Empty);
+                Ui.Field<TextBox>(page, "txt_name").Text = "View W9";
+                Ui.Field<RadioButton>(page, "rdb_tabular").Checked = true;
+                ComboBox template = Ui.Field<ComboBox>(page, "cmb_template");
+                template.SelectedIndex = 0;
+                templateId = (string)template.SelectedValue;
+                Ui.Field<NumericUpDown>(page, "num_duration").Value = 45;
+                CheckedListBox queues = Ui.Field<CheckedListBox>(page, "chklst_queues");
+                queues.SetItemChecked(queues.Items.Cast<KeyValuePair<string, string>>().ToList().FindIndex(q => q.Key == "sales@w9"), true);
+                Ui.Call(page, "btn_ok_Click", null, EventArgs.Empty);
+            });
+            Assert.True(Ui.SawMessage(Tag("View.SavedSuccessfully")));
+
+            ViewMap view = Ui.Run(() =>
+            {
+                WallBoardApp.Instance.ViewMapList = new List<ViewMap>();
+                WallBoardApp.Instance.LoadViewMaps();
+                return WallBoardApp.Instance.ViewMapList.Single(v => v.Name == "View W9");
+            });
+            Assert.Equal(templateId, view.DisplayTemplateID);
+            Assert.False(view.IsCharting);
+            Assert.Equal(45, view.DisplayDuration);
+            Assert.Equal(new[] { "sales@w9" }, view.CheckedCallCenterList);
+            Assert.True(Ui.Run(() => WallBoardApp.Instance.ViewsToShowInDashboard.Any(v => v.Name == "View W9")));
+            Close(home);
+        }
+    }
+}
