@@ -60,6 +60,17 @@ namespace UnityDashboard.Tests
             Ui.Run(() => { if (!form.IsDisposed) form.Close(); });
         }
 
+        /// <summary>Runs the action and returns the messages it showed.</summary>
+        static List<string> Messages(Action action)
+        {
+            int from;
+            lock (Ui.Messages)
+                from = Ui.Messages.Count;
+            Ui.Run(action);
+            lock (Ui.Messages)
+                return Ui.Messages.Skip(from).ToList();
+        }
+
         [Fact]
         public void UserGroupFormSavesTheGroupToUserGroupsXml()
         {
@@ -193,6 +204,163 @@ namespace UnityDashboard.Tests
             Assert.Equal(45, view.DisplayDuration);
             Assert.Equal(new[] { "sales@w9" }, view.CheckedCallCenterList);
             Assert.True(Ui.Run(() => WallBoardApp.Instance.ViewsToShowInDashboard.Any(v => v.Name == "View W9")));
+            Close(home);
+        }
+        [Fact]
+        public void UserGroupFormRefusesAnEmptyOrRepeatedName()
+        {
+            HomePage home = Home();
+            Ui.Run(() =>
+            {
+                if (!WallBoardApp.Instance.BWUserGroupList.Exists(g => g.Name == "Taken W9"))
+                    WallBoardApp.Instance.BWUserGroupList.Add(new UserGroup { Name = "Taken W9", UsergroupID = "UG_@taken", IncludedUserList = new List<string> { "Bob@w9" } });
+            });
+            int count = Ui.Run(() => WallBoardApp.Instance.BWUserGroupList.Count);
+            UCManageUserGroup page = Page<UCManageUserGroup>(home, "btnUserGroup_Click", "uCManageUserGroupUerCtrl");
+            UserGroupForm form = Open<UserGroupForm>(page, "btn_addusergroup_Click");
+            TextBox name = Ui.Run(() => Ui.Field<TextBox>(form, "txt_name"));
+            Ui.Run(() =>
+            {
+                ListBox available = Ui.Field<ListBox>(form, "lst_available");
+                available.SelectedIndex = 0;
+                Ui.Call(form, "btn_add_Click", null, EventArgs.Empty);
+                name.Text = "  ";
+            });
+            Assert.Equal(new[] { Tag("UserGroup.Users.SaveValidationMessage") }, Messages(() => Ui.Call(form, "btn_ok_Click", null, EventArgs.Empty)));
+            Ui.Run(() => name.Text = "Taken W9");
+            Assert.Equal(new[] { Tag("UserGroup.AlreadyExsist") }, Messages(() => Ui.Call(form, "btn_ok_Click", null, EventArgs.Empty)));
+            Assert.True(Ui.Run(() => form.Visible));
+            Assert.Equal(count, Ui.Run(() => WallBoardApp.Instance.BWUserGroupList.Count));
+            Close(form);
+            Close(home);
+        }
+
+        [Fact]
+        public void TemplateEditorsRefuseAnEmptyOrRepeatedNameAndAGraphicalOneWithoutDataSource()
+        {
+            HomePage home = Home();
+            UCManageDisplayTemplate page = Page<UCManageDisplayTemplate>(home, "btnDisplayTemplate_Click", "uCManageDisplayTemplateUerCtrl");
+            Ui.Run(() =>
+            {
+                if (!WallBoardApp.Instance.DisplayTemplateList.Exists(t => t.Name == "Taken W9"))
+                    WallBoardApp.Instance.DisplayTemplateList.Add(new DisplayTemplate("Taken W9", false));
+                if (!WallBoardApp.Instance.VisualTemplateList.Exists(t => t.Title == "Taken W9"))
+                    WallBoardApp.Instance.VisualTemplateList.Add(new VisualTemplate("Taken W9", string.Empty, false));
+            });
+            int tabular = Ui.Run(() => WallBoardApp.Instance.DisplayTemplateList.Count);
+            int graphical = Ui.Run(() => WallBoardApp.Instance.VisualTemplateList.Count);
+
+            DisplayTemplateForm form = Open<DisplayTemplateForm>(page, "btn_addtabular_Click");
+            TextBox name = Ui.Run(() => Ui.Field<UCDTMain>(form, "ucdtMain1").DisplayTemplateTextbox);
+            Ui.Run(() => name.Text = " ");
+            Assert.Equal(new[] { Tag("UserGroup.Users.SaveValidationMessage") }, Messages(() => Ui.Call(form, "btn_ok_Click", null, EventArgs.Empty)));
+            Ui.Run(() => name.Text = "Taken W9");
+            Assert.Equal(new[] { Tag("DisplayTemplate.AlreadyExsist") }, Messages(() => Ui.Call(form, "btn_ok_Click", null, EventArgs.Empty)));
+            Ui.Run(() => name.Text = "Empty W9");
+            Assert.Equal(new[] { Tag("DisplayTemplate.Prompt.AtleastOneItemInIncludedList") }, Messages(() => Ui.Call(form, "btn_ok_Click", null, EventArgs.Empty)));
+            Assert.True(Ui.Run(() => form.Visible));
+            Close(form);
+
+            ChartingTemplateForm chart = Open<ChartingTemplateForm>(page, "btn_addcharting_Click");
+            TextBox title = Ui.Run(() => Ui.Field<TextBox>(chart, "txtbx_Name"));
+            Assert.Equal(new[] { Tag("UserGroup.Users.SaveValidationMessage") }, Messages(() => Ui.Call(chart, "btn_save_Click", null, EventArgs.Empty)));
+            Ui.Run(() => title.Text = "Chart W9 without source");
+            Assert.Equal(new[] { Tag("ChartingTemplate.DefaultDatasource.SaveValidationMessage") }, Messages(() => Ui.Call(chart, "btn_save_Click", null, EventArgs.Empty)));
+            Ui.Run(() =>
+            {
+                title.Text = "Taken W9";
+                DevExpress.XtraEditors.CheckedComboBoxEdit sources = Ui.Field<DevExpress.XtraEditors.CheckedComboBoxEdit>(chart, "DefaultDataSource");
+                sources.Properties.Items["sales@w9"].CheckState = CheckState.Checked;
+                Ui.Call(chart, "Properties_Closed", sources, new ClosedEventArgs(PopupCloseMode.Normal));
+            });
+            Assert.Equal(new[] { Tag("DisplayTemplate.AlreadyExsist") }, Messages(() => Ui.Call(chart, "btn_save_Click", null, EventArgs.Empty)));
+            Assert.True(Ui.Run(() => chart.Visible));
+            Close(chart);
+
+            Assert.Equal(tabular, Ui.Run(() => WallBoardApp.Instance.DisplayTemplateList.Count));
+            Assert.Equal(graphical, Ui.Run(() => WallBoardApp.Instance.VisualTemplateList.Count));
+            Close(home);
+        }
+
+        [Fact]
+        public void ATemplateInUseKeepsItsViewsUnlessTheDeleteIsAgreed()
+        {
+            HomePage home = Home();
+            DisplayTemplate template = null;
+            ViewMap view = null;
+            Ui.Run(() =>
+            {
+                template = new DisplayTemplate("InUse W9", false);
+                WallBoardApp.Instance.DisplayTemplateList.Add(template);
+                view = new ViewMap { Id = "VM_@inuse", Name = "InUse view W9", DisplayTemplateID = template.Id, FontSize = "12", IsShowViewinDashboard = true };
+                view.CheckedUserGroupList.Add("UG_@taken");
+                WallBoardApp.Instance.ViewMapList.Add(view);
+            });
+            UCManageDisplayTemplate page = Page<UCManageDisplayTemplate>(home, "btnDisplayTemplate_Click", "uCManageDisplayTemplateUerCtrl");
+            ListBox list = Ui.Run(() => { page.BindDisplayTemplate(); return Ui.Field<ListBox>(page, "lstbx_tabular"); });
+
+            // Queue columns in a template that a view of user groups shows are refused.
+            Ui.Run(() => list.SelectedItem = template);
+            DisplayTemplateForm form = Open<DisplayTemplateForm>(page, "btn_edittabular_Click");
+            Ui.Run(() =>
+            {
+                UCDTMain main = Ui.Field<UCDTMain>(form, "ucdtMain1");
+                Ui.Field<ListBox>(main.ucdtSummaryStatistics, "lst_available").SelectedIndex = 0;
+                Ui.Call(main.ucdtSummaryStatistics, "btn_add_Click", null, EventArgs.Empty);
+            });
+            Assert.Equal(new[] { Tag("DisplayTemplate.Validation") }, Messages(() => Ui.Call(form, "btn_ok_Click", null, EventArgs.Empty)));
+            Close(form);
+            Assert.Empty(Ui.Run(() => template.DisplaySummaryStats.IncludedColumnsList));
+
+            string question = Tag("DisplayTemplate.DeleteValidation");
+            try
+            {
+                Ui.Answer = text => text == question ? DialogResult.No : DialogResult.OK;
+                Ui.Run(() => list.SelectedItem = template);
+                Assert.Equal(new[] { question }, Messages(() => Ui.Call(page, "btn_deletetabular_Click", null, EventArgs.Empty)));
+                Assert.True(Ui.Run(() => WallBoardApp.Instance.DisplayTemplateList.Contains(template) && WallBoardApp.Instance.ViewMapList.Contains(view)));
+
+                Ui.Answer = text => text == question ? DialogResult.Yes : DialogResult.OK;
+                Ui.Run(() => list.SelectedItem = template);
+                Assert.Equal(new[] { question }, Messages(() => Ui.Call(page, "btn_deletetabular_Click", null, EventArgs.Empty)));
+            }
+            finally
+            {
+                Ui.Answer = text => DialogResult.OK;
+            }
+            Ui.Run(() =>
+            {
+                WallBoardApp.Instance.DisplayTemplateList = new List<DisplayTemplate>();
+                WallBoardApp.Instance.LoadDisplayTemplates();
+                WallBoardApp.Instance.ViewMapList = new List<ViewMap>();
+                WallBoardApp.Instance.LoadViewMaps();
+            });
+            Assert.DoesNotContain(Ui.Run(() => WallBoardApp.Instance.DisplayTemplateList), t => t.Id == template.Id);
+            Assert.DoesNotContain(Ui.Run(() => WallBoardApp.Instance.ViewMapList), v => v.Id == view.Id);
+            Assert.DoesNotContain(Ui.Run(() => WallBoardApp.Instance.ViewsToShowInDashboard), v => v.Id == view.Id);
+            Close(home);
+        }
+
+        [Fact]
+        public void ViewRefusesAnEmptyOrRepeatedNameAndNoTemplate()
+        {
+            HomePage home = Home();
+            Ui.Run(() =>
+            {
+                if (WallBoardApp.Instance.DisplayTemplateList.Count == 0)
+                    WallBoardApp.Instance.DisplayTemplateList.Add(new DisplayTemplate("Base W9", false));
+                if (!WallBoardApp.Instance.ViewMapList.Exists(v => v.Name == "Taken W9"))
+                    WallBoardApp.Instance.ViewMapList.Add(new ViewMap { Id = "VM_@taken", Name = "Taken W9", DisplayTemplateID = WallBoardApp.Instance.DisplayTemplateList[0].Id, FontSize = "12" });
+            });
+            int count = Ui.Run(() => WallBoardApp.Instance.ViewMapList.Count);
+            UCManageView page = Page<UCManageView>(home, "btnView_Click", "uCManageViewUerCtrl");
+            TextBox name = Ui.Run(() => { Ui.Call(page, "btn_addview_Click", null, EventArgs.Empty); return Ui.Field<TextBox>(page, "txt_name"); });
+            Assert.Equal(new[] { Tag("View.NameCannotEmpty") }, Messages(() => Ui.Call(page, "btn_ok_Click", null, EventArgs.Empty)));
+            Ui.Run(() => name.Text = "Taken W9");
+            Assert.Equal(new[] { Tag("View.NameAlreadyExist") }, Messages(() => Ui.Call(page, "btn_ok_Click", null, EventArgs.Empty)));
+            Ui.Run(() => { name.Text = "No template W9"; Ui.Field<ComboBox>(page, "cmb_template").SelectedIndex = -1; });
+            Assert.Equal(new[] { Tag("View.OneDisplayTemplate") }, Messages(() => Ui.Call(page, "btn_ok_Click", null, EventArgs.Empty)));
+            Assert.Equal(count, Ui.Run(() => WallBoardApp.Instance.ViewMapList.Count));
             Close(home);
         }
     }
