@@ -265,8 +265,8 @@ namespace UnityDashboard
                         Containerpanel.Controls.Clear();
                     }
                     this.Controls.Clear();
-                    Dispose();
                     this.Close();
+                    Dispose();
                 }
                 else
                     ShowNameValidation(WallBoardApp.Instance.GetLanguageTagValue(txtbx_Name.Text == string.Empty ? "UserGroup.Users.SaveValidationMessage" : "ChartingTemplate.DefaultDatasource.SaveValidationMessage"));
@@ -298,8 +298,8 @@ namespace UnityDashboard
                     Containerpanel.Controls.Clear();
                 }
                 this.Controls.Clear();
-                Dispose();
                 this.Close();
+                Dispose();
             }
             catch (Exception ex)
             {

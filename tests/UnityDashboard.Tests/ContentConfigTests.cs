@@ -153,6 +153,8 @@ namespace UnityDashboard.Tests
                 Ui.Call(form, "btn_save_Click", null, EventArgs.Empty);
             });
             Assert.True(Ui.WaitFor(() => form.IsDisposed));
+            // The form closes before it is disposed, so the modal loop gives HomePage back.
+            Assert.True(Ui.Run(() => home.Enabled));
 
             VisualTemplate template = Ui.Run(() =>
             {
@@ -259,7 +261,8 @@ namespace UnityDashboard.Tests
             Ui.Run(() => name.Text = "Empty W9");
             Assert.Equal(new[] { Tag("DisplayTemplate.Prompt.AtleastOneItemInIncludedList") }, Messages(() => Ui.Call(form, "btn_ok_Click", null, EventArgs.Empty)));
             Assert.True(Ui.Run(() => form.Visible));
-            Close(form);
+            Ui.Run(() => Ui.Call(form, "btn_cancel_Click", null, EventArgs.Empty));
+            Assert.True(Ui.WaitFor(() => form.IsDisposed && home.Enabled));
 
             ChartingTemplateForm chart = Open<ChartingTemplateForm>(page, "btn_addcharting_Click");
             TextBox title = Ui.Run(() => Ui.Field<TextBox>(chart, "txtbx_Name"));
@@ -275,7 +278,8 @@ namespace UnityDashboard.Tests
             });
             Assert.Equal(new[] { Tag("DisplayTemplate.AlreadyExsist") }, Messages(() => Ui.Call(chart, "btn_save_Click", null, EventArgs.Empty)));
             Assert.True(Ui.Run(() => chart.Visible));
-            Close(chart);
+            Ui.Run(() => Ui.Call(chart, "btn_close_Click", null, EventArgs.Empty));
+            Assert.True(Ui.WaitFor(() => chart.IsDisposed && home.Enabled));
 
             Assert.Equal(tabular, Ui.Run(() => WallBoardApp.Instance.DisplayTemplateList.Count));
             Assert.Equal(graphical, Ui.Run(() => WallBoardApp.Instance.VisualTemplateList.Count));
