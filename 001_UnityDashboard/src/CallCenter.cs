@@ -12,7 +12,6 @@ namespace UnityDashboard
     /// contact-centre events set the counters; each counter with a change event raises it only
     /// when its value really changes. Counters never go below zero, like QueueMediaStreams.Unanswered.
     /// </summary>
-    [Serializable]
     public class CallCenter
     {
         #region Delegates
