@@ -197,6 +197,9 @@ namespace UnityDashboard
             grid.Columns.Clear();
             grid.DefaultCellStyle.Font = new Font(WallBoardApp.ApplicationFont, fontSize, FontStyle.Regular);
             grid.ColumnHeadersDefaultCellStyle.Font = new Font(WallBoardApp.ApplicationFont, fontSize, FontStyle.Bold);
+            // Rows made from here on fit the font: Mono sizes no rows to their cells and draws no
+            // text that is taller than its row.
+            grid.RowTemplate.Height = grid.DefaultCellStyle.Font.Height + 8;
             grid.Columns.Add(NewColumn("Name", WallBoardApp.Instance.GetLanguageTagValue("Misc.Name"), null));
             foreach (StatsColumn column in columns)
             {
