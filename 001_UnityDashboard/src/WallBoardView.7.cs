@@ -236,6 +236,17 @@ namespace UnityDashboard
         }
 
         /// <summary>
+        /// The agent state of a row's copy of a user, as the call-centre-only path copies it inline.
+        /// </summary>
+        private void CopyAgentState(BWUser user, BWUser copy)
+        {
+            copy.ACDState = user.ACDState;
+            copy.ACDStateStartTime = user.ACDStateStartTime.ToLocalTime();
+            copy.ACDStateDuration = GetTimeDuration(copy.ACDStateStartTime);
+            copy.ACDAndHookState = user.HookState != "Call" ? user.ACDState : string.IsNullOrEmpty(user.ACDState) ? user.HookState : user.ACDState + "/" + user.HookState;
+        }
+
+        /// <summary>
         /// Sets the joined-queue counts of every user back to 0 before a rebuild counts them again.
         /// </summary>
         private void ClearAgentsJoinedState()

@@ -151,6 +151,7 @@ namespace UnityDashboard
                                                         {
                                                             tempIncludedUser.HookStateDuration = GetTimeDuration(objIncludedUser.HookStateStartTime);
                                                         }
+                                                        CopyAgentState(objIncludedUser, tempIncludedUser);
                                                         tempIncludedUser.InboundIdleStartTime = objIncludedUser.InboundIdleStartTime;
                                                         tempIncludedUser.OutboundIdleStartTime = objIncludedUser.OutboundIdleStartTime;
                                                         tempIncludedUser.InboundIdleDuration = objIncludedUser.InboundIdleDuration;
@@ -724,6 +725,7 @@ namespace UnityDashboard
                                             {
                                                 objIncludedUser1.HookStateDuration = GetTimeDuration(objIncludedUser.HookStateStartTime);
                                             }
+                                            CopyAgentState(objIncludedUser, objIncludedUser1);
                                             objIncludedUser1.InboundIdleStartTime = objIncludedUser.InboundIdleStartTime;
                                             objIncludedUser1.OutboundIdleStartTime = objIncludedUser.OutboundIdleStartTime;
                                             objIncludedUser1.InboundIdleDuration = objIncludedUser.InboundIdleDuration;
@@ -814,6 +816,7 @@ namespace UnityDashboard
                                             {
                                                 objIncludedUser1.HookStateDuration = GetTimeDuration(objIncludedUser.HookStateStartTime);
                                             }
+                                            CopyAgentState(objIncludedUser, objIncludedUser1);
                                             objIncludedUser1.InboundIdleStartTime = objIncludedUser.InboundIdleStartTime;
                                             objIncludedUser1.OutboundIdleStartTime = objIncludedUser.OutboundIdleStartTime;
                                             objIncludedUser1.InboundIdleDuration = objIncludedUser.InboundIdleDuration;
