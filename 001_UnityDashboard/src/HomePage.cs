@@ -1592,7 +1592,7 @@ namespace UnityDashboard
             // 
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
-            this.AutoSize = true;
+            this.AutoSize = false;
             this.ClientSize = new System.Drawing.Size(1184, 621);
             this.Controls.Add(this.containerPanel);
             this.Controls.Add(this.mainBtnpanel);

@@ -54,6 +54,10 @@ namespace UnityDashboard
             this.EnableMinimizeButton(false);
             this.btn_Close.Click += this.btn_Close_Click;
             this.timer.Tick += this.timer_Tick;
+            // The banner follows the clock and the connection state every second while it shows.
+            Timer bannerTimer = new Timer { Interval = 1000 };
+            bannerTimer.Tick += (sender, e) => { if (Visible) { ChangeNetworklost(!WallBoardApp.Instance.IsInternetAvailable, false); CCServerConnected(); } };
+            bannerTimer.Start();
             ucWallboardUserCtrl.Dock = DockStyle.Fill;
             ucChartingDashboard.Dock = DockStyle.Fill;
             // Both children fill Outer and overlap, and BringToFront decides which one shows.
@@ -224,8 +228,8 @@ namespace UnityDashboard
                         WallBoardApp.LogInfo("when network available double checking weather there is internet or not." + "Called from Networkchange()");
                     }
                 }
-                // The clock label shows the time only when this method runs. Nothing else here
-                // refreshes it.
+                // The clock label shows the time only when this method runs; the banner timer
+                // runs it every second.
                 if (WallBoardApp.Instance.ObjSettings.IsCurrentTimeRequired)
                 {
                     lbl_networkLost.Visible = true;

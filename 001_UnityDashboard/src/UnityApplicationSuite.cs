@@ -732,6 +732,7 @@ namespace UnityDashboard
                 FailPendingRequests();
                 if (!isStopped)
                 {
+                    WallBoardApp.Instance.IsInternetAvailable = false;
                     reconnectTimer.Start();
                 }
                 return;
@@ -808,6 +809,7 @@ namespace UnityDashboard
                     {
                         user.SubscriptionIdSet.Clear();
                     }
+                    WallBoardApp.Instance.IsInternetAvailable = true;
                     WallBoardApp.LogConnection("CTI reconnected: " + SubscribeAll());
                     return;
                 }

@@ -128,7 +128,11 @@ namespace UnityDashboard
         public bool ClosingPending { get; set; }
         public bool HideTreeDisplay { get; set; }
         public bool IsCTIchanged { get; set; }
-        public bool IsInternetAvailable { get; set; }
+        /// <summary>
+        /// True until a network check or the CTI connection finds the connection gone; the banner
+        /// shows the view name while it holds and "Connection dropped" otherwise.
+        /// </summary>
+        public bool IsInternetAvailable { get; set; } = true;
         public bool IsDisplayVisualTemplate { get; set; }
         public bool IsCallcenterNotAssigned { get; set; }
         public bool IsCallcenterLimitExceed { get; set; }
