@@ -1,0 +1,215 @@
+using System;
+using System.Collections.Generic;
+using System.Drawing;
+using System.Linq;
+using System.Windows.Forms;
+using Xunit;
+
+namespace UnityDashboard.Tests
+{
+    // D12 tabular wallboard, D14 rotation / menu / full screen, D15 banner; behind the licence,
+    // whose state the tests set themselves.
+    public class WallboardTests
+    {
+        static HomePage home;
+
+        /// <summary>HomePage("StartUpComplete") with a licence set here, showing the wallboard page.</summary>
+        static UCDashboard OpenWallboard()
+        {
+            return Ui.Run(() =>
+            {
+                WallBoardApp app = WallBoardApp.Instance;
+                app.ObjLicensing.LicensingResponseSuccess = true;
+                app.ObjLicensing.LicenseType = LicenseType.Tabular100;
+                if (app.ObjSettings == null)
+                    app.ObjSettings = new Setting();
+                if (home == null || home.IsDisposed)
+                {
+                    home = new HomePage("StartUpComplete");
+                    home.Show();
+                    Ui.Call(home, "btnWallBoard_Click", null, EventArgs.Empty);
+                }
+                app.MainForm = home;
+                return home.ucDashboardusercontrol;
+            });
+        }
+
+        static DisplayTemplate Template(string id, int agentOption, int agents, string agentSort, params StatsColumn[] columns)
+        {
+            DisplayTemplate template = new DisplayTemplate { Id = id, Name = id, DisplayUserStats = new UserStats(), DisplaySummaryStats = new SummaryStats() };
+            template.DisplaySummaryStats.IncludedColumnsList = columns.OfType<SummaryStatsColumn>().ToList();
+            template.DisplaySummaryStats.QueueDisplayOption = (int)SummaryStats.QueueDisplayOptions.All;
+            template.DisplayUserStats.IncludedColumnsList = columns.OfType<UserStatsColumn>().ToList();
+            template.DisplayUserStats.AgentDisplayOption = agentOption;
+            template.DisplayUserStats.NumberOfAgents = agents;
+            template.DisplayUserStats.AgentBasedOnSelectedValue = agentSort;
+            return template;
+        }
+
+        static ViewMap View(string name, string templateId, params string[] queues)
+        {
+            return new ViewMap { Id = "VM_" + name, Name = name, DisplayTemplateID = templateId, CheckedCallCenterList = queues.ToList(), CheckedUserGroupList = new List<string>(),
+                DisplayDuration = 30, FontSize = "12", IsIncludeCallCenterCalls = true, IsIncludeNonCallCenterCalls = true, IsIncludeNameinDisplay = true, IsShowViewinDashboard = true };
+        }
+
+        static void Use(DisplayTemplate template, params ViewMap[] views)
+        {
+            Ui.Run(() =>
+            {
+                WallBoardApp app = WallBoardApp.Instance;
+                app.DisplayTemplateList.RemoveAll(t => t.Id == template.Id);
+                app.DisplayTemplateList.Add(template);
+                app.ViewMapList = views.ToList();
+                app.ViewsToShowInDashboard = views.ToList();
+            });
+        }
+
+        /// <summary>The texts of a grid's cells (call on the UI thread).</summary>
+        static string[][] Rows(UCDashboard dashboard, string grid)
+        {
+            return Ui.Field<DataGridView>(dashboard.ucWallboardUserCtrl, grid).Rows.Cast<DataGridViewRow>()
+                .Select(row => row.Cells.Cast<DataGridViewCell>().Select(cell => Convert.ToString(cell.FormattedValue)).ToArray()).ToArray();
+        }
+
+        /// <summary>The live stand-ins: OCI login and directory, then the CTI subscriptions, once.</summary>
+        static bool connected;
+        static void Connect()
+        {
+            StandIns.Start();
+            if (connected)
+                return;
+            Ui.Run(() =>
+            {
+                WallBoardApp app = WallBoardApp.Instance;
+                app.ObjSettings = new Setting { LoginID = "super1@example.test", Password = "super1pass" };
+                StandIns.UseFor(app.ObjSettings);
+                app.LastLoginUser = app.ObjSettings.LoginID;
+                Assert.Equal("Success", app.App.LoginAndLoadDirectory());
+                Assert.Equal("StartUpComplete", app.App.ConnectCti());
+            });
+            connected = true;
+        }
+
+        [Fact]
+        public void TheRowsOfAViewComeFromTheLiveQueueAndAgentFiguresWithThresholdSortAndTopN()
+        {
+            Connect();
+            SummaryStatsColumn inQueue = new SummaryStatsColumn { Column = "queueCallsInQueue", Header = "", ValueType = StatsColumn.DataType.INTEGER,
+                Thresholds = new List<Threshold> { new Threshold { Start = "1", End = "100", Colour = "Red" } } };
+            UserStatsColumn state = new UserStatsColumn { Column = "agentAcdState", Header = "", ValueType = StatsColumn.DataType.OTHERS };
+            // Top 1 agent by name, largest first: of Bob Baker and Carol Clark, Carol.
+            DisplayTemplate template = Template("DT_w8live", (int)SummaryStats.QueueDisplayOptions.TopNinDescending, 1, "Name", inQueue, state);
+            ViewMap view = View("Support only", template.Id, "support@example.test");
+            view.IsDisplayTotal = false;
+            Use(template, view);
+            UCDashboard dashboard = OpenWallboard();
+            StandIns.Control("/control/agent/state?agent=agent3@example.test&state=Unavailable");
+            StandIns.Control("/control/call/add?queue=support@example.test");
+
+            // The right-click menu's handler shows the view.
+            Ui.Run(() => Ui.Call(dashboard, "ContextMenuItemClickHandler", new MenuItem(view.Name), EventArgs.Empty));
+
+            Assert.True(Ui.WaitFor(() => Rows(dashboard, "grd_queues").Length == 1 && Rows(dashboard, "grd_queues")[0][1] == "1"
+                && Rows(dashboard, "grd_agents").Length == 1 && Rows(dashboard, "grd_agents")[0][1].StartsWith("Unavailable"), 15000));
+            Assert.Equal(new[] { "Support", "1" }, Ui.Run(() => Rows(dashboard, "grd_queues")[0]));
+            Assert.Equal("Carol Clark", Ui.Run(() => Rows(dashboard, "grd_agents")[0][0]));
+            Assert.Equal("Support only", Ui.Run(() => WallBoardApp.Instance.SelectedWallBoardView.ViewOfWallBoard.Name));
+            Color back = Ui.Run(() =>
+            {
+                DataGridView grid = Ui.Field<DataGridView>(dashboard.ucWallboardUserCtrl, "grd_queues");
+                DataGridViewCellFormattingEventArgs e = new DataGridViewCellFormattingEventArgs(1, 0, "1", typeof(string), new DataGridViewCellStyle());
+                Ui.Call(dashboard.ucWallboardUserCtrl, "Grid_CellFormatting", grid, e);
+                return e.CellStyle.BackColor;
+            });
+            Assert.Equal(Color.FromArgb(252, 106, 99).ToArgb(), back.ToArgb());
+        }
+
+        [Fact]
+        public void AViewWithoutDataShowsHyphensForColumnsNotOfItsQueueTypeAndNoAgentRows()
+        {
+            const string queue = "w8empty@example.test";
+            Ui.Run(() => WallBoardApp.Instance.BWCallCenterDictionary[queue] = new CallCenter { LoginId = queue, Name = "Empty", CallcenterType = QueueType.CallCenter });
+            try
+            {
+                DisplayTemplate template = Template("DT_w8empty", (int)SummaryStats.QueueDisplayOptions.All, 0, null,
+                    new SummaryStatsColumn { Column = "queueCallsInQueue", Header = "", ValueType = StatsColumn.DataType.INTEGER },
+                    new SummaryStatsColumn { Column = "queueWebChatQueued", Header = "", ValueType = StatsColumn.DataType.INTEGER },
+                    new UserStatsColumn { Column = "InboundCalls", Header = "", ValueType = StatsColumn.DataType.INTEGER });
+                ViewMap view = View("Empty", template.Id, queue);
+                Use(template, view);
+                UCDashboard dashboard = OpenWallboard();
+                Ui.Run(() => dashboard.ucWallboardUserCtrl.ShowTabularViewInDashboard(view));
+
+                string[][] queues = Ui.Run(() => Rows(dashboard, "grd_queues"));
+                Assert.Equal(new[] { "Empty", "0", "-" }, queues.Single());
+                Assert.Empty(Ui.Run(() => Rows(dashboard, "grd_agents")));
+            }
+            finally
+            {
+                Ui.Run(() => WallBoardApp.Instance.BWCallCenterDictionary.Remove(queue));
+            }
+        }
+
+        [Fact]
+        public void RotationMovesToTheNextViewAndFullScreenGoesOnAndOff()
+        {
+            DisplayTemplate template = Template("DT_w8rotate", (int)SummaryStats.QueueDisplayOptions.All, 0, null,
+                new SummaryStatsColumn { Column = "queueCallsInQueue", Header = "", ValueType = StatsColumn.DataType.INTEGER });
+            ViewMap first = View("First", template.Id), second = View("Second", template.Id);
+            second.DisplayDuration = 20;
+            Use(template, first, second);
+            UCDashboard dashboard = OpenWallboard();
+            Ui.Run(() => dashboard.ucWallboardUserCtrl.ShowTabularViewInDashboard(first));
+            Timer timer = Ui.Field<Timer>(dashboard, "timer");
+            Assert.True(Ui.Run(() => timer.Enabled && timer.Interval == 30000));
+
+            Ui.Run(() => Ui.Call(dashboard, "timer_Tick", timer, EventArgs.Empty));
+            Assert.Equal("Second", Ui.Run(() => WallBoardApp.Instance.SelectedWallBoardView.ViewOfWallBoard.Name));
+            Assert.Equal(20000, Ui.Run(() => timer.Interval));
+            Ui.Run(() => Ui.Call(dashboard, "timer_Tick", timer, EventArgs.Empty));
+            Assert.Equal("First", Ui.Run(() => WallBoardApp.Instance.SelectedWallBoardView.ViewOfWallBoard.Name));
+            ContextMenu menu = Ui.Run(() => { ContextMenu m = new ContextMenu(); dashboard.BindContextMenu(m); return m; });
+            Assert.Equal(new[] { "First", "Second" }, menu.MenuItems.Cast<MenuItem>().Select(item => item.Text));
+
+            // Full screen hides the menu and shows the dashboard's own buttons; Escape leaves it
+            // and saves that the wallboard is not in full screen.
+            Ui.Run(() => { home.ShowHeaderPanel(); Ui.Call(home, "resizeBtn_Click", null, EventArgs.Empty); });
+            Assert.False(Ui.Run(() => Ui.Field<Control>(home, "mainBtnpanel").Visible));
+            Assert.True(Ui.Run(() => Ui.Field<Button>(dashboard, "btn_Minimize").Visible));
+            Ui.Run(() => WallBoardApp.Instance.ObjSettings.IsFullScreenState = true);
+            Message escape = new Message();
+            Ui.Run(() => Ui.Call(dashboard, "ProcessCmdKey", escape, Keys.Escape));
+            Assert.True(Ui.Run(() => Ui.Field<Control>(home, "mainBtnpanel").Visible));
+            Assert.False(Ui.Run(() => Ui.Field<Button>(dashboard, "btn_Minimize").Visible || WallBoardApp.Instance.ObjSettings.IsFullScreenState));
+        }
+
+        [Fact]
+        public void TheBannerFollowsTheConnectionStateAndTheClock()
+        {
+            DisplayTemplate template = Template("DT_w8banner", (int)SummaryStats.QueueDisplayOptions.All, 0, null,
+                new SummaryStatsColumn { Column = "queueCallsInQueue", Header = "", ValueType = StatsColumn.DataType.INTEGER });
+            ViewMap view = View("Banner view", template.Id);
+            Use(template, view);
+            UCDashboard dashboard = OpenWallboard();
+            Ui.Run(() => dashboard.ucWallboardUserCtrl.ShowTabularViewInDashboard(view));
+            Label name = Ui.Field<Label>(dashboard, "lbl_summarystatistics"), clock = Ui.Field<Label>(dashboard, "lbl_networkLost"), server = Ui.Field<Label>(dashboard, "lbl_CCMessage");
+            string dropped = Ui.Run(() => WallBoardApp.Instance.GetLanguageTagValue("Prompt.ConnectionDropped"));
+            try
+            {
+                Assert.Equal("Banner view", Ui.Run(() => name.Text));
+                string time = Ui.Run(() => clock.Text);
+                Assert.True(Ui.WaitFor(() => clock.Text != time, 3000));
+
+                Ui.Run(() => WallBoardApp.Instance.IsInternetAvailable = false);
+                Assert.True(Ui.WaitFor(() => name.Text == dropped, 3000));
+                Ui.Run(() => { WallBoardApp.Instance.IsInternetAvailable = true; WallBoardApp.Instance.IMOverRiddenReceived = true; });
+                Assert.True(Ui.WaitFor(() => name.Text == "Banner view" && server.Visible
+                    && server.Text == WallBoardApp.Instance.GetLanguageTagValue("ContactCenter.NotConnectedToServer"), 3000));
+            }
+            finally
+            {
+                Ui.Run(() => { WallBoardApp.Instance.IsInternetAvailable = true; WallBoardApp.Instance.IMOverRiddenReceived = false; });
+            }
+        }
+    }
+}
