@@ -181,10 +181,11 @@ namespace UnityDashboard
         /// <summary>
         /// The light refresh between two rebuilds: only the running times of the rows already built
         /// (longest waits of the queues; idle, ACD-state and hook-state durations of the agents)
-        /// are brought up to date. These properties notify the bound grid.
+        /// are brought up to date. These properties notify the bound grid. The next call rebuilds.
         /// </summary>
         private void UpadateQueueandUserAgentList()
         {
+            Ispopulate = true;
             try
             {
                 foreach (WallBoardViewSummaryRow row in SummaryRowList)

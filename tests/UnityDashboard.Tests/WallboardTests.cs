@@ -103,21 +103,24 @@ namespace UnityDashboard.Tests
             view.IsDisplayTotal = false;
             Use(template, view);
             UCDashboard dashboard = OpenWallboard();
+            StandIns.Control("/control/agent/state?agent=agent3@example.test&state=Available");
+
+            // The right-click menu's handler shows the view; the call and the agent's new state
+            // reach its rows at a later refresh.
+            Ui.Run(() => Ui.Call(dashboard, "ContextMenuItemClickHandler", new MenuItem(view.Name), EventArgs.Empty));
+            string queued = Ui.Run(() => (WallBoardApp.Instance.BWCallCenterDictionary["support@example.test"].InboundQueuedCalls + 1).ToString());
             StandIns.Control("/control/agent/state?agent=agent3@example.test&state=Unavailable");
             StandIns.Control("/control/call/add?queue=support@example.test");
 
-            // The right-click menu's handler shows the view.
-            Ui.Run(() => Ui.Call(dashboard, "ContextMenuItemClickHandler", new MenuItem(view.Name), EventArgs.Empty));
-
-            Assert.True(Ui.WaitFor(() => Rows(dashboard, "grd_queues").Length == 1 && Rows(dashboard, "grd_queues")[0][1] == "1"
+            Assert.True(Ui.WaitFor(() => Rows(dashboard, "grd_queues").Length == 1 && Rows(dashboard, "grd_queues")[0][1] == queued
                 && Rows(dashboard, "grd_agents").Length == 1 && Rows(dashboard, "grd_agents")[0][1].StartsWith("Unavailable"), 15000));
-            Assert.Equal(new[] { "Support", "1" }, Ui.Run(() => Rows(dashboard, "grd_queues")[0]));
+            Assert.Equal("Support", Ui.Run(() => Rows(dashboard, "grd_queues")[0][0]));
             Assert.Equal("Carol Clark", Ui.Run(() => Rows(dashboard, "grd_agents")[0][0]));
             Assert.Equal("Support only", Ui.Run(() => WallBoardApp.Instance.SelectedWallBoardView.ViewOfWallBoard.Name));
             Color back = Ui.Run(() =>
             {
                 DataGridView grid = Ui.Field<DataGridView>(dashboard.ucWallboardUserCtrl, "grd_queues");
-                DataGridViewCellFormattingEventArgs e = new DataGridViewCellFormattingEventArgs(1, 0, "1", typeof(string), new DataGridViewCellStyle());
+                DataGridViewCellFormattingEventArgs e = new DataGridViewCellFormattingEventArgs(1, 0, queued, typeof(string), new DataGridViewCellStyle());
                 Ui.Call(dashboard.ucWallboardUserCtrl, "Grid_CellFormatting", grid, e);
                 return e.CellStyle.BackColor;
             });
