@@ -734,6 +734,7 @@ namespace UnityDashboard
                 FailPendingRequests();
                 if (!isStopped)
                 {
+                    WallBoardApp.Instance.IsInternetAvailable = false;
                     reconnectTimer.Start();
                 }
                 return;
@@ -810,6 +811,7 @@ namespace UnityDashboard
                     {
                         user.SubscriptionIdSet.Clear();
                     }
+                    WallBoardApp.Instance.IsInternetAvailable = true;
                     WallBoardApp.LogConnection("CTI reconnected: " + SubscribeAll());
                     return;
                 }

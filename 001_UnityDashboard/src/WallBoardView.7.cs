@@ -181,10 +181,11 @@ namespace UnityDashboard
         /// <summary>
         /// The light refresh between two rebuilds: only the running times of the rows already built
         /// (longest waits of the queues; idle, ACD-state and hook-state durations of the agents)
-        /// are brought up to date. These properties notify the bound grid.
+        /// are brought up to date. These properties notify the bound grid. The next call rebuilds.
         /// </summary>
         private void UpadateQueueandUserAgentList()
         {
+            Ispopulate = true;
             try
             {
                 foreach (WallBoardViewSummaryRow row in SummaryRowList)
@@ -233,6 +234,17 @@ namespace UnityDashboard
         private string FormatDuration(TimeSpan duration)
         {
             return duration.ToString(StringFormatter(duration));
+        }
+
+        /// <summary>
+        /// The agent state of a row's copy of a user, as the call-centre-only path copies it inline.
+        /// </summary>
+        private void CopyAgentState(BWUser user, BWUser copy)
+        {
+            copy.ACDState = user.ACDState;
+            copy.ACDStateStartTime = user.ACDStateStartTime.ToLocalTime();
+            copy.ACDStateDuration = GetTimeDuration(copy.ACDStateStartTime);
+            copy.ACDAndHookState = user.HookState != "Call" ? user.ACDState : string.IsNullOrEmpty(user.ACDState) ? user.HookState : user.ACDState + "/" + user.HookState;
         }
 
         /// <summary>
