@@ -14,6 +14,7 @@ namespace UnityDashboard
     public partial class CallCenterLogin : UCUnityDashboardBase
     {
         public CallCenter objCallcenter;
+        private CallCenter shownCallcenter;
 
         public CallCenterLogin()
         {
@@ -45,16 +46,18 @@ namespace UnityDashboard
         }
 
         /// <summary>
-        /// Shows the selected call centre with its saved password.
+        /// Shows the selected call centre with its saved password; shown again after a refused OK
+        /// (Settings.Ok), the page keeps what was typed.
         /// </summary>
         public void LoadPage()
         {
             try
             {
-                if (objCallcenter == null)
+                if (objCallcenter == null || objCallcenter == shownCallcenter)
                 {
                     return;
                 }
+                shownCallcenter = objCallcenter;
                 lbl_queue.Text = objCallcenter.Name;
                 txt_login.Text = objCallcenter.LoginId;
                 Cls saved = FindLogin(WallBoardApp.Instance.CcListFromFile, objCallcenter.LoginId);
@@ -174,6 +177,7 @@ namespace UnityDashboard
                     WallBoardApp.Instance.ObjSettings.IsCLoginFailAlert = chk_showAlert.Checked;
                     WallBoardApp.Instance.ObjSettingsForm.SaveUserSettings();
                 }
+                shownCallcenter = null;
                 WallBoardApp.Instance.ObjSettingsForm.showTreeNode(5);
             }
             catch (Exception ex)
@@ -189,7 +193,7 @@ namespace UnityDashboard
         {
             try
             {
-                LoadPage();
+                shownCallcenter = null;
                 WallBoardApp.Instance.ObjSettingsForm.showTreeNode(5);
             }
             catch (Exception ex)

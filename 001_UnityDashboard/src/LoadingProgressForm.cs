@@ -102,6 +102,14 @@ namespace UnityDashboard
                 app.ObjSettings.OciServer = app.ObjBranding.replacementVoipServer;
                 return "ReplacementVoipServerChanged";
             }
+            // The CTI server cannot be typed in (Network page): it comes from branding, and
+            // Settings saves it when IsCTIchanged is set.
+            if (!string.IsNullOrWhiteSpace(app.ObjBranding.CtiServerHost) && (app.ObjBranding.CtiServerHost != app.ObjSettings.CtiServer || app.ObjBranding.CtiServerPort != app.ObjSettings.CtiPort))
+            {
+                app.ObjSettings.CtiServer = app.ObjBranding.CtiServerHost;
+                app.ObjSettings.CtiPort = app.ObjBranding.CtiServerPort;
+                app.IsCTIchanged = true;
+            }
 
             ShowStep(3, "Prompt.DownloadingLibraries");
             if (!new AvailableLanguage().SendAvailableLanguageRequest())

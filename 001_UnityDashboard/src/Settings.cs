@@ -419,7 +419,6 @@ namespace UnityDashboard
             {
                 if (isCallcenterLoginPage)//if this is the callcenter login page
                 {
-                    isCallcenterLoginPage = false;
                     if (!objCallCenterLogin.Validate())
                     {
                         //get back to the login page
@@ -429,6 +428,7 @@ namespace UnityDashboard
                     }
                     else
                     {
+                        isCallcenterLoginPage = false;
                         objCallCenterLogin.DoOk();
                     }
                 }

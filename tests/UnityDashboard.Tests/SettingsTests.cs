@@ -1,0 +1,333 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Net;
+using System.Windows.Forms;
+using Xunit;
+
+namespace UnityDashboard.Tests
+{
+    // D2-D9, D11: the Settings screen's pages, saved by its own OK and read back at the next start.
+    public class SettingsTests
+    {
+        const string Login = "agent1@example.test";
+        static HomePage home;
+
+        static Setting Saved()
+        {
+            return new Setting
+            {
+                LoginID = Login, Password = "agent1pass", IsRememberLoginID = true, IsRememberPassword = true,
+                OciServer = "127.0.0.1", OciPort = "2208", CtiServer = "127.0.0.1", CtiPort = "8011", SubscriptionCount = 10
+            };
+        }
+
+        /// <summary>The Settings screen as HomePage builds it when the start ends on "InvalidLoginDetails".</summary>
+        static Settings Open(Setting saved)
+        {
+            return Ui.Run(() =>
+            {
+                WallBoardApp app = WallBoardApp.Instance;
+                app.ObjSettings = saved;
+                app.LastLoginUser = saved == null ? null : saved.LoginID;
+                app.ObjInstallationSettings = null;
+                app.HideTreeDisplay = false;
+                app.IsCTIchanged = false;
+                string file = Path.Combine(app.AppFolderPath, Login, "Settings.xml");
+                if (File.Exists(file))
+                    File.Delete(file);
+                if (home != null)
+                    home.Dispose();
+                home = new HomePage("InvalidLoginDetails");
+                home.Show();
+                return app.ObjSettingsForm;
+            });
+        }
+
+        static T Page<T>(Settings form, string name) { return Ui.Field<T>(form, name); }
+
+        static T Box<T>(Settings form, string page, string name) { return Ui.Field<T>(Ui.Field<object>(form, page), name); }
+
+        static Control Shown(Settings form) { return Ui.Field<Panel>(form, "viewAreaPanel").Controls[0]; }
+
+        /// <summary>The next start's reading of the saved settings (LoadingProgressForm's first step).</summary>
+        static Setting NextStart()
+        {
+            return Ui.Run(() =>
+            {
+                WallBoardApp app = WallBoardApp.Instance;
+                app.ObjSettings = null;
+                app.LastLoginUser = File.ReadAllText(Path.Combine(app.AppFolderPath, "LoginDetails.txt")).Trim();
+                app.LoadUserSettings();
+                return app.ObjSettings;
+            });
+        }
+
+        static Setting SaveAndReadBack(Action<Settings> change)
+        {
+            Settings form = Open(Saved());
+            Ui.Run(() => { change(form); Ui.Call(form, "Ok"); });
+            return NextStart();
+        }
+
+        static string Tag(string tag) { return Ui.Run(() => WallBoardApp.Instance.GetLanguageTagValue(tag)); }
+
+        [Fact]
+        public void LogInAtFirstStartIsSavedEncryptedAndTheNextStartLogsInWithIt()
+        {
+            StandIns.Start();
+            Settings form = Open(null);
+            Assert.IsType<Authentication>(Ui.Run(() => Shown(form)));
+            Ui.Run(() =>
+            {
+                Box<TextBox>(form, "objAuthentication", "txt_username").Text = Login;
+                Box<TextBox>(form, "objAuthentication", "txt_password").Text = "agent1pass";
+                Page<Network>(form, "objNetwork").txt_oci_sa.Text = "127.0.0.1";
+                Page<Network>(form, "objNetwork").txt_oci_port.Text = StandIns.Oci.ToString();
+                Ui.Call(form, "Ok");
+            });
+            string folder = Ui.Run(() => WallBoardApp.Instance.AppFolderPath);
+            Assert.Equal(Login, File.ReadAllText(Path.Combine(folder, "LoginDetails.txt")));
+            string file = File.ReadAllText(Path.Combine(folder, Login, "Settings.xml"));
+            Assert.DoesNotContain("agent1pass", file);
+            Assert.False(file.StartsWith("<"));
+            Assert.True(Ui.SawMessage(Tag("Prompt.RestartRequired")));
+
+            // The next start reads them back, logs in and ends on the refused licence; the CTI
+            // server it takes from branding is saved for the Network page and the tree.
+            Ui.Run(() => { WallBoardApp.Instance.ObjSettings = null; WallBoardApp.Instance.MainForm = null; new LoadingProgressForm("", 10).Show(); });
+            Assert.True(Ui.WaitFor(() => WallBoardApp.Instance.MainForm != null && WallBoardApp.Instance.MainForm.Visible));
+            Assert.True(Ui.SawMessage(Tag("prompt.Licence.InvalidLicence")));
+            Assert.Equal("agent1pass", Ui.Run(() => WallBoardApp.Instance.ObjSettings.Password));
+            Assert.Contains(Tag("Settings.Connection.Authentication.CallCenters"), Ui.Run(() =>
+                Nodes(Ui.Field<TreeView>(WallBoardApp.Instance.ObjSettingsForm, "treeView1").Nodes).Select(n => n.Text).ToList()));
+            Setting read = NextStart();
+            Assert.Equal(Login, read.LoginID);
+            Assert.Equal("agent1pass", new DESCodec().Decrypt(read.Password));
+            Assert.Equal(new[] { "127.0.0.1", StandIns.Oci.ToString(), "127.0.0.1", StandIns.Cti.ToString() }, new[] { read.OciServer, read.OciPort, read.CtiServer, read.CtiPort });
+        }
+
+        [Fact]
+        public void NetworkPortAndSubscriptionCountAreSavedByOk()
+        {
+            Setting read = SaveAndReadBack(form =>
+            {
+                Page<Network>(form, "objNetwork").txt_oci_port.Text = "19708";
+                Page<Network>(form, "objNetwork").txt_subscription_count.Text = "4";
+            });
+            Assert.Equal("19708", read.OciPort);
+            Assert.Equal(4, read.SubscriptionCount);
+        }
+
+        [Fact]
+        public void ProxySavedByOkIsWhatBackendUses()
+        {
+            Setting read = SaveAndReadBack(form =>
+            {
+                Box<TextBox>(form, "objProxy", "txt_server").Text = "127.0.0.1";
+                Box<TextBox>(form, "objProxy", "txt_port").Text = "3128";
+                Box<TextBox>(form, "objProxy", "txt_login").Text = "proxyuser";
+                Box<TextBox>(form, "objProxy", "txt_password").Text = "proxypass";
+                Box<TextBox>(form, "objProxy", "txt_domain").Text = "corp";
+            });
+            Assert.NotEqual("proxypass", read.ProxyPassword);
+            read.ProxyPassword = new DESCodec().Decrypt(read.ProxyPassword);
+
+            WebProxy proxy = (WebProxy)Ui.Run(() => new Backend().GetProxy());
+            Assert.Equal(new Uri("http://127.0.0.1:3128"), proxy.Address);
+            NetworkCredential credential = (NetworkCredential)proxy.Credentials;
+            Assert.Equal(new[] { "proxyuser", "proxypass", "corp" }, new[] { credential.UserName, credential.Password, credential.Domain });
+        }
+
+        [Fact]
+        public void QueueLoginRefusedWithoutPasswordThenSavedToAllQueuesInCallCentersXml()
+        {
+            Ui.Run(() =>
+            {
+                WallBoardApp app = WallBoardApp.Instance;
+                app.BWCallCenterDictionary.Clear();
+                app.BWCallCenterDictionary["sales@example.test"] = new CallCenter { Name = "Sales", LoginId = "sales@example.test" };
+                app.BWCallCenterDictionary["support@example.test"] = new CallCenter { Name = "Support", LoginId = "support@example.test" };
+                app.CcListFromFile = new List<Cls>();
+            });
+            Settings form = Open(Saved());
+            CallCenterLogin login = Ui.Run(() =>
+            {
+                form.showTreeNode(5);
+                ListBox list = Box<ListBox>(form, "objCallCenter", "listBoxcc");
+                Assert.Equal(2, list.Items.Count);
+                list.SelectedIndex = 0;
+                Ui.Call(Page<CallcenterList>(form, "objCallCenter"), "listBoxcc_MouseDoubleClick", list, null);
+                return (CallCenterLogin)Shown(form);
+            });
+            Ui.Run(() =>
+            {
+                Ui.Field<CheckBox>(login, "chk_applyToAll").Checked = true;
+                Ui.Call(form, "Ok");
+            });
+            Assert.True(Ui.SawMessage(Tag("Settings.Connection.Authentication.NoDetailsEntered")));
+            Assert.Same(login, Ui.Run(() => Shown(form)));
+            Ui.Run(() =>
+            {
+                Assert.True(Ui.Field<CheckBox>(login, "chk_applyToAll").Checked);
+                Ui.Field<TextBox>(login, "txt_password").Text = "queuepass";
+                Ui.Call(form, "Ok");
+            });
+            Assert.IsType<CallcenterList>(Ui.Run(() => Shown(form)));
+
+            string file = Ui.Run(() => File.ReadAllText(Path.Combine(WallBoardApp.Instance.ApplicationFolderPath, "CallCenters.xml")));
+            Assert.DoesNotContain("queuepass", file);
+            List<Cls> read = Ui.Run(() =>
+            {
+                WallBoardApp.Instance.CcListFromFile = null;
+                WallBoardApp.Instance.LoadCallCentersList();
+                return WallBoardApp.Instance.CcListFromFile;
+            });
+            Assert.Equal(new[] { "sales@example.test:queuepass", "support@example.test:queuepass" },
+                read.Select(c => c.LoginId + ":" + c.Password).OrderBy(s => s));
+        }
+
+        [Fact]
+        public void DisplayOptionsAreSavedByOk()
+        {
+            Setting read = SaveAndReadBack(form =>
+            {
+                Box<CheckBox>(form, "objDisplay", "chk_currtime").Checked = false;
+                Box<CheckBox>(form, "objDisplay", "chk_ResizeNeeded").Checked = true;
+                Box<CheckBox>(form, "objDisplay", "chk_UserPrivacyDialogbox").Checked = true;
+            });
+            Assert.Equal(new[] { false, true, true }, new[] { read.IsCurrentTimeRequired, read.IsRezizeInFullscreenNeeded, read.IsPrivacyPolicyDialogboxNeeded });
+        }
+
+        [Fact]
+        public void StatisticsFlagsAreSavedByOk()
+        {
+            Setting read = SaveAndReadBack(form =>
+            {
+                Box<CheckBox>(form, "objStatistics", "chk_ignoreHandleTime").Checked = false;
+                Box<CheckBox>(form, "objStatistics", "chk_ignoreSpeedOfAnswer").Checked = true;
+            });
+            Assert.False(read.IsIgnoreCurrentHandleTime);
+            Assert.True(read.IsIgnoreCurrentSpeedofAnswer);
+        }
+
+        [Fact]
+        public void ServiceLevelBandAndResetIntervalAreSavedByOk()
+        {
+            Setting read = SaveAndReadBack(form =>
+            {
+                DataGridView grid = Box<DataGridView>(form, "objServiceLevel", "grd_service_level");
+                grid.Rows[0].Cells["text_start"].Value = "10";
+                grid.Rows[0].Cells["text_end"].Value = "20";
+                Box<TextBox>(form, "objServiceLevel", "txtbx_Interval").Text = "00:30:00";
+            });
+            Assert.Equal("00:30:00", read.ServiceLevelInterval);
+            Assert.Equal(new[] { "10", "20" }, new[] { read.ServiceLevel.ServiceLevel1.Start, read.ServiceLevel.ServiceLevel1.End });
+        }
+
+        [Fact]
+        public void ChartIntervalsAreSavedByOk()
+        {
+            Setting read = SaveAndReadBack(form =>
+            {
+                Box<TextBox>(form, "objCharting", "txtbx_15min").Text = "6";
+                Box<TextBox>(form, "objCharting", "txtbx_30min").Text = "8";
+                Box<TextBox>(form, "objCharting", "txt_1hr").Text = "24";
+            });
+            Assert.Equal(new[] { 6, 8, 24 }, new[] { read.FifteenMinInterval, read.ThirtyMinInterval, read.OnehrInterval });
+        }
+
+        [Fact]
+        public void EachTreeNodeShowsItsPageCancelDropsChangesAndEnterSaves()
+        {
+            Settings form = Open(Saved());
+            var shown = Ui.Run(() =>
+            {
+                TreeView tree = Ui.Field<TreeView>(form, "treeView1");
+                var pages = new List<string>();
+                foreach (TreeNode node in Nodes(tree.Nodes))
+                {
+                    tree.SelectedNode = node;
+                    pages.Add(node.Text + ":" + Shown(form).GetType().Name);
+                }
+                return pages;
+            });
+            Assert.Equal(new[] { "Unity Settings:UnitySettings", "Dashboard:CallCenterWallboard", "Display:Display", "Statistics:Statistics",
+                "Service Level:ServiceLevel", "Graphical:Charting", "Language:Language", "Connection:Connection", "Network:Network",
+                "Proxy:Proxy", "Authentication:Authentication", "Call Centers:CallcenterList" }, shown);
+
+            Ui.Run(() =>
+            {
+                Box<CheckBox>(form, "objDisplay", "chk_currtime").Checked = false;
+                Box<TextBox>(form, "objCharting", "txtbx_15min").Text = "5";
+                Ui.Call(form, "but_cancel_Click", null, EventArgs.Empty);
+                Assert.True(Box<CheckBox>(form, "objDisplay", "chk_currtime").Checked);
+                Assert.Equal("12", Box<TextBox>(form, "objCharting", "txtbx_15min").Text);
+                Assert.True(WallBoardApp.Instance.ObjSettings.IsCurrentTimeRequired);
+                Assert.False(File.Exists(Path.Combine(WallBoardApp.Instance.ApplicationFolderPath, "Settings.xml")));
+
+                Box<TextBox>(form, "objCharting", "txtbx_15min").Text = "5";
+                Message message = new Message();
+                Ui.Call(form, "ProcessCmdKey", message, Keys.Return);
+            });
+            Assert.Equal(5, NextStart().FifteenMinInterval);
+        }
+
+        static IEnumerable<TreeNode> Nodes(TreeNodeCollection nodes)
+        {
+            foreach (TreeNode node in nodes)
+            {
+                yield return node;
+                foreach (TreeNode child in Nodes(node.Nodes))
+                    yield return child;
+            }
+        }
+
+        [Fact]
+        public void EachPageRefusesItsBadValueWithItsMessageAndSavesNothing()
+        {
+            var cases = new List<Tuple<string, string, string, Action<Settings>>>
+            {
+                Case("objAuthentication", "txt_username", "", "Settings.Connection.Authentication.NoDetailsEntered"),
+                Case("objAuthentication", "txt_username", "agent1", "Settings.Connection.Authentication.MustIncludeDomain"),
+                Case("objNetwork", "txt_oci_sa", " ", "Settings.Connection.Network.VoipServer.NotEntered"),
+                Case("objNetwork", "txt_oci_port", "22x8", "Settings.Connection.Network.VoipServerPort.Invalid"),
+                Case("objNetwork", "txt_subscription_count", "11", "Settings.Networks.ValidationMessage"),
+                Case("objNetwork", "txt_subscription_count", "0", "Settings.Networks.ValidationMessage"),
+                Case("objServiceLevel", "txtbx_Interval", "06:00:00", "Settings.CallCenterWallboard.Servicelevel.Time.Range"),
+                Case("objServiceLevel", "txtbx_Interval", "00:05:00", "Settings.CallCenterWallboard.Servicelevel.Time.Range"),
+                Case("objServiceLevel", "txtbx_Interval", "30", "Settings.CallCenterWallboard.Servicelevel.Time"),
+                Case("objProxy", "txt_port", "70000", "Settings.Connection.Network.VoipServerPort.Invalid"),
+                Case("objProxy", "txt_login", "proxyuser", "Prompt.AuthenticationDetailsIncomplete"),
+                Case("objCharting", "txtbx_15min", "1", "Settings.Charting.ValidationMessage"),
+                Case("objCharting", "txt_1hr", "25", "Settings.Charting.ValidationMessage"),
+            };
+            foreach (var c in cases)
+            {
+                Settings form = Open(Saved());
+                lock (Ui.Messages)
+                    Ui.Messages.Clear();
+                Ui.Run(() =>
+                {
+                    if (c.Item1 == "objProxy")
+                    {
+                        Box<TextBox>(form, "objProxy", "txt_server").Text = "127.0.0.1";
+                        Box<TextBox>(form, "objProxy", "txt_port").Text = "3128";
+                    }
+                    c.Item4(form);
+                    Ui.Call(form, "Ok");
+                });
+                string what = c.Item1 + "." + c.Item2 + "=" + c.Item3;
+                Assert.True(Ui.SawMessage(Tag(c.Item3)), what);
+                Assert.True(Ui.Run(() => Shown(form) == Ui.Field<Control>(form, c.Item1)), what);
+                Assert.False(Ui.Run(() => File.Exists(Path.Combine(WallBoardApp.Instance.ApplicationFolderPath, "Settings.xml"))), what);
+            }
+        }
+
+        static Tuple<string, string, string, Action<Settings>> Case(string page, string box, string value, string tag)
+        {
+            return Tuple.Create<string, string, string, Action<Settings>>(page, box, tag, form => Box<TextBox>(form, page, box).Text = value);
+        }
+    }
+}
