@@ -24,11 +24,12 @@ namespace UnityDashboard.Tests
         }
 
         /// <summary>The Settings screen as HomePage builds it when the start ends on "InvalidLoginDetails".</summary>
-        static Settings Open(Setting saved)
+        static Settings Open(bool withSaved)
         {
             return Ui.Run(() =>
             {
                 WallBoardApp app = WallBoardApp.Instance;
+                Setting saved = withSaved ? Saved() : null;
                 app.ObjSettings = saved;
                 app.LastLoginUser = saved == null ? null : saved.LoginID;
                 app.ObjInstallationSettings = null;
@@ -66,7 +67,7 @@ namespace UnityDashboard.Tests
 
         static Setting SaveAndReadBack(Action<Settings> change)
         {
-            Settings form = Open(Saved());
+            Settings form = Open(true);
             Ui.Run(() => { change(form); Ui.Call(form, "Ok"); });
             return NextStart();
         }
@@ -77,7 +78,7 @@ namespace UnityDashboard.Tests
         public void LogInAtFirstStartIsSavedEncryptedAndTheNextStartLogsInWithIt()
         {
             StandIns.Start();
-            Settings form = Open(null);
+            Settings form = Open(false);
             Assert.IsType<Authentication>(Ui.Run(() => Shown(form)));
             Ui.Run(() =>
             {
@@ -151,7 +152,7 @@ namespace UnityDashboard.Tests
                 app.BWCallCenterDictionary["support@example.test"] = new CallCenter { Name = "Support", LoginId = "support@example.test" };
                 app.CcListFromFile = new List<Cls>();
             });
-            Settings form = Open(Saved());
+            Settings form = Open(true);
             CallCenterLogin login = Ui.Run(() =>
             {
                 form.showTreeNode(5);
@@ -241,7 +242,7 @@ namespace UnityDashboard.Tests
         [Fact]
         public void EachTreeNodeShowsItsPageCancelDropsChangesAndEnterSaves()
         {
-            Settings form = Open(Saved());
+            Settings form = Open(true);
             var shown = Ui.Run(() =>
             {
                 TreeView tree = Ui.Field<TreeView>(form, "treeView1");
@@ -305,7 +306,7 @@ namespace UnityDashboard.Tests
             };
             foreach (var c in cases)
             {
-                Settings form = Open(Saved());
+                Settings form = Open(true);
                 lock (Ui.Messages)
                     Ui.Messages.Clear();
                 Ui.Run(() =>
