@@ -35,7 +35,8 @@ namespace UnityDashboard.Tests
                 app.ObjInstallationSettings = null;
                 app.HideTreeDisplay = false;
                 app.IsCTIchanged = false;
-                string file = Path.Combine(app.AppFolderPath, Login, "Settings.xml");
+                // The user's folder, as an earlier OK left it, without its Settings.xml.
+                string file = Path.Combine(Directory.CreateDirectory(Path.Combine(app.AppFolderPath, Login)).FullName, "Settings.xml");
                 if (File.Exists(file))
                     File.Delete(file);
                 if (home != null)
