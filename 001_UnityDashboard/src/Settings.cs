@@ -236,6 +236,9 @@ namespace UnityDashboard
         {
             try
             {
+                // Leaving a queue's login page through the tree leaves its edit, so OK and Cancel
+                // act on the whole screen again.
+                isCallcenterLoginPage = false;
                 if (e.Node.Text.Contains(WallBoardApp.Instance.GetLanguageTagValue("Settings.Connection.Network")))
                 {
                     //call network

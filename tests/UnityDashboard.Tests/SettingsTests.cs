@@ -156,7 +156,7 @@ namespace UnityDashboard.Tests
             Settings form = Open(true);
             CallCenterLogin login = Ui.Run(() =>
             {
-                form.showTreeNode(5);
+                Ui.Field<TreeView>(form, "treeView1").SelectedNode = Ui.Field<TreeNode>(form, "callCenters");
                 ListBox list = Box<ListBox>(form, "objCallCenter", "listBoxcc");
                 Assert.Equal(2, list.Items.Count);
                 list.SelectedIndex = 0;
@@ -188,6 +188,16 @@ namespace UnityDashboard.Tests
             });
             Assert.Equal(new[] { "sales@example.test:queuepass", "support@example.test:queuepass" },
                 read.Select(c => c.LoginId + ":" + c.Password).OrderBy(s => s));
+
+            // Left through the tree, the queue's login page no longer takes the screen's OK.
+            Ui.Run(() =>
+            {
+                Ui.Call(Page<CallcenterList>(form, "objCallCenter"), "listBoxcc_MouseDoubleClick", null, null);
+                Ui.Field<TreeView>(form, "treeView1").SelectedNode = Ui.Field<TreeNode>(form, "Display");
+                Box<CheckBox>(form, "objDisplay", "chk_currtime").Checked = false;
+                Ui.Call(form, "Ok");
+            });
+            Assert.False(NextStart().IsCurrentTimeRequired);
         }
 
         [Fact]
