@@ -236,6 +236,9 @@ namespace UnityDashboard
         {
             try
             {
+                // Leaving a queue's login page through the tree leaves its edit, so OK and Cancel
+                // act on the whole screen again.
+                isCallcenterLoginPage = false;
                 if (e.Node.Text.Contains(WallBoardApp.Instance.GetLanguageTagValue("Settings.Connection.Network")))
                 {
                     //call network
@@ -419,7 +422,6 @@ namespace UnityDashboard
             {
                 if (isCallcenterLoginPage)//if this is the callcenter login page
                 {
-                    isCallcenterLoginPage = false;
                     if (!objCallCenterLogin.Validate())
                     {
                         //get back to the login page
@@ -429,6 +431,7 @@ namespace UnityDashboard
                     }
                     else
                     {
+                        isCallcenterLoginPage = false;
                         objCallCenterLogin.DoOk();
                     }
                 }
