@@ -141,6 +141,10 @@ namespace UnityDashboard
 
             ShowStep(6, "Prompt.LoadSettings");
             app.CheckDefaultDisplayTemplate();
+            // Under a Tabular licence LoadViewMaps adds to the lists, so the views the defaults
+            // have just saved are read back from the file once, not twice.
+            app.ViewMapList.Clear();
+            app.ChartingViewMapList.Clear();
             app.LoadDisplayTemplates();
             app.LoadViewMaps();
             app.LoadVisualDisplayTemplates();
