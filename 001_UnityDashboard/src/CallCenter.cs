@@ -578,8 +578,19 @@ namespace UnityDashboard
             switch (Stat)
             {
                 case "InboundCalls":
-                case "TotalCallSL":
                     return InboundTotalCalls;
+                case "TotalCallSL":
+                    return objSettingsServiceLevel.CumilativeTotalCalls;
+                case "queueAvgServiceLevel1":
+                    return objSettingsServiceLevel.CumilativeServiceLevel1.CallsAnswered;
+                case "queueAvgServiceLevel2":
+                    return objSettingsServiceLevel.CumilativeServiceLevel2.CallsAnswered;
+                case "queueAvgServiceLevel3":
+                    return objSettingsServiceLevel.CumilativeServiceLevel3.CallsAnswered;
+                case "queueAvgServiceLevel4":
+                    return objSettingsServiceLevel.CumilativeServiceLevel4.CallsAnswered;
+                case "queueAvgServiceLevel5":
+                    return objSettingsServiceLevel.CumilativeServiceLevel5.CallsAnswered;
                 case "OutboundCalls":
                     return OutboundTotalCalls;
                 case "TotalCalls":
