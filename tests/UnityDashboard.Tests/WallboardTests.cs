@@ -81,6 +81,8 @@ namespace UnityDashboard.Tests
             Ui.Run(() =>
             {
                 WallBoardApp app = WallBoardApp.Instance;
+                // A channel another test left open would deliver every event twice.
+                app.App.Stop();
                 app.ObjSettings = new Setting { LoginID = "super1@example.test", Password = "super1pass" };
                 StandIns.UseFor(app.ObjSettings);
                 app.LastLoginUser = app.ObjSettings.LoginID;
@@ -108,23 +110,34 @@ namespace UnityDashboard.Tests
             // The right-click menu's handler shows the view; the call and the agent's new state
             // reach its rows at a later refresh.
             Ui.Run(() => Ui.Call(dashboard, "ContextMenuItemClickHandler", new MenuItem(view.Name), EventArgs.Empty));
-            string queued = Ui.Run(() => (WallBoardApp.Instance.BWCallCenterDictionary["support@example.test"].InboundQueuedCalls + 1).ToString());
+            int before = Ui.Run(() => WallBoardApp.Instance.BWCallCenterDictionary["support@example.test"].InboundQueuedCalls);
+            string queued = null;
             StandIns.Control("/control/agent/state?agent=agent3@example.test&state=Unavailable");
-            StandIns.Control("/control/call/add?queue=support@example.test");
-
-            Assert.True(Ui.WaitFor(() => Rows(dashboard, "grd_queues").Length == 1 && Rows(dashboard, "grd_queues")[0][1] == queued
-                && Rows(dashboard, "grd_agents").Length == 1 && Rows(dashboard, "grd_agents")[0][1].StartsWith("Unavailable"), 15000));
-            Assert.Equal("Support", Ui.Run(() => Rows(dashboard, "grd_queues")[0][0]));
-            Assert.Equal("Carol Clark", Ui.Run(() => Rows(dashboard, "grd_agents")[0][0]));
-            Assert.Equal("Support only", Ui.Run(() => WallBoardApp.Instance.SelectedWallBoardView.ViewOfWallBoard.Name));
-            Color back = Ui.Run(() =>
+            string call = StandIns.Control("/control/call/add?queue=support@example.test").Trim();
+            try
             {
-                DataGridView grid = Ui.Field<DataGridView>(dashboard.ucWallboardUserCtrl, "grd_queues");
-                DataGridViewCellFormattingEventArgs e = new DataGridViewCellFormattingEventArgs(1, 0, queued, typeof(string), new DataGridViewCellStyle());
-                Ui.Call(dashboard.ucWallboardUserCtrl, "Grid_CellFormatting", grid, e);
-                return e.CellStyle.BackColor;
-            });
-            Assert.Equal(Color.FromArgb(252, 106, 99).ToArgb(), back.ToArgb());
+                Assert.True(Ui.WaitFor(() => WallBoardApp.Instance.BWCallCenterDictionary["support@example.test"].InboundQueuedCalls > before
+                    && Rows(dashboard, "grd_queues").Length == 1 && Rows(dashboard, "grd_queues")[0][1] == (queued = WallBoardApp.Instance.BWCallCenterDictionary["support@example.test"].InboundQueuedCalls.ToString())
+                    && Rows(dashboard, "grd_agents").Length == 1 && Rows(dashboard, "grd_agents")[0][1].StartsWith("Unavailable"), 15000));
+                Assert.Equal("Support", Ui.Run(() => Rows(dashboard, "grd_queues")[0][0]));
+                Assert.Equal("Carol Clark", Ui.Run(() => Rows(dashboard, "grd_agents")[0][0]));
+                Assert.Equal("Support only", Ui.Run(() => WallBoardApp.Instance.SelectedWallBoardView.ViewOfWallBoard.Name));
+                Color back = Ui.Run(() =>
+                {
+                    DataGridView grid = Ui.Field<DataGridView>(dashboard.ucWallboardUserCtrl, "grd_queues");
+                    DataGridViewCellFormattingEventArgs e = new DataGridViewCellFormattingEventArgs(1, 0, queued, typeof(string), new DataGridViewCellStyle());
+                    Ui.Call(dashboard.ucWallboardUserCtrl, "Grid_CellFormatting", grid, e);
+                    return e.CellStyle.BackColor;
+                });
+                Assert.Equal(Color.FromArgb(252, 106, 99).ToArgb(), back.ToArgb());
+            }
+            finally
+            {
+                // The stand-ins are shared: the next tests find the agent and the queue as they were.
+                StandIns.Control("/control/call/release?id=" + call);
+                StandIns.Control("/control/agent/state?agent=agent3@example.test&state=Available");
+                Ui.Run(() => WallBoardApp.Instance.App.Stop());
+            }
         }
 
         [Fact]
