@@ -56,7 +56,7 @@ namespace UnityDashboard
             this.timer.Tick += this.timer_Tick;
             // The banner follows the clock and the connection state every second while it shows.
             Timer bannerTimer = new Timer { Interval = 1000 };
-            bannerTimer.Tick += (sender, e) => { if (Visible) { ChangeNetworklost(!WallBoardApp.Instance.IsInternetAvailable, false); CCServerConnected(); } };
+            bannerTimer.Tick += (sender, e) => { if (Visible && IsHandleCreated) { ChangeNetworklost(!WallBoardApp.Instance.IsInternetAvailable, false); CCServerConnected(); } };
             bannerTimer.Start();
             ucWallboardUserCtrl.Dock = DockStyle.Fill;
             ucChartingDashboard.Dock = DockStyle.Fill;

@@ -83,6 +83,7 @@ namespace UnityDashboard
         private readonly System.Timers.Timer reconnectTimer = new System.Timers.Timer(ReconnectInterval);
         private System.Threading.Timer midnightTimer;
         private bool isStopped;
+        private volatile bool ctiOpen;
 
         #endregion
 
@@ -679,6 +680,7 @@ namespace UnityDashboard
             {
                 return "CTIConnnectionFailed";
             }
+            ctiOpen = true;
             Task<XElement> answer = SendCti(new XElement(xsiNamespace + "Channel",
                 new XElement(xsiNamespace + "channelSetId", settings.CtiApplicationAndChannelSetId),
                 new XElement(xsiNamespace + "userId", settings.LoginID),
@@ -700,7 +702,7 @@ namespace UnityDashboard
 
         /// <summary>
         /// Sends a request; the task ends with the element of the answer, or null when the
-        /// connection closes first.
+        /// connection closes first or is closed already.
         /// </summary>
         private Task<XElement> SendCti(XElement request)
         {
@@ -708,6 +710,11 @@ namespace UnityDashboard
             TaskCompletionSource<XElement> answer = new TaskCompletionSource<XElement>();
             pendingRequests[requestId] = answer;
             WriteCti(request, requestId);
+            TaskCompletionSource<XElement> unsent;
+            if (!ctiOpen && pendingRequests.TryRemove(requestId, out unsent))
+            {
+                unsent.TrySetResult(null);
+            }
             return answer.Task;
         }
 
@@ -775,6 +782,7 @@ namespace UnityDashboard
 
         private void FailPendingRequests()
         {
+            ctiOpen = false;
             foreach (string requestId in pendingRequests.Keys.ToList())
             {
                 TaskCompletionSource<XElement> answer;

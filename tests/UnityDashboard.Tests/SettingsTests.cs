@@ -35,6 +35,7 @@ namespace UnityDashboard.Tests
                 app.ObjInstallationSettings = null;
                 app.HideTreeDisplay = false;
                 app.IsCTIchanged = false;
+                app.ObjLicensing.LicenseType = LicenseType.Graphical100; // the tree's Graphical page; other tests leave a tabular one
                 // The user's folder, as an earlier OK left it, without its Settings.xml.
                 string file = Path.Combine(Directory.CreateDirectory(Path.Combine(app.AppFolderPath, Login)).FullName, "Settings.xml");
                 if (File.Exists(file))

@@ -4,6 +4,7 @@ using System.Configuration;
 using System.Diagnostics;
 using System.IO;
 using System.Net;
+using System.Net.NetworkInformation;
 using System.Net.Sockets;
 using System.Threading;
 
@@ -27,6 +28,12 @@ namespace UnityDashboard.Tests
                     return;
                 // The dashboard's folders follow the tests' private settings folder, set by Ui first.
                 Directory.CreateDirectory(Ui.ConfigHome);
+                // Each telephony connection adds and removes a NetworkChange handler. When the last one
+                // goes, Mono closes its netlink socket itself, and the socket's handle closes the same
+                // descriptor again when finalized, by then another connection's (CTI: "The descriptor
+                // is not a socket"). A handler kept for the whole run keeps the first netlink socket
+                // open, and Mono opens no other.
+                NetworkChange.NetworkAvailabilityChanged += (sender, e) => { };
                 Http = FreePort();
                 Im = FreePort();
                 Oci = FreePort();

@@ -70,6 +70,7 @@ namespace UnityDashboard.Tests
         {
             Assert.Equal("Success", LogIn("agent1pass"));
             WallBoardApp app = WallBoardApp.Instance;
+            StandIns.Control("/control/agent/state?agent=" + Agent + "&state=Available");
             try
             {
                 Assert.Equal("StartUpComplete", ConnectLicensed());

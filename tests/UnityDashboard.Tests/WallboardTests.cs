@@ -110,7 +110,7 @@ namespace UnityDashboard.Tests
             Ui.Run(() => Ui.Call(dashboard, "ContextMenuItemClickHandler", new MenuItem(view.Name), EventArgs.Empty));
             string queued = Ui.Run(() => (WallBoardApp.Instance.BWCallCenterDictionary["support@example.test"].InboundQueuedCalls + 1).ToString());
             StandIns.Control("/control/agent/state?agent=agent3@example.test&state=Unavailable");
-            StandIns.Control("/control/call/add?queue=support@example.test");
+            string call = StandIns.Control("/control/call/add?queue=support@example.test").Trim();
 
             Assert.True(Ui.WaitFor(() => Rows(dashboard, "grd_queues").Length == 1 && Rows(dashboard, "grd_queues")[0][1] == queued
                 && Rows(dashboard, "grd_agents").Length == 1 && Rows(dashboard, "grd_agents")[0][1].StartsWith("Unavailable"), 15000));
@@ -125,6 +125,9 @@ namespace UnityDashboard.Tests
                 return e.CellStyle.BackColor;
             });
             Assert.Equal(Color.FromArgb(252, 106, 99).ToArgb(), back.ToArgb());
+            // The stand-ins are shared: the next tests find the queue and the agent as they were.
+            StandIns.Control("/control/call/release?id=" + call);
+            StandIns.Control("/control/agent/state?agent=agent3@example.test&state=Available");
         }
 
         [Fact]
