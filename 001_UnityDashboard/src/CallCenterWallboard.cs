@@ -1,25 +1,13 @@
-using System;
-using System.Drawing;
-
 namespace UnityDashboard
 {
     /// <summary>
-    /// Dashboard tree node page: the heading of the dashboard section.
+    /// Dashboard tree node page.
     /// </summary>
-    public partial class CallCenterWallboard : UCUnityDashboardBase
+    public class CallCenterWallboard : TreeNodePage
     {
         public CallCenterWallboard()
+            : base("Home.Wallboard", null)
         {
-            try
-            {
-                InitializeComponent();
-                lbl_heading.Text = WallBoardApp.Instance.GetLanguageTagValue("Home.Wallboard");
-                lbl_heading.Font = new Font(WallBoardApp.ApplicationFont, 9.75F, FontStyle.Bold);
-            }
-            catch (Exception ex)
-            {
-                WallBoardApp.LogException("CallCenterWallboard", "CallCenterWallboard()", ex);
-            }
         }
     }
 }

@@ -1,6 +1,6 @@
 namespace UnityDashboard
 {
-    partial class Connection
+    partial class TreeNodePage
     {
         private System.Windows.Forms.Panel panel1;
         private System.Windows.Forms.Label lbl_heading;
@@ -56,13 +56,13 @@ namespace UnityDashboard
             this.lbl_description.TabIndex = 1;
             this.lbl_description.Text = "label2";
             // 
-            // Connection
+            // TreeNodePage
             // 
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.BackColor = System.Drawing.Color.White;
             this.Controls.Add(this.panel1);
-            this.Name = "Connection";
+            this.Name = "TreeNodePage";
             this.Size = new System.Drawing.Size(553, 522);
             this.panel1.ResumeLayout(false);
             this.ResumeLayout(false);
