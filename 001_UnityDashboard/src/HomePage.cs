@@ -365,6 +365,9 @@ namespace UnityDashboard
                 MainBtnBackGroundColor();
                 btnView.BackColor = Color.Black;
                 btnView.Image = Dashboard.Properties.Resources.icon_view_s;
+                // Hidden, so that btnWallBoard_Click's Show raises UCDashboard_VisibleChanged and the
+                // views saved here are shown and rotated.
+                ucDashboardusercontrol.Hide();
                 uCManageViewUerCtrl.Show();
                 uCManageViewUerCtrl.Dock = DockStyle.Fill;
                 containerPanel.Controls.Add(uCManageViewUerCtrl);

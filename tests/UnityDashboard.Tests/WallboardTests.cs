@@ -200,6 +200,45 @@ namespace UnityDashboard.Tests
         }
 
         [Fact]
+        public void ViewsSavedOnTheViewPageRotateWhenTheDashboardIsShownAgain()
+        {
+            DisplayTemplate template = Template("DT_w8saved", (int)SummaryStats.QueueDisplayOptions.All, 0, null,
+                new SummaryStatsColumn { Column = "queueCallsInQueue", Header = "", ValueType = StatsColumn.DataType.INTEGER });
+            ViewMap first = View("Only", template.Id);
+            first.DisplayDuration = 5;
+            Use(template, first);
+            UCDashboard dashboard = OpenWallboard();
+            // One view: the dashboard shows it and does not rotate.
+            Ui.Run(() => dashboard.ucWallboardUserCtrl.ShowTabularViewInDashboard(first));
+
+            // Two views added and saved on the View page, then the left menu's Dashboard.
+            UCManageView page = Ui.Run(() => { Ui.Call(home, "btnView_Click", null, EventArgs.Empty); return Ui.Field<UCManageView>(home, "uCManageViewUerCtrl"); });
+            foreach (string name in new[] { "Added one", "Added two" })
+                Ui.Run(() =>
+                {
+                    Ui.Call(page, "btn_addview_Click", null, EventArgs.Empty);
+                    Ui.Field<TextBox>(page, "txt_name").Text = name;
+                    Ui.Field<ComboBox>(page, "cmb_template").SelectedValue = template.Id;
+                    Ui.Field<NumericUpDown>(page, "num_duration").Value = 10;
+                    Ui.Call(page, "btn_ok_Click", null, EventArgs.Empty);
+                });
+            Ui.Run(() => Ui.Call(home, "btnWallBoard_Click", null, EventArgs.Empty));
+
+            try
+            {
+                Assert.Equal("Only", Ui.Run(() => WallBoardApp.Instance.SelectedWallBoardView.ViewOfWallBoard.Name));
+                System.Diagnostics.Stopwatch shown = System.Diagnostics.Stopwatch.StartNew();
+                Assert.True(Ui.WaitFor(() => WallBoardApp.Instance.SelectedWallBoardView.ViewOfWallBoard.Name == "Added one", 10000));
+                Assert.True(shown.ElapsedMilliseconds >= 4000);
+            }
+            finally
+            {
+                // The next tests find the wallboard not rotating.
+                Ui.Run(() => Ui.Field<Timer>(dashboard, "timer").Stop());
+            }
+        }
+
+        [Fact]
         public void TheBannerFollowsTheConnectionStateAndTheClock()
         {
             DisplayTemplate template = Template("DT_w8banner", (int)SummaryStats.QueueDisplayOptions.All, 0, null,
