@@ -240,6 +240,42 @@ namespace UnityDashboard.Tests
         }
 
         [Fact]
+        public void ServiceLevelPageInSettingsTakesAValidBandRefusesAnInvalidOneAndClearsARow()
+        {
+            Settings form = Open(true);
+            string[] headers = { Tag("ReportViewer.ServiceLevel"), Tag("Misc.Start"), Tag("Misc.End") };
+            string refused = Tag("DisplayTemplate.ThresholdValidation");
+            lock (Ui.Messages)
+                Ui.Messages.Clear();
+            Ui.Run(() =>
+            {
+                Ui.Field<TreeView>(form, "treeView1").SelectedNode = Ui.Field<TreeNode>(form, "ServiceLevel");
+                object page = Shown(form);
+                DataGridView grid = Box<DataGridView>(form, "objServiceLevel", "grd_service_level");
+                Assert.Equal(headers, grid.Columns.Cast<DataGridViewColumn>().Where(c => c.Visible).Select(c => c.HeaderText));
+                Assert.True(grid.Columns[0].ReadOnly);
+                Assert.Equal(5, grid.Rows.Count);
+
+                grid.Rows[1].Cells[1].Value = "11";
+                grid.Rows[1].Cells[2].Value = "20";
+                grid.Rows[2].Cells[1].Value = "1x";
+                Assert.Equal("", grid.Rows[2].Cells[1].Value);
+                grid.Rows[3].Cells[1].Value = "30";
+                grid.Rows[3].Cells[2].Value = "40";
+                Ui.Call(page, "grd_service_level_CellMouseUp", grid, new DataGridViewCellMouseEventArgs(1, 3, 5, 5, new MouseEventArgs(MouseButtons.Right, 1, 5, 5, 0)));
+                Ui.Call(page, "cntxtMenuStrip_clear_Click", Ui.Field<ContextMenuStrip>(page, "cntxtMenuStrip_clear"), EventArgs.Empty);
+                Assert.Equal(new object[] { null, null }, new[] { grid.Rows[3].Cells[1].Value, grid.Rows[3].Cells[2].Value });
+                Box<TextBox>(form, "objServiceLevel", "txtbx_Interval").Text = "00:30:00";
+                Ui.Call(form, "Ok");
+            });
+            lock (Ui.Messages)
+                Assert.Equal(new[] { refused }, Ui.Messages);
+            Setting read = NextStart();
+            Assert.Equal(new[] { "11", "20" }, new[] { read.ServiceLevel.ServiceLevel2.Start, read.ServiceLevel.ServiceLevel2.End });
+            Assert.True(string.IsNullOrEmpty(read.ServiceLevel.ServiceLevel4.Start) && string.IsNullOrEmpty(read.ServiceLevel.ServiceLevel4.End));
+        }
+
+        [Fact]
         public void ChartIntervalsAreSavedByOk()
         {
             Setting read = SaveAndReadBack(form =>

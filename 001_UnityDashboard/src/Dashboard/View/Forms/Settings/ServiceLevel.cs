@@ -61,6 +61,10 @@ namespace Dashboard.View.Forms.Settings
             try
             {
                 InitializeComponent();
+                // Under Mono the grid makes its columns again when its handle is created. The
+                // handles are made here, before BindingServicelevel sets the columns up, so that
+                // putting the page into Settings does not lose that set-up.
+                CreateControl();
 
                 // The clear action hangs on the whole strip's Click; the Clear Row item has no
                 // handler of its own.
@@ -145,6 +149,9 @@ namespace Dashboard.View.Forms.Settings
                     // as changed.
                     grd_service_level.Rows[rowIndex].Cells["text_start"].Value = null;
                     grd_service_level.Rows[rowIndex].Cells["text_end"].Value = null;
+                    // The right-click made the start cell current, so it is being edited; its edit
+                    // box still holds the old start, which ending the edit would write back.
+                    grd_service_level.CancelEdit();
 
                     grd_service_level.Invalidate();
                     cntxtMenuStrip_clear.Visible = false;
