@@ -40,7 +40,8 @@ namespace UnityDashboard
     ///   client: &lt;XsiDocument xmlns="http://schema.broadsoft.com/xsi" requestId="n"&gt; holding one of
     ///     Channel{channelSetId, userId, password, applicationId} (first, opens the event channel),
     ///     Subscription{targetId, event, channelSetId, applicationId, expires} (event is
-    ///     "Advanced Call", "Call Center Agent", "Call Center Queue" or "Call Center Monitoring"),
+    ///     "Advanced Call", "Call Center Agent", "Call Center Queue" or "Call Center Monitoring";
+    ///     a queue's subscriptions carry its stored login, userId and password as in Channel),
     ///     DeleteSubscription{subscriptionId}, EventResponse{eventID, statusCode, reason} (no requestId).
     ///   server: &lt;XsiDocument requestId="n"&gt; with Channel{channelId}, Subscription{subscriptionId}
     ///     or ErrorInfo{summary}; events as &lt;XsiDocument&gt;&lt;Event&gt; eventID, subscriptionId,
@@ -84,6 +85,7 @@ namespace UnityDashboard
         private System.Threading.Timer midnightTimer;
         private bool isStopped;
         private volatile bool ctiOpen;
+        private int queueLoginAlertShown;
 
         #endregion
 
@@ -225,10 +227,14 @@ namespace UnityDashboard
             Subscribe(userId, "Call Center Agent");
         }
 
+        /// <summary>
+        /// With the queue's login stored on the Call Centers page, the subscriptions are made with it.
+        /// </summary>
         public void SubscribeSingleCallCenter(string queueId)
         {
-            Subscribe(queueId, "Call Center Queue");
-            Subscribe(queueId, "Call Center Monitoring");
+            Cls login = (WallBoardApp.Instance.CcListFromFile ?? new List<Cls>()).FirstOrDefault(cls => cls.LoginId == queueId);
+            Subscribe(queueId, "Call Center Queue", login);
+            Subscribe(queueId, "Call Center Monitoring", login);
         }
 
         /// <summary>
@@ -327,7 +333,7 @@ namespace UnityDashboard
         /// Sends a subscription without waiting for its answer; at most SubscriptionCount of them
         /// are awaiting an answer at any time.
         /// </summary>
-        private void Subscribe(string targetId, string eventPackage)
+        private void Subscribe(string targetId, string eventPackage, Cls login = null)
         {
             try
             {
@@ -338,7 +344,8 @@ namespace UnityDashboard
                     new XElement(xsiNamespace + "event", eventPackage),
                     new XElement(xsiNamespace + "channelSetId", WallBoardApp.Instance.ObjSettings.CtiApplicationAndChannelSetId),
                     new XElement(xsiNamespace + "applicationId", WallBoardApp.Instance.ObjBranding.XSIApplicationId),
-                    new XElement(xsiNamespace + "expires", SubscriptionExpires));
+                    new XElement(xsiNamespace + "expires", SubscriptionExpires),
+                    login == null ? null : new[] { new XElement(xsiNamespace + "userId", login.LoginId), new XElement(xsiNamespace + "password", login.Password) });
                 SendCti(subscription).ContinueWith(answer =>
                 {
                     if (slotTaken)
@@ -347,11 +354,44 @@ namespace UnityDashboard
                     }
                     XElement subscriptionId = answer.Result == null ? null : answer.Result.Element(xsiNamespace + "subscriptionId");
                     WallBoardApp.LogSubscription(eventPackage + " subscription for " + targetId + (subscriptionId != null ? " : " + subscriptionId.Value : " failed"));
+                    if (login != null && answer.Result != null && answer.Result.Name == xsiNamespace + "ErrorInfo")
+                    {
+                        QueueLoginRefused(targetId, eventPackage, (string)answer.Result.Element(xsiNamespace + "summary"));
+                    }
                 });
             }
             catch (Exception ex)
             {
                 WallBoardApp.LogException("UnityApplicationSuite", "Subscribe", ex);
+            }
+        }
+
+        /// <summary>
+        /// The server refused the queue's stored login: no events feed the queue. With "Alert me when
+        /// a call center login fails" set, the message is shown once.
+        /// </summary>
+        private void QueueLoginRefused(string queueId, string eventPackage, string reason)
+        {
+            try
+            {
+                WallBoardApp.LogConnection("Call centre login refused for " + queueId + " (" + eventPackage + "): " + reason);
+                if (WallBoardApp.Instance.ObjSettings.IsCLoginFailAlert && Interlocked.Exchange(ref queueLoginAlertShown, 1) == 0)
+                {
+                    MethodInvoker alert = () => MessageBox.Show(WallBoardApp.Instance.GetLanguageTagValue("Settings.Connection.Authentication.Queue.LoginFailed"), WallBoardApp.Instance.GetLanguageTagValue("Unity.Caption"), MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                    HomePage form = WallBoardApp.Instance.MainForm;
+                    if (form != null && form.IsHandleCreated)
+                    {
+                        form.BeginInvoke(alert);
+                    }
+                    else
+                    {
+                        alert();
+                    }
+                }
+            }
+            catch (Exception ex)
+            {
+                WallBoardApp.LogException("UnityApplicationSuite", "QueueLoginRefused", ex);
             }
         }
 
@@ -729,7 +769,7 @@ namespace UnityDashboard
             {
                 document.SetAttributeValue("requestId", requestId);
             }
-            WallBoardApp.LogCti(false, "Request >>>>>> " + (body.Name.LocalName == "Channel" ? "Channel " + requestId : document.ToString(SaveOptions.DisableFormatting)));
+            WallBoardApp.LogCti(false, "Request >>>>>> " + (body.Element(xsiNamespace + "password") != null ? body.Name.LocalName + " " + requestId : document.ToString(SaveOptions.DisableFormatting)));
             ctiConnection.Write(document.ToString(SaveOptions.DisableFormatting), "UTF-8");
         }
 

@@ -1,9 +1,10 @@
 // Stand-in for the telephony server's CTI interface: XSI documents (root <XsiDocument>, never
 // prefixed) back to back over plain TCP. It takes Channel (a user and password of the data file),
-// Subscription (Advanced Call, Call Center Agent, Call Center Queue, Call Center Monitoring),
-// DeleteSubscription and EventResponse; it answers each request under its requestId, opens each
-// subscription with the target's present state, sends the events Telephony publishes, and ends a
-// subscription whose time (expires, at most telephony/@maxExpires) is up with
+// Subscription (Advanced Call, Call Center Agent, Call Center Queue, Call Center Monitoring; one
+// carrying userId and password, a queue's own login, only when they are a queue's of the data
+// file), DeleteSubscription and EventResponse; it answers each request under its requestId, opens
+// each subscription with the target's present state, sends the events Telephony publishes, and
+// ends a subscription whose time (expires, at most telephony/@maxExpires) is up with
 // SubscriptionTerminatedEvent. Closing the socket ends the channel and its subscriptions.
 using System;
 using System.Collections.Generic;
@@ -136,7 +137,11 @@ namespace StandinServers
                 else if (name == "Subscription")
                 {
                     string target = field("targetId"), package = field("event");
-                    string refusal = channel.User == null ? "no channel open" : phone.CheckTarget(target, package);
+                    string login = field("userId");
+                    Queue queue = login == "" ? null : phone.State.FindQueue(login);
+                    string refusal = channel.User == null ? "no channel open"
+                        : login != "" && (queue == null || queue.Password != field("password")) ? "login refused for " + login
+                        : phone.CheckTarget(target, package);
                     if (refusal != null)
                     {
                         Answer(channel, requestId, Error("Subscription refused: " + refusal));

@@ -123,6 +123,8 @@ namespace StandinServers
         [XmlAttribute("name")] public string Name;
         [XmlAttribute("type")] public string Type;
         [XmlAttribute("extension")] public string Extension;
+        /// <summary>The queue's own login's password (the queue's loginId is its login).</summary>
+        [XmlAttribute("password")] public string Password;
 
         [XmlElement("agent")]
         public List<QueueAgent> Agents = new List<QueueAgent>();

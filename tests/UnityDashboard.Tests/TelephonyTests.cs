@@ -1,3 +1,4 @@
+using System.Collections.Generic;
 using System.Net;
 using System.Net.Sockets;
 using Xunit;
@@ -19,6 +20,8 @@ namespace UnityDashboard.Tests
             StandIns.Start();
             StandIns.UseFor(settings);
             WallBoardApp.Instance.ObjSettings = settings;
+            // No queue logins stored, as another test may have left some.
+            WallBoardApp.Instance.CcListFromFile = new List<Cls>();
             return WallBoardApp.Instance.App.LoginAndLoadDirectory();
         }
 
@@ -92,6 +95,41 @@ namespace UnityDashboard.Tests
             {
                 StandIns.Control("/control/agent/state?agent=" + Agent + "&state=Available");
                 app.App.Stop();
+            }
+        }
+
+        [Fact]
+        public void AQueueWithAWrongStoredPasswordIsRefusedWithTheAlertAndOneWithTheRightOneIsMonitored()
+        {
+            const string Support = "support@example.test";
+            Assert.Equal("Success", LogIn("agent1pass"));
+            WallBoardApp app = WallBoardApp.Instance;
+            // As the Call Centers page stores them and the start reads them back.
+            app.ObjSettings.IsCLoginFailAlert = true;
+            app.CcListFromFile = new List<Cls> { new Cls(Sales, "wrongpass"), new Cls(Support, "supportpass") };
+            string failed = app.GetLanguageTagValue("Settings.Connection.Authentication.Queue.LoginFailed");
+            try
+            {
+                Assert.Equal("StartUpComplete", ConnectLicensed());
+                CallCenter sales = app.BWCallCenterDictionary[Sales], support = app.BWCallCenterDictionary[Support];
+                Assert.True(Ui.WaitFor(() => app.BWUserdictionary[Support].SubscriptionIdSet.Count == 2 && Ui.SawMessage(failed)));
+                int salesQueued = sales.InboundQueuedCalls, supportQueued = support.InboundQueuedCalls;
+
+                string salesCall = StandIns.Control("/control/call/add?queue=" + Sales).Trim();
+                string supportCall = StandIns.Control("/control/call/add?queue=" + Support).Trim();
+                Assert.True(Ui.WaitFor(() => support.InboundQueuedCalls == supportQueued + 1));
+                StandIns.Control("/control/call/release?id=" + salesCall);
+                StandIns.Control("/control/call/release?id=" + supportCall);
+                Assert.True(Ui.WaitFor(() => support.InboundQueuedCalls == supportQueued));
+                Assert.Equal(salesQueued, sales.InboundQueuedCalls);
+                Assert.Empty(app.BWUserdictionary[Sales].SubscriptionIdSet);
+                lock (Ui.Messages)
+                    Assert.Single(Ui.Messages, m => m == failed);
+            }
+            finally
+            {
+                app.App.Stop();
+                app.CcListFromFile = new List<Cls>();
             }
         }
 

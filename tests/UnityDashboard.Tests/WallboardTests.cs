@@ -86,6 +86,8 @@ namespace UnityDashboard.Tests
                 app.ObjSettings = new Setting { LoginID = "super1@example.test", Password = "super1pass" };
                 StandIns.UseFor(app.ObjSettings);
                 app.LastLoginUser = app.ObjSettings.LoginID;
+                // Queue logins another test stored would be used for the queues' subscriptions.
+                app.CcListFromFile = new List<Cls>();
                 Assert.Equal("Success", app.App.LoginAndLoadDirectory());
                 Assert.Equal("StartUpComplete", app.App.ConnectCti());
             });
