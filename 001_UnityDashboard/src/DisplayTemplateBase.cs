@@ -1,3 +1,4 @@
+using System.Collections.Generic;
 using System.Drawing;
 using System.Windows.Forms;
 
@@ -9,6 +10,43 @@ namespace UnityDashboard
     /// </summary>
     public class DisplayTemplateBase : UserControl
     {
+        /// <summary>
+        /// The source of a threshold grid: the column's thresholds and, last, one empty threshold
+        /// as the grid's new row. Mono's grid cannot add a row to a bound list itself (AllowNew):
+        /// the text typed into its new row lands in another row and committing it throws. The
+        /// template's OK drops empty thresholds.
+        /// </summary>
+        protected static BindingSource BindThresholds(List<Threshold> thresholds)
+        {
+            BindingSource source = new BindingSource(new SafeBindingList<Threshold>(thresholds), null);
+            source.AllowNew = false;
+            KeepNewRow(source);
+            return source;
+        }
+
+        /// <summary>
+        /// Adds an empty threshold as the new row once the last one holds a value.
+        /// </summary>
+        protected static void KeepNewRow(BindingSource source)
+        {
+            if (source != null && (source.Count == 0 || !((Threshold)source[source.Count - 1]).IsAllValuesNotPresent()))
+            {
+                source.Add(new Threshold());
+            }
+        }
+
+        /// <summary>
+        /// Removes a threshold grid's row and its threshold. Rows.RemoveAt would not do: under
+        /// Mono it removes the row of a bound grid only, and the threshold stays in the list. The
+        /// current cell is cleared first (which ends its edit): Mono moves a current cell off a
+        /// removed row into an edit whose empty text is then written into the next threshold.
+        /// </summary>
+        protected static void RemoveThresholdRow(DataGridView grid, int row)
+        {
+            grid.CurrentCell = null;
+            ((BindingSource)grid.DataSource).RemoveAt(row);
+        }
+
         /// <summary>
         /// Colour of a threshold colour tag such as "Color.Red"; the grid's own colour for others.
         /// </summary>

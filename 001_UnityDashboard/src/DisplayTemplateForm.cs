@@ -180,9 +180,10 @@ namespace UnityDashboard
                             {
                                 // i tracks the threshold's position within this column and is
                                 // passed to deleteUnwantedColumn. It counts up for every threshold
-                                // visited, including ones that are kept.
+                                // visited, including ones that are kept. The loop runs over a copy,
+                                // as an empty threshold is removed from the list inside it.
                                 int i = 0;
-                                foreach (Threshold summaryThreshold in summaryStatsColumn.Thresholds)
+                                foreach (Threshold summaryThreshold in new List<Threshold>(summaryStatsColumn.Thresholds))
                                 {
                                     try
                                     {

@@ -46,6 +46,11 @@ namespace UnityDashboard
         /// </summary>
         int lastIndexOfListIncluded = 0;
         int indexIncluded = 0;
+        /// <summary>
+        /// Set while one list's selection handler clears the other list, whose handler then
+        /// leaves the lists alone.
+        /// </summary>
+        bool clearingList;
 
         /// <summary>
         /// this property is used to store the include list .
@@ -320,7 +325,7 @@ namespace UnityDashboard
                     {
                         if (view.Rows[i].Cells["txt_start_grd"].Value == null && view.Rows[i].Cells["txt_end_value"].Value == null && view.Rows[i].Cells["Cmbx_color"].Value == null)
                         {
-                            Grd_columnProperties.Rows.RemoveAt(i);
+                            RemoveThresholdRow(Grd_columnProperties, i);
                         }
 
                     }
@@ -350,7 +355,7 @@ namespace UnityDashboard
                     WallBoardApp.LogException("UCDTAgentUserStatistics", "DeleteEmptyRowsGrid_forLoop", new Exception("Error while Trying to delete, for delete row: " + row + " Total count:" + Grd_columnProperties.Rows.Count));
                     return;
                 }
-                Grd_columnProperties.Rows.RemoveAt(row);
+                RemoveThresholdRow(Grd_columnProperties, row);
             }
             catch (Exception Ex)
             {
@@ -591,8 +596,16 @@ namespace UnityDashboard
                 {
                     return;
                 }
-                //Used to delete empty row
-                DeleteEmptyRowsGrid(Grd_columnProperties);
+                // Under Mono a cell left empty after an edit holds an empty text; it is no bound,
+                // so it is made null (which raises this event again) rather than refused.
+                if (string.Empty.Equals(Grd_columnProperties.Rows[e.RowIndex].Cells[e.ColumnIndex].Value))
+                {
+                    Grd_columnProperties.Rows[e.RowIndex].Cells[e.ColumnIndex].Value = null;
+                    return;
+                }
+                // Empty rows are deleted once this change is done, so that Rows[e.RowIndex] below
+                // stays this row.
+                BeginInvoke(new Action(() => DeleteEmptyRowsGrid(Grd_columnProperties)));
                 // Column 0 is the start bound and column 1 is the end bound, by the order the
                 // columns are named when the grid is bound. Each edit checks the value's type,
                 // then the order of the row's two bounds, then overlap with the other rows. Any
@@ -729,9 +742,8 @@ namespace UnityDashboard
                                     if (Grd_columnProperties.Rows[e.RowIndex].Cells["txt_start_grd"].Value != null)
                                     {
                                         int Val = int.Parse(Grd_columnProperties.Rows[e.RowIndex].Cells["txt_start_grd"].Value.ToString());
-                                        // Stops one short of Rows.Count because the binding source
-                                        // allows new rows, so the last grid row is always the
-                                        // uncommitted new-row placeholder and holds no threshold.
+                                        // Stops one short of Rows.Count because the last grid row
+                                        // is always the empty new-row placeholder.
                                         for (int i = 0; i < Grd_columnProperties.Rows.Count - 1; i++)
                                         {
                                             try
@@ -1372,6 +1384,8 @@ namespace UnityDashboard
                             }
                         }
                 }
+                // A value kept in the new row makes it a threshold, and an empty one follows it.
+                KeepNewRow(Grd_columnProperties.DataSource as BindingSource);
             }
             catch (Exception ex)
             {
@@ -1386,6 +1400,12 @@ namespace UnityDashboard
         {
             try
             {               
+                // The grid edits a cell on entering it. Under Mono an edit left open would be ended
+                // (and its row left) only after showing the grid has regenerated the columns
+                // without their names, and checked against the column just selected; so the edit
+                // is dropped and the grid unbound first.
+                Grd_columnProperties.CancelEdit();
+                Grd_columnProperties.DataSource = null;
                 // With no included columns there is nothing to edit. The header box and grid
                 // become read-only, and the properties panel is hidden.
                 if (lst_included.Items.Count > 0)
@@ -1478,12 +1498,10 @@ namespace UnityDashboard
                         {
                             if (lst_included.Items.Count > 0)
                             {
-                                // SafeBindingList wraps the selected column's Thresholds, and
-                                // AllowNew gives the grid a trailing new row. That placeholder row
-                                // is why every row loop in this class stops before the last row.
-                                SafeBindingList<Threshold> myBindingList = new SafeBindingList<Threshold>(DisplayUserStats.currentSelectedUserStatsColumn.Thresholds);
-                                BindingSource myBindingSource = new BindingSource(myBindingList, null);
-                                myBindingSource.AllowNew = true;
+                                // The source holds the selected column's Thresholds and, last, an
+                                // empty threshold as the grid's new row. That placeholder row is
+                                // why every row loop in this class stops before the last row.
+                                BindingSource myBindingSource = BindThresholds(DisplayUserStats.currentSelectedUserStatsColumn.Thresholds);
                                 
                                 //creating the combobox control
                                 cmbx_color = new System.Windows.Forms.ComboBox();
@@ -2023,11 +2041,15 @@ namespace UnityDashboard
             {
                 // The lists are owner-drawn, so they are repainted on every selection change.
                 lst_included.Invalidate();
-                if (lst_included.SelectedItem != null)
+                if (lst_included.SelectedItem != null && !clearingList)
                 {
-                    // Clearing the other list fires its handler, which sees no selected item and
-                    // leaves this list alone, so the two handlers do not loop.
+                    // Under Mono a bound list cleared away from its first item selects that item
+                    // again and fires its handler, which clearingList keeps from clearing this
+                    // list; clearing it once more leaves it empty.
+                    clearingList = true;
                     lst_available.ClearSelected();
+                    lst_available.ClearSelected();
+                    clearingList = false;
                     DisplayUserStats.currentSelectedUserStatsColumn = (UserStatsColumn)lst_included.SelectedItem;
                     BindSummaryStatsColumnProperties();
                     // The properties panel is rebound before the check boxes are set. Setting them
@@ -2125,9 +2147,13 @@ namespace UnityDashboard
             try
             {
                 lst_available.Invalidate();
-                if (lst_available.SelectedItem != null)
+                // Cleared as in lst_included_SelectedIndexChanged.
+                if (lst_available.SelectedItem != null && !clearingList)
                 {
+                    clearingList = true;
                     lst_included.ClearSelected();
+                    lst_included.ClearSelected();
+                    clearingList = false;
                 }
                 // Set even when nothing is selected, so SelectedAvailableColumn becomes null once
                 // the selection is cleared.
@@ -2233,10 +2259,10 @@ namespace UnityDashboard
             try
             {
                 // The handler is on the strip itself, so a click anywhere on the menu deletes
-                // rowIndex. The new-row placeholder is never removed.
-                if (!(Grd_columnProperties.Rows[rowIndex].IsNewRow) && Grd_columnProperties.Rows.Count > 1)
+                // rowIndex. The new-row placeholder, the last row, is never removed.
+                if (rowIndex < Grd_columnProperties.Rows.Count - 1)
                 {
-                    Grd_columnProperties.Rows.RemoveAt(rowIndex);
+                    RemoveThresholdRow(Grd_columnProperties, rowIndex);
                     Grd_columnProperties.Invalidate();
                     contextMenuStrip1.Visible = false;
                 }

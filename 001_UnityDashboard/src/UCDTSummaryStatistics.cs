@@ -79,6 +79,7 @@ namespace UnityDashboard
                 Grd_columnProperties.CellFormatting += new DataGridViewCellFormattingEventHandler(this.Grd_columnProperties_CellFormatting);
                 Grd_columnProperties.CurrentCellDirtyStateChanged += new EventHandler(this.Grd_columnProperties_CurrentCellDirtyStateChanged);
                 Grd_columnProperties.DataError += new DataGridViewDataErrorEventHandler(this.Grd_columnProperties_DataError);
+                Grd_columnProperties.RowLeave += new DataGridViewCellEventHandler(this.Grd_columnProperties_RowLeave);
                 if (lst_included.Items.Count > 0)
                 {
                     lst_included.ClearSelected();
@@ -251,9 +252,7 @@ namespace UnityDashboard
             // Text columns (names, status) have no range to colour by.
             bool hasThresholds = column.ValueType != StatsColumn.DataType.OTHERS;
             lbl_thresholds.Visible = GridBoarder.Visible = hasThresholds;
-            BindingSource thresholds = new BindingSource(new SafeBindingList<Threshold>(column.Thresholds), null);
-            thresholds.AllowNew = true;
-            Grd_columnProperties.DataSource = thresholds;
+            Grd_columnProperties.DataSource = BindThresholds(column.Thresholds);
             txt_start_grd.ToolTipText = txt_end_value.ToolTipText = column.ValueType == StatsColumn.DataType.TIME ? "HH:MM:SS" : string.Empty;
         }
 
@@ -349,7 +348,7 @@ namespace UnityDashboard
             {
                 if (row >= 0 && row < Grd_columnProperties.Rows.Count && !Grd_columnProperties.Rows[row].IsNewRow)
                 {
-                    Grd_columnProperties.Rows.RemoveAt(row);
+                    RemoveThresholdRow(Grd_columnProperties, row);
                 }
             }
             catch (Exception ex)
@@ -436,6 +435,48 @@ namespace UnityDashboard
             catch (Exception ex)
             {
                 WallBoardApp.LogException("UCDTSummaryStatistics", "Grd_columnProperties_CellValueChanged", ex);
+            }
+            finally
+            {
+                // A value kept in the new row makes it a threshold, and an empty one follows it.
+                KeepNewRow(Grd_columnProperties.DataSource as BindingSource);
+            }
+        }
+
+        /// <summary>
+        /// A threshold row left without bounds is removed once the move is done, as on the agent
+        /// tab (a colour cannot be emptied); the new row stays.
+        /// </summary>
+        private void Grd_columnProperties_RowLeave(object sender, DataGridViewCellEventArgs e)
+        {
+            try
+            {
+                Threshold threshold = Grd_columnProperties.Rows[e.RowIndex].DataBoundItem as Threshold;
+                if (threshold != null && e.RowIndex < Grd_columnProperties.Rows.Count - 1 && string.IsNullOrWhiteSpace(threshold.Start) && string.IsNullOrWhiteSpace(threshold.End))
+                {
+                    BeginInvoke(new Action(() => RemoveThreshold(threshold)));
+                }
+            }
+            catch (Exception ex)
+            {
+                WallBoardApp.LogException("UCDTSummaryStatistics", "Grd_columnProperties_RowLeave", ex);
+            }
+        }
+
+        private void RemoveThreshold(Threshold threshold)
+        {
+            try
+            {
+                BindingSource source = Grd_columnProperties.DataSource as BindingSource;
+                int row = source == null ? -1 : source.IndexOf(threshold);
+                if (row >= 0 && row < source.Count - 1)
+                {
+                    RemoveThresholdRow(Grd_columnProperties, row);
+                }
+            }
+            catch (Exception ex)
+            {
+                WallBoardApp.LogException("UCDTSummaryStatistics", "RemoveThreshold", ex);
             }
         }
 

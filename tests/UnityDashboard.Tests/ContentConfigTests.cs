@@ -134,6 +134,91 @@ namespace UnityDashboard.Tests
             Close(home);
         }
 
+        /// <summary>Types a text into a grid cell and commits it with a key, as the keyboard does.</summary>
+        static void Type(DataGridView grid, int row, int column, string text, Keys commit)
+        {
+            grid.Focus();
+            grid.CurrentCell = grid.Rows[row].Cells[column];
+            grid.BeginEdit(true);
+            grid.EditingControl.Text = text;
+            Ui.Call(grid, "ProcessDialogKey", commit);
+        }
+
+        /// <summary>Opens the tabular template editor, includes the column on the tab and returns its threshold grid.</summary>
+        static DataGridView ThresholdGrid(DisplayTemplateForm form, Func<UCDTMain, Control> tab, string column)
+        {
+            return Ui.Run(() =>
+            {
+                UCDTMain main = Ui.Field<UCDTMain>(form, "ucdtMain1");
+                main.DisplayTemplateTextbox.Text = "Thresholds W9";
+                ListBox available = Ui.Field<ListBox>(tab(main), "lst_available");
+                available.SelectedItem = available.Items.Cast<StatsColumn>().Single(c => c.Column == column);
+                Ui.Call(tab(main), "btn_add_Click", null, EventArgs.Empty);
+                return Ui.Field<DataGridView>(tab(main), "Grd_columnProperties");
+            });
+        }
+
+        static List<Threshold> SavedThresholds(Func<DisplayTemplate, IEnumerable<StatsColumn>> columns, string column)
+        {
+            return Ui.Run(() =>
+            {
+                WallBoardApp.Instance.DisplayTemplateList = new List<DisplayTemplate>();
+                WallBoardApp.Instance.LoadDisplayTemplates();
+                return columns(WallBoardApp.Instance.DisplayTemplateList.Single(t => t.Name == "Thresholds W9")).Single(c => c.Column == column).Thresholds;
+            });
+        }
+
+        [Fact]
+        public void QueueColumnThresholdTypedIntoTheGridIsSavedAndAWrongOneRefusedOnce()
+        {
+            HomePage home = Home();
+            Ui.Run(() => WallBoardApp.Instance.DisplayTemplateList.RemoveAll(t => t.Name == "Thresholds W9"));
+            UCManageDisplayTemplate page = Page<UCManageDisplayTemplate>(home, "btnDisplayTemplate_Click", "uCManageDisplayTemplateUerCtrl");
+            DisplayTemplateForm form = Open<DisplayTemplateForm>(page, "btn_addtabular_Click");
+            DataGridView grid = ThresholdGrid(form, main => main.ucdtSummaryStatistics, "queueCallsInQueue");
+            Assert.Empty(Messages(() =>
+            {
+                Type(grid, 0, 0, "2", Keys.Enter);
+                Type(grid, 0, 1, "5", Keys.Tab);
+                grid.CurrentCell = grid.Rows[0].Cells[2];
+                grid.BeginEdit(true);
+                ((ComboBox)grid.EditingControl).SelectedItem = WallBoardApp.Instance.GetLanguageTagValue("Color.Red");
+                Ui.Call(grid, "ProcessDialogKey", Keys.Tab);
+            }));
+            Assert.Equal(new[] { Tag("DisplayTemplate.ThresholdValidation") }, Messages(() => Type(grid, 1, 0, "x", Keys.Enter)));
+            Ui.Run(() => Ui.Call(form, "btn_ok_Click", null, EventArgs.Empty));
+            Assert.True(Ui.WaitFor(() => form.IsDisposed));
+
+            Threshold threshold = Assert.Single(SavedThresholds(t => t.DisplaySummaryStats.IncludedColumnsList, "queueCallsInQueue"));
+            Assert.Equal(new[] { "2", "5", Tag("Color.Red") }, new[] { threshold.Start, threshold.End, threshold.Colour });
+            Close(home);
+        }
+
+        [Fact]
+        public void AgentColumnThresholdTypedIntoTheGridIsSavedAndAWrongOneRefusedOnce()
+        {
+            HomePage home = Home();
+            Ui.Run(() => WallBoardApp.Instance.DisplayTemplateList.RemoveAll(t => t.Name == "Thresholds W9"));
+            UCManageDisplayTemplate page = Page<UCManageDisplayTemplate>(home, "btnDisplayTemplate_Click", "uCManageDisplayTemplateUerCtrl");
+            DisplayTemplateForm form = Open<DisplayTemplateForm>(page, "btn_addtabular_Click");
+            DataGridView grid = ThresholdGrid(form, main => main.ucdtAgentUserStatistics, "InboundCalls");
+            Assert.Empty(Messages(() =>
+            {
+                Type(grid, 0, 0, "1", Keys.Tab);
+                Type(grid, 0, 1, "4", Keys.Tab);
+                ComboBox colours = Ui.Field<ComboBox>(Ui.Field<UCDTMain>(form, "ucdtMain1").ucdtAgentUserStatistics, "cmbx_color");
+                colours.SelectedItem = WallBoardApp.Instance.GetLanguageTagValue("Color.Green");
+                Ui.Call(grid, "ProcessDialogKey", Keys.Tab);
+            }));
+            Assert.Equal(new[] { Tag("DisplayTemplate.ThresholdValidation") }, Messages(() => Type(grid, 1, 0, "x", Keys.Tab)));
+            Ui.Run(() => Ui.Call(form, "btn_ok_Click", null, EventArgs.Empty));
+            Assert.True(Ui.WaitFor(() => form.IsDisposed));
+
+            Threshold threshold = Assert.Single(SavedThresholds(t => t.DisplayUserStats.IncludedColumnsList, "InboundCalls"));
+            Assert.Equal(new[] { "1", "4", Tag("Color.Green") }, new[] { threshold.Start, threshold.End, threshold.Colour });
+            Close(home);
+        }
+
         [Fact]
         public void GraphicalTemplateIsSavedToVisualTemplateXml()
         {
