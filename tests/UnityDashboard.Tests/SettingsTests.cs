@@ -226,20 +226,6 @@ namespace UnityDashboard.Tests
         }
 
         [Fact]
-        public void ServiceLevelBandAndResetIntervalAreSavedByOk()
-        {
-            Setting read = SaveAndReadBack(form =>
-            {
-                DataGridView grid = Box<DataGridView>(form, "objServiceLevel", "grd_service_level");
-                grid.Rows[0].Cells["text_start"].Value = "10";
-                grid.Rows[0].Cells["text_end"].Value = "20";
-                Box<TextBox>(form, "objServiceLevel", "txtbx_Interval").Text = "00:30:00";
-            });
-            Assert.Equal("00:30:00", read.ServiceLevelInterval);
-            Assert.Equal(new[] { "10", "20" }, new[] { read.ServiceLevel.ServiceLevel1.Start, read.ServiceLevel.ServiceLevel1.End });
-        }
-
-        [Fact]
         public void ServiceLevelPageInSettingsTakesAValidBandRefusesAnInvalidOneAndClearsARow()
         {
             Settings form = Open(true);
@@ -271,6 +257,7 @@ namespace UnityDashboard.Tests
             lock (Ui.Messages)
                 Assert.Equal(new[] { refused }, Ui.Messages);
             Setting read = NextStart();
+            Assert.Equal("00:30:00", read.ServiceLevelInterval);
             Assert.Equal(new[] { "11", "20" }, new[] { read.ServiceLevel.ServiceLevel2.Start, read.ServiceLevel.ServiceLevel2.End });
             Assert.True(string.IsNullOrEmpty(read.ServiceLevel.ServiceLevel4.Start) && string.IsNullOrEmpty(read.ServiceLevel.ServiceLevel4.End));
         }
