@@ -349,6 +349,9 @@ namespace UnityDashboard
                 MainBtnBackGroundColor();
                 btnDisplayTemplate.BackColor = Color.Black;
                 btnDisplayTemplate.Image = Dashboard.Properties.Resources.icon_displaytemplate_s;
+                // Deleting a template here removes the views using it, so the dashboard is hidden
+                // as on the View page.
+                ucDashboardusercontrol.Hide();
                 uCManageDisplayTemplateUerCtrl.Show();
                 uCManageDisplayTemplateUerCtrl.Dock = DockStyle.Fill;
                 containerPanel.Controls.Add(uCManageDisplayTemplateUerCtrl);
@@ -368,6 +371,9 @@ namespace UnityDashboard
                 // Hidden, so that btnWallBoard_Click's Show raises UCDashboard_VisibleChanged and the
                 // views saved here are shown and rotated.
                 ucDashboardusercontrol.Hide();
+                // Hidden first, so that Show raises UCManageView_VisibleChanged and the page's
+                // lists are reloaded.
+                uCManageViewUerCtrl.Hide();
                 uCManageViewUerCtrl.Show();
                 uCManageViewUerCtrl.Dock = DockStyle.Fill;
                 containerPanel.Controls.Add(uCManageViewUerCtrl);

@@ -241,6 +241,48 @@ namespace UnityDashboard.Tests
         }
 
         [Fact]
+        public void TheViewPageAndTheDashboardFollowWhatOtherPagesChanged()
+        {
+            DisplayTemplate template = Template("DT_w8lists", (int)SummaryStats.QueueDisplayOptions.All, 0, null,
+                new SummaryStatsColumn { Column = "queueCallsInQueue", Header = "", ValueType = StatsColumn.DataType.INTEGER });
+            ViewMap view = View("Listed", template.Id);
+            Use(template, view);
+            UCDashboard dashboard = OpenWallboard();
+            UserGroup group = new UserGroup { UsergroupID = "UG_w8night", Name = "Night Shift" };
+            DisplayTemplate added = Template("DT_w8added", (int)SummaryStats.QueueDisplayOptions.All, 0, null);
+            try
+            {
+                // A group and a template made while away from the View page are listed when it is shown again.
+                UCManageView page = Ui.Run(() => { Ui.Call(home, "btnView_Click", null, EventArgs.Empty); return Ui.Field<UCManageView>(home, "uCManageViewUerCtrl"); });
+                Ui.Run(() => Ui.Call(home, "btnUserGroup_Click", null, EventArgs.Empty));
+                Ui.Run(() => { WallBoardApp.Instance.BWUserGroupList.Add(group); WallBoardApp.Instance.DisplayTemplateList.Add(added); });
+                Ui.Run(() => Ui.Call(home, "btnView_Click", null, EventArgs.Empty));
+                Assert.Contains("Night Shift", Ui.Run(() => Ui.Field<CheckedListBox>(page, "chklst_usergroups").Items.Cast<KeyValuePair<string, string>>().Select(item => item.Value).ToList()));
+                Assert.Contains(added, Ui.Run(() => Ui.Field<ComboBox>(page, "cmb_template").Items.Cast<DisplayTemplate>().ToList()));
+
+                // Deleting the shown view's template on the Display Template page takes the view off the dashboard.
+                Ui.Answer = text => DialogResult.Yes;
+                Ui.Run(() =>
+                {
+                    Ui.Call(home, "btnWallBoard_Click", null, EventArgs.Empty);
+                    dashboard.ucWallboardUserCtrl.ShowTabularViewInDashboard(view);
+                    Ui.Call(home, "btnDisplayTemplate_Click", null, EventArgs.Empty);
+                    UCManageDisplayTemplate templates = Ui.Field<UCManageDisplayTemplate>(home, "uCManageDisplayTemplateUerCtrl");
+                    templates.BindDisplayTemplate();
+                    Ui.Field<ListBox>(templates, "lstbx_tabular").SelectedItem = template;
+                    Ui.Call(templates, "btn_deletetabular_Click", null, EventArgs.Empty);
+                    Ui.Call(home, "btnWallBoard_Click", null, EventArgs.Empty);
+                });
+                Assert.False(Ui.Run(() => Ui.Field<Control>(dashboard, "Outer").Visible));
+            }
+            finally
+            {
+                Ui.Answer = text => DialogResult.OK;
+                Ui.Run(() => { WallBoardApp.Instance.BWUserGroupList.Remove(group); WallBoardApp.Instance.DisplayTemplateList.Remove(added); });
+            }
+        }
+
+        [Fact]
         public void TheBannerFollowsTheConnectionStateAndTheClock()
         {
             DisplayTemplate template = Template("DT_w8banner", (int)SummaryStats.QueueDisplayOptions.All, 0, null,
