@@ -196,6 +196,7 @@ namespace UnityDashboard
                 // 05:00:01 fall outside it as worded, while 00:10:00 and 05:00:00 sit on its ends.
                 url_Collection.Add("Settings.CallCenterWallboard.Servicelevel.Time.Range", "Please enter a time between 10 minutes and 5 hours in HH:MM:SS format");
                 url_Collection.Add("DisplayTemplate.ThresholdValidation", "Please enter a valid threshold number");
+                url_Collection.Add("DisplayTemplate.ThresholdTimeValidation", "Please enter a valid threshold time in HH:MM:SS format");
 
                 url_Collection.Add("Settings.Statistics.SpecifyFrequency", "Specify the statistics refresh frequency");
                 url_Collection.Add("Settings.Statistics.PurgeData", "Purge data at midnight");

@@ -1424,7 +1424,10 @@ namespace UnityDashboard
                         {
                             // A control cannot hold two bindings on the same property, so the
                             // previous column's binding on Text is removed before the newly
-                            // selected column is bound.
+                            // selected column is bound. Mono leaves a removed binding on the
+                            // box's Validating event, where it would write the box's text into its
+                            // own column, so it is first told never to write.
+                            txt_header.DataBindings[0].DataSourceUpdateMode = DataSourceUpdateMode.Never;
                             txt_header.DataBindings.RemoveAt(0);
                         }
                         if (lst_included.Items.Count > 0)
@@ -1434,6 +1437,7 @@ namespace UnityDashboard
                             // the language lookup for display.
                             Binding binding = new Binding("Text", DisplayUserStats.currentSelectedUserStatsColumn, "Header");
                             binding.Format += new ConvertEventHandler(DecimalToCurrencyString);
+                            binding.Parse += new ConvertEventHandler(ShownHeaderToHeader);
                             txt_header.DataBindings.Add(binding);
                         }
                         //to restrict for agentAcdState , aent joinedState
@@ -1575,6 +1579,16 @@ namespace UnityDashboard
             // Header is shown through the language lookup, so a Header that holds a language tag
             // shows its translation.
             cevent.Value= WallBoardApp.Instance.GetLanguageTagValue(cevent.Value.ToString());
+        }
+        private void ShownHeaderToHeader(object sender, ConvertEventArgs cevent)
+        {
+            // Mono writes the box's text back on every validation, typed in or not. Text that is
+            // still what Format showed keeps the stored Header, so a tag stays a tag.
+            StatsColumn column = (StatsColumn)((Binding)sender).DataSource;
+            if (Equals(cevent.Value, WallBoardApp.Instance.GetLanguageTagValue(column.Header)))
+            {
+                cevent.Value = column.Header;
+            }
         }
         /// <summary>
         /// This method is used to bind the listbox data

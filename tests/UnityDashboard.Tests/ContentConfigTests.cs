@@ -106,7 +106,8 @@ namespace UnityDashboard.Tests
             Ui.Run(() => WallBoardApp.Instance.DisplayTemplateList.RemoveAll(t => t.Name == "Tab W9"));
             UCManageDisplayTemplate page = Page<UCManageDisplayTemplate>(home, "btnDisplayTemplate_Click", "uCManageDisplayTemplateUerCtrl");
             DisplayTemplateForm form = Open<DisplayTemplateForm>(page, "btn_addtabular_Click");
-            string summaryColumn = null, userColumn = null;
+            string summaryColumn = null;
+            string[] userColumns = null;
             Ui.Run(() =>
             {
                 UCDTMain main = Ui.Field<UCDTMain>(form, "ucdtMain1");
@@ -117,20 +118,54 @@ namespace UnityDashboard.Tests
                 Ui.Call(main.ucdtSummaryStatistics, "btn_add_Click", null, EventArgs.Empty);
                 available = Ui.Field<ListBox>(main.ucdtAgentUserStatistics, "lst_available");
                 available.SelectedIndex = 0;
-                userColumn = ((UserStatsColumn)available.SelectedItem).Column;
+                available.SelectedIndex = 1;
+                userColumns = available.SelectedItems.Cast<UserStatsColumn>().Select(c => c.Column).ToArray();
                 Ui.Call(main.ucdtAgentUserStatistics, "btn_add_Click", null, EventArgs.Empty);
                 Ui.Call(form, "btn_ok_Click", null, EventArgs.Empty);
             });
             Assert.True(Ui.WaitFor(() => form.IsDisposed));
 
-            DisplayTemplate template = Ui.Run(() =>
+            Func<DisplayTemplate> saved = () => Ui.Run(() =>
             {
                 WallBoardApp.Instance.DisplayTemplateList = new List<DisplayTemplate>();
                 WallBoardApp.Instance.LoadDisplayTemplates();
                 return WallBoardApp.Instance.DisplayTemplateList.Single(t => t.Name == "Tab W9");
             });
+            DisplayTemplate template = saved();
             Assert.Equal(new[] { summaryColumn }, template.DisplaySummaryStats.IncludedColumnsList.Select(c => c.Column));
-            Assert.Equal(new[] { userColumn }, template.DisplayUserStats.IncludedColumnsList.Select(c => c.Column));
+            Assert.Equal(2, userColumns.Length);
+            Assert.Equal(userColumns, template.DisplayUserStats.IncludedColumnsList.Select(c => c.Column));
+            string[] headers = template.DisplayUserStats.IncludedColumnsList.Select(c => c.Header).ToArray();
+
+            // Reopened: each agent column selected in turn, the header box entered and left, then OK.
+            ListBox templates = Ui.Run(() => { page.BindDisplayTemplate(); return Ui.Field<ListBox>(page, "lstbx_tabular"); });
+            Ui.Run(() => templates.SelectedItem = template);
+            form = Open<DisplayTemplateForm>(page, "btn_edittabular_Click");
+            List<string> shown = new List<string>();
+            Ui.Run(() =>
+            {
+                UCDTMain main = Ui.Field<UCDTMain>(form, "ucdtMain1");
+                Ui.Field<TabControl>(main, "tabControlStatistics").SelectedIndex = 1;
+                ListBox included = Ui.Field<ListBox>(main.ucdtAgentUserStatistics, "lst_included");
+                TextBox header = Ui.Field<TextBox>(main.ucdtAgentUserStatistics, "txt_header");
+                for (int i = 0; i < included.Items.Count; i++)
+                {
+                    included.Focus();
+                    // Cleared twice, as the editor does: under Mono the first clear selects the first item again.
+                    included.ClearSelected();
+                    included.ClearSelected();
+                    included.SelectedIndex = i;
+                    shown.Add(header.Text);
+                    header.Focus();
+                }
+                Ui.Field<Button>(form, "btn_ok").Focus();
+                Ui.Call(form, "btn_ok_Click", null, EventArgs.Empty);
+            });
+            Assert.True(Ui.WaitFor(() => form.IsDisposed));
+            Assert.Equal(headers.Select(Tag), shown);
+            // The template the wallboard shows, then the file.
+            Assert.Equal(headers, Ui.Run(() => template.DisplayUserStats.IncludedColumnsList.Select(c => c.Header).ToArray()));
+            Assert.Equal(headers, saved().DisplayUserStats.IncludedColumnsList.Select(c => c.Header));
             Close(home);
         }
 
