@@ -129,8 +129,7 @@ namespace UnityDashboard
             try
             {
                 // Sizes are set before Key and IV so both are checked against 128 bits. An IV that
-                // is not 16 bytes throws here and is only logged, so the object keeps the IV it
-                // generated for itself.
+                // is not 16 bytes throws here; the error is logged and passed on to the caller.
                 rijAlg.KeySize = 128;
                 rijAlg.BlockSize = 128;
                 rijAlg.Mode = CipherMode.CBC;
@@ -141,6 +140,7 @@ namespace UnityDashboard
             catch (Exception e)
             {
                 WallBoardApp.LogException("AESCodec", "addEncryptionProperties", e);
+                throw;
             }
         }
     }
