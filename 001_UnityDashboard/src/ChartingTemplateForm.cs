@@ -159,6 +159,7 @@ namespace UnityDashboard
                 // or resize. In edit mode the template's own bands are redrawn.
                 if (objVisualTemplate.IsAdd)
                 {
+                    ObjUCVisualDisplayTemplate.Dispose();
                     ObjUCVisualDisplayTemplate = new UCVisualDisplayTemplate();
                     objVisualTemplate.BandList = (from s in selectedLayout.BandList select s).ToList().Copy();
 
