@@ -21,8 +21,8 @@ namespace UnityDashboard
         readonly QueuedLock queueLock = new QueuedLock();
 
         /// <summary>
-        /// Shared across calls. The value returned is read after the lock is released, so a
-        /// concurrent call may replace it before it is returned.
+        /// Shared across calls. The value returned is copied while the lock is held, so a
+        /// concurrent call cannot replace it before it is returned.
         /// </summary>
         ContactCenterEvent contactCenterEvent;
 
@@ -34,6 +34,7 @@ namespace UnityDashboard
         /// <returns>The deserialized event, or null for an unknown event type.</returns>
         public ContactCenterEvent OnEventReceived(string eventXML, string eventType)
         {
+            ContactCenterEvent result;
             try
             {
 
@@ -87,16 +88,17 @@ namespace UnityDashboard
             catch (Exception ex)
             {
 
-                // On a failed deserialization the field is not reset. The return then gives the
-                // previous call's event, or null if there was none.
+                // On a failed deserialization the field is reset, so the return gives null.
+                contactCenterEvent = null;
                 WallBoardApp.LogException("ContactCenterEventfactory", "OnEventReceived", ex);
             }
             finally
             {
+                result = contactCenterEvent;
                 queueLock.Exit();
             }
             
-            return contactCenterEvent;
+            return result;
         }
     }
 }
