@@ -121,12 +121,14 @@ namespace UnityDashboard
         /// </summary>
         private void btnsave_Click(object sender, EventArgs e)
         {
+            bool isSelectionValid = true;
             try
             {
                 // At least one source must be checked, even when default sources are in use.
                 if (list_datasource.CheckedItems.Count == 0)
                 {
                     MessageBox.Show(WallBoardApp.Instance.GetLanguageTagValue("View.SelectOneDatasource"), WallBoardApp.Instance.GetLanguageTagValue("Unity.Caption"), MessageBoxButtons.OK, MessageBoxIcon.Information);
+                    isSelectionValid = false;
                     return;
                 }
 
@@ -168,7 +170,10 @@ namespace UnityDashboard
             }
             finally
             {
-                Close();
+                if (isSelectionValid)
+                {
+                    Close();
+                }
             }
 
         }
