@@ -1215,10 +1215,9 @@ namespace UnityDashboard
                         case "xsi:ACDForcedForwardingEvent":
                             try
                             {
-                                // The flag is set from whether an active element exists at all,
-                                // not from its text. An element saying false would still read as
-                                // true.
-                                bool forcedForwarding = eventXML.Descendants(xsiNamespace + "eventData").Descendants(xsiNamespace + "active").Any();
+                                // The flag is set from the text of the active element. A missing
+                                // element reads as false.
+                                bool forcedForwarding = eventXML.Descendants(xsiNamespace + "eventData").Descendants(xsiNamespace + "active").Any() ? bool.Parse(eventXML.Descendants(xsiNamespace + "eventData").Descendants(xsiNamespace + "active").First().Value) : false;
                                 if (WallBoardApp.Instance.BWCallCenterDictionary.ContainsKey(TargetId))
                                 {
                                     CallCenter objCallCenter = WallBoardApp.Instance.BWCallCenterDictionary[TargetId];
@@ -1237,7 +1236,7 @@ namespace UnityDashboard
                         case "xsi:ACDNightServiceEvent":
                             try
                             {
-                                bool nightService = eventXML.Descendants(xsiNamespace + "eventData").Descendants(xsiNamespace + "active").Any();
+                                bool nightService = eventXML.Descendants(xsiNamespace + "eventData").Descendants(xsiNamespace + "active").Any() ? bool.Parse(eventXML.Descendants(xsiNamespace + "eventData").Descendants(xsiNamespace + "active").First().Value) : false;
                                 if (WallBoardApp.Instance.BWCallCenterDictionary.ContainsKey(TargetId))
                                 {
                                     CallCenter objCallCenter = WallBoardApp.Instance.BWCallCenterDictionary[TargetId];
