@@ -33,12 +33,12 @@ namespace UnityDashboard
                 // so far.
                 DateTime dateStart = new DateTime(DateTime.Now.Year, DateTime.Now.Month, DateTime.Now.Day, 0, 0, 0, 0);
 
-                // The end minute is snapped to an interval boundary. A result of 0 means the next
-                // hour, which is why the hour is bumped below.
+                // The end minute is snapped to an interval boundary. A result of 0 from a minute past
+                // the half hour means the next hour, which is why the hour is bumped below.
                 string endMinute = Convert.ToString(RoundToNearestMinute(Convert.ToInt32(sampleDuration), Convert.ToInt32(dateEnd.Minute)));
                 string endHour = Convert.ToString(dateEnd.Hour);
-                // Example: dateEnd 10:52 with Fifteen rounds to minute 0, so endHour becomes 11.
-                if(Convert.ToInt32(endMinute) == 0) endHour = (Convert.ToInt32(endHour) + 1).ToString();
+                // Example: dateEnd 10:53 with Fifteen rounds to minute 0, so endHour becomes 11.
+                if(Convert.ToInt32(endMinute) == 0 && dateEnd.Minute > 30) endHour = (Convert.ToInt32(endHour) + 1).ToString();
                 // After 23:45 the bump would give hour 24, so the 15 minute case falls back to 23
                 // and the unrounded minute. The 30 and 60 minute cases are not covered by this
                 // branch.
@@ -80,8 +80,7 @@ namespace UnityDashboard
 
         /// <summary>
         /// Rounds minute to the nearest multiple of interval, with the halfway case rounding down.
-        /// Anything up to one interval becomes interval, and anything past it becomes 0, meaning
-        /// the top of the next hour.
+        /// A result of 60 becomes 0, meaning the top of the next hour; other multiples are kept.
         /// </summary>
         private int RoundToNearestMinute(int interval, int minute)
         {
@@ -95,12 +94,8 @@ namespace UnityDashboard
                 diff = nearest - remainder;
                 minute += diff;
 
-                // With interval 15, a result of 30 or 45 falls into the else branch and becomes 0,
-                // so only 15 survives as a nonzero minute. With interval 60, only 60 or 0 can
-                // result.
-                if (minute <= interval)
-                    minute = interval;
-                else
+                // A result of 60 wraps to 0; 0, 15, 30 and 45 are kept as they are.
+                if (minute >= 60)
                     // round up to next hour
                     minute = 0;
                 return minute;
