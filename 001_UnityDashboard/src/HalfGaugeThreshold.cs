@@ -280,7 +280,7 @@ namespace UnityDashboard
 
                 Cmb_color.DataSource = new BindingSource(Dictcolor, null);
                 Cmb_color.ValueMember = "Key";
-                Cmb_color.DisplayMember = "Text";
+                Cmb_color.DisplayMember = "Key";
             }
             catch (Exception ex)
             {
