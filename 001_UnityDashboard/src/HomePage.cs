@@ -190,9 +190,9 @@ namespace UnityDashboard
                 {
                     // Waits at most 3000 ms. Any exception from Send counts as no connection.
                     PingReply reply = p.Send(host, 3000);
-                    if (reply.Status == IPStatus.Success)
-                        WallBoardApp.Instance.IsInternetAvailable = true;
-                    return true;
+                    bool isAvailable = reply.Status == IPStatus.Success;
+                    WallBoardApp.Instance.IsInternetAvailable = isAvailable;
+                    return isAvailable;
                 }
                 catch (Exception)
                 {
