@@ -389,8 +389,6 @@ namespace UnityDashboard
                         break;
 
                 }
-                objNetwork.Show();
-                viewAreaPanel.Controls.Add(objNetwork);
 
             }
             catch (Exception ex)
@@ -600,11 +598,17 @@ namespace UnityDashboard
 
         public void SaveUserSettings()
         {
+            string loginId = null;
+            string pwd = null;
+            string proxyPwd = null;
+            bool isCaptured = false;
             try
             {
                 bool isNewSettingsFile = false;
-                string loginId = WallBoardApp.Instance.ObjSettings.LoginID;
-                string pwd = WallBoardApp.Instance.ObjSettings.Password;
+                loginId = WallBoardApp.Instance.ObjSettings.LoginID;
+                pwd = WallBoardApp.Instance.ObjSettings.Password;
+                proxyPwd = WallBoardApp.Instance.ObjSettings.ProxyPassword;
+                isCaptured = true;
                 string loginIdFolderPath = WallBoardApp.Instance.AppFolderPath + @"\" + WallBoardApp.Instance.ObjSettings.LoginID;
 
                 if (objAuthentication.IsUserName)
@@ -641,7 +645,7 @@ namespace UnityDashboard
                 }
                 catch (Exception) //FileNotFoundException
                 {
-                    if (WallBoardApp.Instance.ObjSettings.LoginID != null && WallBoardApp.Instance.ObjSettings.LoginID != string.Empty)
+                    if (loginId != null && loginId != string.Empty)
                     {
                         fs = new FileStream(new System.Text.StringBuilder(loginIdFolderPath).Append("/Settings.xml").ToString(), FileMode.OpenOrCreate);
                         isNewSettingsFile = true;
@@ -698,6 +702,12 @@ namespace UnityDashboard
             catch (Exception ex)
             {
                 WallBoardApp.LogException("Settings", "saveUserSettings()", ex);
+                if (isCaptured)
+                {
+                    WallBoardApp.Instance.ObjSettings.LoginID = loginId;
+                    WallBoardApp.Instance.ObjSettings.Password = pwd;
+                    WallBoardApp.Instance.ObjSettings.ProxyPassword = proxyPwd;
+                }
             }
         }
 
