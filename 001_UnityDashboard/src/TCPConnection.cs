@@ -329,9 +329,18 @@ namespace UnityDashboard
                 }
                 else
                 {
+                    bool pending;
                     lock (writePendingData)
                     {
-                        sendingData = false;
+                        pending = !writePendingData.IsEmpty;
+                        if (!pending)
+                        {
+                            sendingData = false;
+                        }
+                    }
+                    if (pending)
+                    {
+                        Write(sslStream);
                     }
                 }
                 /*
