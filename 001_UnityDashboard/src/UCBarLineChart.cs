@@ -264,7 +264,7 @@ namespace UnityDashboard
                     {
                         DataType = WallBoardApp.Instance.BWCallCenterDictionary[objBarLineChart.CheckedQueueList[0]].HistoricalData15min.Columns[objBarLineChart.BarStatDescription].DataType;
                     }
-                    else if (objBarLineChart.Is30Minute)
+                    else if (objBarLineChart.Is30Minute || !objBarLineChart.Is1hr)
                     {
                         DataType = WallBoardApp.Instance.BWCallCenterDictionary[objBarLineChart.CheckedQueueList[0]].HistoricalData30min.Columns[objBarLineChart.BarStatDescription].DataType;
                     }
@@ -331,7 +331,7 @@ namespace UnityDashboard
                     {
                         DataType = WallBoardApp.Instance.BWCallCenterDictionary[objBarLineChart.CheckedQueueList[0]].HistoricalData15min.Columns[objBarLineChart.LineStatDescription].DataType;
                     }
-                    else if (objBarLineChart.Is30Minute)
+                    else if (objBarLineChart.Is30Minute || !objBarLineChart.Is1hr)
                     {
                         DataType = WallBoardApp.Instance.BWCallCenterDictionary[objBarLineChart.CheckedQueueList[0]].HistoricalData30min.Columns[objBarLineChart.LineStatDescription].DataType;
                     }
@@ -920,7 +920,7 @@ namespace UnityDashboard
                             ObjCallCenter = WallBoardApp.Instance.BWCallCenterDictionary[ObjCheckedQueue];
                             // Picks the 15-minute table, otherwise the 30-minute one, otherwise
                             // the hourly one.
-                            DataTable LineMinuteData = objBarLineChart.Is15Minute ? ObjCallCenter.HistoricalData15min : objBarLineChart.Is30Minute ? ObjCallCenter.HistoricalData30min : ObjCallCenter.HistoricalData1hour;
+                            DataTable LineMinuteData = objBarLineChart.Is15Minute ? ObjCallCenter.HistoricalData15min : (objBarLineChart.Is30Minute || !objBarLineChart.Is1hr) ? ObjCallCenter.HistoricalData30min : ObjCallCenter.HistoricalData1hour;
                             // Queues with fewer rows than index are left out of both sums for that
                             // interval.
                             if (LineMinuteData.Rows.Count > index)
