@@ -227,14 +227,16 @@ namespace UnityDashboard
                     // half before drawing Panel1 so that nested splits, and any grid height passed
                     // in LoadComponents, are measured against Panel1. They are then switched to
                     // the second half before drawing Panel2.
+                    int panel2Height = SecondHalfHeight;
+                    int panel2Width = SecondHalfWidth;
                     BandHeight = FirstHalfHeight;
                     BandWidth = FirstHalfWidth;
                     // Branch bands are expected to hold two children. Only BandList[0] and
                     // BandList[1] are drawn, into Panel1 and Panel2 in that order.
                     DrawChildBand(newBand, panel.Panel1, existingBand.BandList[0]);
                     ReSetSize(panel);
-                    BandHeight = SecondHalfHeight;
-                    BandWidth = SecondHalfWidth;
+                    BandHeight = panel2Height;
+                    BandWidth = panel2Width;
                     DrawChildBand(newBand, panel.Panel2, existingBand.BandList[1]);
                     // Closes the BeginInit and SuspendLayout started in createNewSplitControl,
                     // after both halves are filled. The splitter is fixed so the layout stays at
