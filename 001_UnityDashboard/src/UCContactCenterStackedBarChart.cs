@@ -241,6 +241,7 @@ namespace UnityDashboard
                         if (columnDataType != null)
                         {
                             this.TotalConversationChart.CustomDrawAxisLabel -= CustomDrawAxisLabel;
+                            this.TotalConversationChart.CustomDrawAxisLabel -= CustomDrawIntegerAxisLabel;
                             this.TotalConversationChart.CustomDrawAxisLabel += CustomDrawIntegerAxisLabel;
                             contactCenterStackedBarChart.HistoricalData.Columns.Add(AddColumn(columnDataType, c));
                         }
