@@ -414,8 +414,8 @@ namespace UnityDashboard
                 {
                     // The colour cell does not edit itself. The value chosen in the overlaid
                     // colour list is copied in when editing of column 2 ends, and with nothing
-                    // chosen the cell becomes null.
-                    Grd_columnProperties.CurrentCell.Value = cmbx_color.SelectedItem;
+                    // chosen the cell keeps its value.
+                    if (cmbx_color.SelectedItem != null) Grd_columnProperties.CurrentCell.Value = cmbx_color.SelectedItem;
                     cmbx_color.Visible = true;
                 }
                 // The colour list is hidden after an edit of any column ends.
@@ -442,6 +442,8 @@ namespace UnityDashboard
                     cmbx_color.Location = r1.Location;
                     cmbx_color.Visible = true;
                     cmbx_color.Width = this.Grd_columnProperties.Columns[2].Width;
+                    object currentColour = this.Grd_columnProperties.Rows[e.RowIndex].Cells[e.ColumnIndex].Value;
+                    cmbx_color.SelectedIndex = currentColour == null ? -1 : cmbx_color.Items.IndexOf(currentColour);
                 }
                 else
                 {
@@ -2301,6 +2303,8 @@ namespace UnityDashboard
                 this.DisplayUserStats.currentSelectedUserStatsColumn = null;
                 this.DisplayUserStats.IncludedColumnsList = this.OldDisplayUserStats.IncludedColumnsList;
                 this.DisplayUserStats.NumberOfAgents = this.OldDisplayUserStats.NumberOfAgents;
+                this.DisplayUserStats.IsExcludeSignedOutAgents = this.OldDisplayUserStats.IsExcludeSignedOutAgents;
+                this.DisplayUserStats.IsExcludeSignedInAgents = this.OldDisplayUserStats.IsExcludeSignedInAgents;
                 this.DisplayUserStats.SelectedAvailableColumn = this.OldDisplayUserStats.SelectedAvailableColumn;
                 // The available list is reached only through GetAvailableColumnsList, so it is
                 // emptied and refilled in place rather than replaced.
