@@ -209,7 +209,12 @@ namespace UnityDashboard
                         arcScaleRange1.ShapeOffset = 0f;
                         arcScaleRange1.StartValue = 0;
                         arcScaleRange1.EndValue = 100f;
-                        this.arcScaleComponent.Ranges.AddRange(new IRange[] { arcScaleRange1 });
+                        ToDoDelegate setDefaultRange = () =>
+                        {
+                            this.arcScaleComponent.Ranges.Clear();
+                            this.arcScaleComponent.Ranges.AddRange(new IRange[] { arcScaleRange1 });
+                        };
+                        if (this.InvokeRequired) this.Invoke(setDefaultRange); else setDefaultRange();
                     }
                     else
                     {
@@ -220,10 +225,14 @@ namespace UnityDashboard
                         }
                         // Ranges are cleared and re-added inside one BeginUpdate/EndUpdate pair,
                         // so the scale redraws once.
-                        this.arcScaleComponent.BeginUpdate();
-                        this.arcScaleComponent.Ranges.Clear();
-                        this.arcScaleComponent.Ranges.AddRange(arcscalerangeList);
-                        this.arcScaleComponent.EndUpdate();
+                        ToDoDelegate rebuildRanges = () =>
+                        {
+                            this.arcScaleComponent.BeginUpdate();
+                            this.arcScaleComponent.Ranges.Clear();
+                            this.arcScaleComponent.Ranges.AddRange(arcscalerangeList);
+                            this.arcScaleComponent.EndUpdate();
+                        };
+                        if (this.InvokeRequired) this.Invoke(rebuildRanges); else rebuildRanges();
                     }
 
 
