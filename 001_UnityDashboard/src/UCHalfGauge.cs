@@ -381,7 +381,7 @@ namespace UnityDashboard
                     {
                         try
                         {
-                            this.Invoke(new ToDoDelegate(() => this.SetValuestoComponents(objHalfGauge.Color1, objHalfGauge.Color2, WallBoardApp.Instance.GetLanguageTagValue(ComponentHeader), firstValue, SecondValue)));
+                            this.Invoke(new ToDoDelegate(() => this.SetValuestoComponents(objHalfGauge.Color1 ?? "Red", objHalfGauge.Color1 != null ? objHalfGauge.Color2 : "Gray", WallBoardApp.Instance.GetLanguageTagValue(ComponentHeader), firstValue, SecondValue)));
                         }
                         catch (Exception)
                         {
