@@ -305,6 +305,7 @@ namespace UnityDashboard
                                 //Set Color End
 
                                 IsMatchFoundForGraphPart = true;
+                                this.OldBackColor = BackColorInput.ToString();
                                 break;
                             }
                         }
