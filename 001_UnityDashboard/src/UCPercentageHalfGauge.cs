@@ -189,8 +189,15 @@ namespace UnityDashboard
                     ThreasholdArcScaleRange.StartThickness = 25f;
                     ThreasholdArcScaleRange.StartValue = 0f;
                     ThreasholdArcScaleRange.EndValue = 100f;
-                    arcScaleComponent.Ranges.AddRange(new ArcScaleRange[] {
+                    ToDoDelegate setDefaultRange = () =>
+                    {
+                        arcScaleComponent.BeginUpdate();
+                        arcScaleComponent.Ranges.Clear();
+                        arcScaleComponent.Ranges.AddRange(new ArcScaleRange[] {
                                 ThreasholdArcScaleRange });
+                        arcScaleComponent.EndUpdate();
+                    };
+                    if (this.InvokeRequired) this.Invoke(setDefaultRange); else setDefaultRange();
                 }
                 else
                 {
@@ -200,10 +207,14 @@ namespace UnityDashboard
                     }
                     // BeginUpdate and EndUpdate batch the clear and re-add so the scale redraws
                     // once, not once per range.
-                    arcScaleComponent.BeginUpdate();
-                    arcScaleComponent.Ranges.Clear();
-                    arcScaleComponent.Ranges.AddRange(objThreSholdArcScaleRangeArray);
-                    arcScaleComponent.EndUpdate();
+                    ToDoDelegate rebuildRanges = () =>
+                    {
+                        arcScaleComponent.BeginUpdate();
+                        arcScaleComponent.Ranges.Clear();
+                        arcScaleComponent.Ranges.AddRange(objThreSholdArcScaleRangeArray);
+                        arcScaleComponent.EndUpdate();
+                    };
+                    if (this.InvokeRequired) this.Invoke(rebuildRanges); else rebuildRanges();
                 }
 
 
