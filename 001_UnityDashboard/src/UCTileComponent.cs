@@ -365,10 +365,10 @@ namespace UnityDashboard
                             StatsColumn.DataType Statype = WallBoardApp.Instance.GeneralSummaryDictionary[objTile.valueStat].ValueType;
                             if (Statype == StatsColumn.DataType.INTEGER || Statype == StatsColumn.DataType.PERCENTAGE)
                             {
-                                // A null or empty value is treated as 0. A value int.Parse cannot
-                                // read throws here, outside the per-threshold try, so the outer
-                                // catch ends the whole update.
-                                intStatValue = (StatValue != null && StatValue != string.Empty) ? int.Parse(StatValue) : 0;
+                                // A null or empty value is treated as 0, and a fractional part is
+                                // truncated. A value double.Parse cannot read throws here, outside
+                                // the per-threshold try, so the outer catch ends the whole update.
+                                intStatValue = (StatValue != null && StatValue != string.Empty) ? (int)double.Parse(StatValue) : 0;
 
                                 foreach (IconThreshold ItemIconThreshold in objTile.IconThresholdList)
                                 {
