@@ -133,6 +133,8 @@ namespace UnityDashboard
                     //DrawBand
                     BandHeight = FirstHalfHeight;
                     BandWidth = FirstHalfWidth;
+                    int savedSecondHalfHeight = SecondHalfHeight;
+                    int savedSecondHalfWidth = SecondHalfWidth;
                     DrawChildBand(newBand, control.Panel1, existingBand.BandList[0]);
                     // Drawing Panel1 recursed and overwrote the shared size fields. For the
                     // outermost split, ReSetSize recomputes the second-half size from objSize
@@ -140,8 +142,8 @@ namespace UnityDashboard
                     ReSetSize(control);
 
                     //DrawBand
-                    BandHeight = SecondHalfHeight;
-                    BandWidth = SecondHalfWidth;
+                    BandHeight = savedSecondHalfHeight;
+                    BandWidth = savedSecondHalfWidth;
                     DrawChildBand(newBand, control.Panel2, existingBand.BandList[1]);
                     // These pair with BeginInit and SuspendLayout in createNewSplitControl. They
                     // run only after both panels are filled, so layout happens once per split.
