@@ -204,21 +204,22 @@ namespace UnityDashboard
                                                                         tempIncludedUser.InboundandOutboundTotalCallDuration -= objCallCenterUser.InboundandOutboundTotalCallDuration;
                                                                         tempIncludedUser.InboundAnsweredCalls -= objCallCenterUser.InboundAnsweredCalls;
                                                                         tempIncludedUser.InboundTotalCalls -= objCallCenterUser.InboundTotalCalls;
+                                                                        tempIncludedUser.BouncedCalls -= objCallCenterUser.BouncedCalls;
                                                                         tempIncludedUser.InboundTotalCallDuration -= objCallCenterUser.InboundTotalCallDuration;
                                                                         tempIncludedUser.OutboundTotalCalls -= objCallCenterUser.OutboundTotalCalls;
                                                                         tempIncludedUser.OutboundTotalCallDuration -= objCallCenterUser.OutboundTotalCallDuration;
                                                                         tempIncludedUser.OutboundInternalCallDuration -= objCallCenterUser.OutboundInternalCallDuration;
                                                                         tempIncludedUser.OutboundExternalCallDuration -= objCallCenterUser.OutboundExternalCallDuration;
-                                                                        tempIncludedUser.InboundAverageCallDuration -= objCallCenterUser.InboundAverageCallDuration;
-                                                                        tempIncludedUser.OutboundAverageCallDuration -= objCallCenterUser.OutboundAverageCallDuration;
-                                                                        tempIncludedUser.InboundandOutboundAverageCallDuration -= objCallCenterUser.InboundandOutboundAverageCallDuration;
+                                                                        tempIncludedUser.InboundAverageCallDuration = tempIncludedUser.InboundAnsweredCalls > 0 ? tempIncludedUser.InboundTotalCallDuration / tempIncludedUser.InboundAnsweredCalls : 0;
+                                                                        tempIncludedUser.OutboundAverageCallDuration = tempIncludedUser.OutboundTotalCalls > 0 ? tempIncludedUser.OutboundTotalCallDuration / tempIncludedUser.OutboundTotalCalls : 0;
+                                                                        tempIncludedUser.InboundandOutboundAverageCallDuration = tempIncludedUser.InboundandOutboundTotalCalls > 0 ? tempIncludedUser.InboundandOutboundTotalCallDuration / tempIncludedUser.InboundandOutboundTotalCalls : 0;
                                                                         tempIncludedUser.OutboundInternalCalls -= objCallCenterUser.OutboundInternalCalls;
                                                                         tempIncludedUser.OutboundExternalCalls -= objCallCenterUser.OutboundExternalCalls;
                                                                         tempIncludedUser.TransferredCalls -= objCallCenterUser.TransferredCalls;
-                                                                        tempIncludedUser.BouncedCallsPercentage -= objCallCenterUser.BouncedCallsPercentage;
-                                                                        tempIncludedUser.AnsweredCallsPercentage -= objCallCenterUser.AnsweredCallsPercentage;
-                                                                        tempIncludedUser.InboundCallDurationPercentage -= objCallCenterUser.InboundCallDurationPercentage;
-                                                                        tempIncludedUser.OutboundCallDurationPercentage -= objCallCenterUser.OutboundCallDurationPercentage;
+                                                                        tempIncludedUser.BouncedCallsPercentage = tempIncludedUser.InboundTotalCalls > 0 ? Math.Round((double)tempIncludedUser.BouncedCalls / (double)tempIncludedUser.InboundTotalCalls * 100, 0, MidpointRounding.AwayFromZero) : 0;
+                                                                        tempIncludedUser.AnsweredCallsPercentage = tempIncludedUser.InboundTotalCalls > 0 ? Math.Round((double)tempIncludedUser.InboundAnsweredCalls / (double)tempIncludedUser.InboundTotalCalls * 100, 0, MidpointRounding.AwayFromZero) : 0;
+                                                                        tempIncludedUser.InboundCallDurationPercentage = tempIncludedUser.InboundandOutboundTotalCallDuration > 0 ? Math.Round((double)tempIncludedUser.InboundTotalCallDuration / (double)tempIncludedUser.InboundandOutboundTotalCallDuration * 100, 0, MidpointRounding.AwayFromZero) : 0;
+                                                                        tempIncludedUser.OutboundCallDurationPercentage = tempIncludedUser.InboundandOutboundTotalCallDuration > 0 ? Math.Round((double)tempIncludedUser.OutboundTotalCallDuration / (double)tempIncludedUser.InboundandOutboundTotalCallDuration * 100, 0, MidpointRounding.AwayFromZero) : 0;
                                                                     }
                                                                 }
                                                                 catch (Exception ex)
@@ -269,7 +270,7 @@ namespace UnityDashboard
                                                                     // Only queues checked on this view are added. For
                                                                     // example, 4 calls in one checked queue and 6 in
                                                                     // another give 10. Averages and percentages are
-                                                                    // summed here, not recomputed.
+                                                                    // recomputed from the summed totals.
                                                                     if (ViewOfWallBoard.CheckedCallCenterList.Contains(strUserID))
                                                                     {
                                                                         OmniChannelUser tempCallCenterUser = objIncludedUser.CallcenterStatsDictionary[strUserID];
@@ -283,16 +284,16 @@ namespace UnityDashboard
                                                                         objCallCenterstats.OutboundTotalCallDuration += tempCallCenterUser.OutboundTotalCallDuration;
                                                                         objCallCenterstats.OutboundInternalCallDuration += tempCallCenterUser.OutboundInternalCallDuration;
                                                                         objCallCenterstats.OutboundExternalCallDuration += tempCallCenterUser.OutboundExternalCallDuration;
-                                                                        objCallCenterstats.InboundAverageCallDuration += tempCallCenterUser.InboundAverageCallDuration;
-                                                                        objCallCenterstats.OutboundAverageCallDuration += tempCallCenterUser.OutboundAverageCallDuration;
-                                                                        objCallCenterstats.InboundandOutboundAverageCallDuration += tempCallCenterUser.InboundandOutboundAverageCallDuration;
+                                                                        objCallCenterstats.InboundAverageCallDuration = objCallCenterstats.InboundAnsweredCalls > 0 ? objCallCenterstats.InboundTotalCallDuration / objCallCenterstats.InboundAnsweredCalls : 0;
+                                                                        objCallCenterstats.OutboundAverageCallDuration = objCallCenterstats.OutboundTotalCalls > 0 ? objCallCenterstats.OutboundTotalCallDuration / objCallCenterstats.OutboundTotalCalls : 0;
+                                                                        objCallCenterstats.InboundandOutboundAverageCallDuration = objCallCenterstats.InboundandOutboundTotalCalls > 0 ? objCallCenterstats.InboundandOutboundTotalCallDuration / objCallCenterstats.InboundandOutboundTotalCalls : 0;
                                                                         objCallCenterstats.OutboundInternalCalls += tempCallCenterUser.OutboundInternalCalls;
                                                                         objCallCenterstats.OutboundExternalCalls += tempCallCenterUser.OutboundExternalCalls;
                                                                         objCallCenterstats.TransferredCalls += tempCallCenterUser.TransferredCalls;
-                                                                        objCallCenterstats.BouncedCallsPercentage += tempCallCenterUser.BouncedCallsPercentage;
-                                                                        objCallCenterstats.AnsweredCallsPercentage += tempCallCenterUser.AnsweredCallsPercentage;
-                                                                        objCallCenterstats.InboundCallDurationPercentage += tempCallCenterUser.InboundCallDurationPercentage;
-                                                                        objCallCenterstats.OutboundCallDurationPercentage += tempCallCenterUser.OutboundCallDurationPercentage;
+                                                                        objCallCenterstats.BouncedCallsPercentage = objCallCenterstats.InboundTotalCalls > 0 ? Math.Round((double)objCallCenterstats.BouncedCalls / (double)objCallCenterstats.InboundTotalCalls * 100, 0, MidpointRounding.AwayFromZero) : 0;
+                                                                        objCallCenterstats.AnsweredCallsPercentage = objCallCenterstats.InboundTotalCalls > 0 ? Math.Round((double)objCallCenterstats.InboundAnsweredCalls / (double)objCallCenterstats.InboundTotalCalls * 100, 0, MidpointRounding.AwayFromZero) : 0;
+                                                                        objCallCenterstats.InboundCallDurationPercentage = objCallCenterstats.InboundandOutboundTotalCallDuration > 0 ? Math.Round((double)objCallCenterstats.InboundTotalCallDuration / (double)objCallCenterstats.InboundandOutboundTotalCallDuration * 100, 0, MidpointRounding.AwayFromZero) : 0;
+                                                                        objCallCenterstats.OutboundCallDurationPercentage = objCallCenterstats.InboundandOutboundTotalCallDuration > 0 ? Math.Round((double)objCallCenterstats.OutboundTotalCallDuration / (double)objCallCenterstats.InboundandOutboundTotalCallDuration * 100, 0, MidpointRounding.AwayFromZero) : 0;
 
                                                                     }
                                                                 }
@@ -467,10 +468,10 @@ namespace UnityDashboard
                                                                             objCallCenterUserTemp.OutboundInternalCalls += objCallCenterUser.OutboundInternalCalls;
                                                                             objCallCenterUserTemp.OutboundExternalCalls += objCallCenterUser.OutboundExternalCalls;
                                                                             objCallCenterUserTemp.TransferredCalls += objCallCenterUser.TransferredCalls;
-                                                                            objCallCenterUserTemp.BouncedCallsPercentage += objCallCenterUser.BouncedCallsPercentage;
-                                                                            objCallCenterUserTemp.AnsweredCallsPercentage += objCallCenterUser.AnsweredCallsPercentage;
-                                                                            objCallCenterUserTemp.InboundCallDurationPercentage += objCallCenterUser.InboundCallDurationPercentage;
-                                                                            objCallCenterUserTemp.OutboundCallDurationPercentage += objCallCenterUser.OutboundCallDurationPercentage;
+                                                                            objCallCenterUserTemp.BouncedCallsPercentage = objCallCenterUserTemp.InboundTotalCalls > 0 ? Math.Round((double)objCallCenterUserTemp.BouncedCalls / (double)objCallCenterUserTemp.InboundTotalCalls * 100, 0, MidpointRounding.AwayFromZero) : 0;
+                                                                            objCallCenterUserTemp.AnsweredCallsPercentage = objCallCenterUserTemp.InboundTotalCalls > 0 ? Math.Round((double)objCallCenterUserTemp.InboundAnsweredCalls / (double)objCallCenterUserTemp.InboundTotalCalls * 100, 0, MidpointRounding.AwayFromZero) : 0;
+                                                                            objCallCenterUserTemp.InboundCallDurationPercentage = objCallCenterUserTemp.InboundandOutboundTotalCallDuration > 0 ? Math.Round((double)objCallCenterUserTemp.InboundTotalCallDuration / (double)objCallCenterUserTemp.InboundandOutboundTotalCallDuration * 100, 0, MidpointRounding.AwayFromZero) : 0;
+                                                                            objCallCenterUserTemp.OutboundCallDurationPercentage = objCallCenterUserTemp.InboundandOutboundTotalCallDuration > 0 ? Math.Round((double)objCallCenterUserTemp.OutboundTotalCallDuration / (double)objCallCenterUserTemp.InboundandOutboundTotalCallDuration * 100, 0, MidpointRounding.AwayFromZero) : 0;
 
                                                                             // Each average is recomputed only when its divisor
                                                                             // is positive. With a zero divisor the entry keeps
