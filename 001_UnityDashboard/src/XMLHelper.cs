@@ -38,7 +38,7 @@ namespace UnityDashboard
                 if (nodeList.Count != 0)
                 {
                     xmlNode = nodeList[0];
-                    xmlNode.InnerXml = elementValue;
+                    xmlNode.InnerText = elementValue;
                     xmlNode = null;
                 }
                 nodeList = null;
