@@ -227,7 +227,7 @@ namespace UnityDashboard
                     {
                         datatype = WallBoardApp.Instance.BWCallCenterDictionary[objLineChart.CheckedQueueList[0]].HistoricalData15min.Columns[objLineChart.valueStatDescription].DataType;
                     }
-                    else if (objLineChart.Is30Minute)
+                    else if (objLineChart.Is30Minute || !objLineChart.Is1hr)
                     {
                         datatype = WallBoardApp.Instance.BWCallCenterDictionary[objLineChart.CheckedQueueList[0]].HistoricalData30min.Columns[objLineChart.valueStatDescription].DataType;
                     }

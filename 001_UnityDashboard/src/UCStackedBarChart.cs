@@ -234,15 +234,15 @@ namespace UnityDashboard
                         {
                             // Column types come from the first checked queue, for the interval
                             // chosen by the flags. Is15Minute wins over Is30Minute, which wins
-                            // over Is1hr. If no flag is set, type stays null and the stat gets no
-                            // column. Every stat in the group must exist as a column in that
+                            // over Is1hr, and with no flag set the 30-minute default is used.
+                            // Every stat in the group must exist as a column in that
                             // queue's table. A missing one ends column building at that stat,
                             // because the loop shares one try block.
                             if (objStackedBarChart.Is15Minute)
                             {
                                 type = WallBoardApp.Instance.BWCallCenterDictionary[objStackedBarChart.CheckedQueueList[0]].HistoricalData15min.Columns[itemGroup.Name].DataType;
                             }
-                            else if (objStackedBarChart.Is30Minute)
+                            else if (objStackedBarChart.Is30Minute || !objStackedBarChart.Is1hr)
                             {
                                 type = WallBoardApp.Instance.BWCallCenterDictionary[objStackedBarChart.CheckedQueueList[0]].HistoricalData30min.Columns[itemGroup.Name].DataType;
                             }
