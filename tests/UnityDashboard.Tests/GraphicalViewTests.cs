@@ -103,6 +103,17 @@ namespace UnityDashboard.Tests
                 Assert.Equal("Orange", Ui.Field<string>(shownTile, "OldBackColor"));
                 form.Close();
                 other.Close();
+
+                // A half gauge's dialog opens on the colours saved and OK keeps them.
+                UCHalfGauge gauge = new UCHalfGauge();
+                gauge.objHalfGauge.valueStat = "queueStaffedRatio";
+                gauge.objHalfGauge.Color1 = "Green";
+                gauge.objHalfGauge.Color2 = "Blue";
+                gauge.objHalfGauge.CheckedQueueList.Add(Queue);
+                HalfGaugeThreshold dialog = new HalfGaugeThreshold(gauge);
+                dialog.Show();
+                Ui.Call(dialog, "Btnsave_Click", null, EventArgs.Empty);
+                Assert.Equal(new[] { "Green", "Blue" }, new[] { gauge.objHalfGauge.Color1, gauge.objHalfGauge.Color2 });
             });
         }
 
@@ -135,6 +146,21 @@ namespace UnityDashboard.Tests
                 Assert.Equal(50f, Ui.Field<DevExpress.XtraGauges.Win.Gauges.Circular.ArcScaleNeedleComponent>(shown[1], "arcScaleNeedleComponent1").Value);
                 Assert.Equal(Colour("Green"), NeedleBand(shown[1]));
                 Assert.Equal(Colour("Green"), NeedleBand(shown[2]));
+                // A figure outside every threshold greys the badge, also after one inside.
+                cc.InboundAnsweredCalls = 4;
+                cc.InboundTotalCalls = 10;
+                UCPercentageBadge partial = new UCPercentageBadge();
+                Configure(new PercentageBadgeThreshold(partial), "AnsweredCallsPercentage", high);
+                UCVisualComponent shownPartial = InView(partial.objBadge);
+                forms = forms.Concat(new[] { Host(shownPartial) }).ToArray();
+                System.Drawing.Color grey = System.Drawing.Color.FromArgb(255, 211, 211, 211);
+                Assert.Equal(grey, TitleColour(shownPartial));
+                foreach (int answered in new[] { 6, 4 })
+                {
+                    cc.InboundAnsweredCalls = answered;
+                    cc.InboundTotalCalls = answered + 6;
+                    Assert.Equal(answered == 6 ? Colour("Green") : grey, TitleColour(shownPartial));
+                }
                 foreach (Form form in forms)
                     form.Close();
             });
@@ -212,6 +238,18 @@ namespace UnityDashboard.Tests
                 Assert.True(refused("DisplayTemplate.ThresholdValidation"));
                 Configure(new TileThreshold(tile), "queueAverageWaitTime", new[] { "00:00:00", "00:01:00", null });
                 Assert.True(refused("DisplayTemplate.IncorrectThreshold"));
+                // A chart dialog refused for want of a data source stays open with what was typed.
+                DonutChartThreshold donut = new DonutChartThreshold(new UCDonut());
+                donut.Show();
+                Ui.Field<TextBox>(donut, "txt_Name").Text = "Calls";
+                CheckedListBox sources = Ui.Field<CheckedListBox>(donut, "list_datasource");
+                for (int i = 0; i < sources.Items.Count; i++)
+                    sources.SetItemChecked(i, false);
+                Ui.Call(donut, "btnsave_Click", null, EventArgs.Empty);
+                Assert.True(refused("View.SelectOneDatasource"));
+                Assert.True(donut.Visible);
+                Assert.Equal("Calls", Ui.Field<TextBox>(donut, "txt_Name").Text);
+                donut.Close();
                 // Nothing was saved into any of the models.
                 Assert.All(new SingleValueComponent[] { badge.objBadge, percentageBadge.objBadge, full.objFullGauge, half.objPercentageHalfGauge, tile.objTile }, model => Assert.Null(model.valueStat));
                 // Time thresholds of a tile are hh:mm:ss and pass.

@@ -112,6 +112,25 @@ namespace UnityDashboard.Tests
         }
 
         [Fact]
+        public void LogInAtFirstStartWithoutRememberingTheLoginIsSavedToo()
+        {
+            Settings form = Open(false);
+            Ui.Run(() =>
+            {
+                Box<TextBox>(form, "objAuthentication", "txt_username").Text = Login;
+                Box<TextBox>(form, "objAuthentication", "txt_password").Text = "agent1pass";
+                Box<CheckBox>(form, "objAuthentication", "chk_username").Checked = false;
+                Page<Network>(form, "objNetwork").txt_oci_sa.Text = "127.0.0.1";
+                Page<Network>(form, "objNetwork").txt_oci_port.Text = "19709";
+                Ui.Call(form, "Ok");
+            });
+            Assert.Equal(Login, Ui.Run(() => WallBoardApp.Instance.ObjSettings.LoginID));
+            Setting read = NextStart();
+            Assert.Equal("19709", read.OciPort);
+            Assert.Equal("", read.LoginID);
+        }
+
+        [Fact]
         public void NetworkPortAndSubscriptionCountAreSavedByOk()
         {
             Setting read = SaveAndReadBack(form =>

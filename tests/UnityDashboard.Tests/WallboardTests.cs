@@ -169,6 +169,35 @@ namespace UnityDashboard.Tests
         }
 
         [Fact]
+        public void AGroupMembersRowAveragesItsCallsOverTheViewsQueues()
+        {
+            const string login = "w8avg@example.test";
+            BWUser user = new BWUser { LoginID = login, Name = "Avery Avg", IsCallsSubscriptionSuccess = true };
+            user.CallcenterStatsDictionary["w8q1@example.test"] = new OmniChannelUser { InboundTotalCalls = 1, InboundAnsweredCalls = 1, InboundTotalCallDuration = 60000, InboundAverageCallDuration = 60000, AnsweredCallsPercentage = 100 };
+            user.CallcenterStatsDictionary["w8q2@example.test"] = new OmniChannelUser { InboundTotalCalls = 4, InboundAnsweredCalls = 3, InboundTotalCallDuration = 120000, InboundAverageCallDuration = 40000, AnsweredCallsPercentage = 75 };
+            UserGroup group = new UserGroup { UsergroupID = "UG_w8avg", Name = "Averages", IncludedUserList = new List<string> { login } };
+            DisplayTemplate template = Template("DT_w8avg", (int)SummaryStats.QueueDisplayOptions.All, 0, null,
+                new UserStatsColumn { Column = "InboundAverageCallDuration", Header = "", ValueType = StatsColumn.DataType.OTHERS },
+                new UserStatsColumn { Column = "AnsweredCallsPercentage", Header = "", ValueType = StatsColumn.DataType.PERCENTAGE });
+            ViewMap view = View("Averages", template.Id, "w8q1@example.test", "w8q2@example.test");
+            view.CheckedUserGroupList.Add(group.UsergroupID);
+            view.IsIncludeNonCallCenterCalls = false;
+            Use(template, view);
+            UCDashboard dashboard = OpenWallboard();
+            Ui.Run(() => { WallBoardApp.Instance.BWUserdictionary[login] = user; WallBoardApp.Instance.BWUserGroupList.Add(group); });
+            try
+            {
+                // 3 minutes over 4 answered calls, and 4 of 5 calls answered, not the two queues' figures added up.
+                string[] row = Ui.Run(() => { dashboard.ucWallboardUserCtrl.ShowTabularViewInDashboard(view); return Rows(dashboard, "grd_agents").Single(); });
+                Assert.Equal(new[] { "Avery Avg", "00:00:45", "80 %" }, row);
+            }
+            finally
+            {
+                Ui.Run(() => { WallBoardApp.Instance.BWUserdictionary.Remove(login); WallBoardApp.Instance.BWUserGroupList.Remove(group); });
+            }
+        }
+
+        [Fact]
         public void RotationMovesToTheNextViewAndFullScreenGoesOnAndOff()
         {
             DisplayTemplate template = Template("DT_w8rotate", (int)SummaryStats.QueueDisplayOptions.All, 0, null,
