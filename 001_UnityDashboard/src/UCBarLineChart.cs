@@ -743,7 +743,7 @@ namespace UnityDashboard
                 }
                 else
                 {
-                    object MergeOftwoObjs = null;
+                    object mergedValue = null;
                     if (RowsCount >= 0)
                     {
                         // Later queues add into existing rows by position: output row i-1 takes
@@ -755,33 +755,31 @@ namespace UnityDashboard
                             {
                                 if (objDataTable.Columns.Contains(valueStatDescription))
                                 {
-                                    double ObjectAverageQueueCount = 0;
+                                    double queueValue = 0;
                                     switch (objDataTable.Columns[valueStatDescription].DataType.ToString())
                                     {
                                         case "System.Int32":
-                                            MergeOftwoObjs = (int)BarLineHistoricalDataTable.Rows[i - 1][valueStatDescription] + (int)objDataTable.Rows[i][valueStatDescription];
+                                            mergedValue = (int)BarLineHistoricalDataTable.Rows[i - 1][valueStatDescription] + (int)objDataTable.Rows[i][valueStatDescription];
                                             break;
                                         case "System.Double":
-                                            ObjectAverageQueueCount = (double)objDataTable.Rows[i][valueStatDescription];
-                                            if (ObjectAverageQueueCount > 0 && WallBoardApp.Instance.QueueAveragesStatSet.Contains(valueStatDescription))
+                                            queueValue = (double)objDataTable.Rows[i][valueStatDescription];
+                                            if (queueValue > 0 && WallBoardApp.Instance.QueueAveragesStatSet.Contains(valueStatDescription))
                                             {
-                                                // Uses the same column name as the AverageQueueCount
-                                                // constant and adds one more contributing queue for
-                                                // this interval.
-                                                int count = (int)BarLineHistoricalDataTable.Rows[i - 1]["averageQueueCount"];
+                                                // Adds one more contributing queue for this interval.
+                                                int count = (int)BarLineHistoricalDataTable.Rows[i - 1][AverageQueueCount];
                                                 count = count + 1;
-                                                AddRow(BarLineHistoricalDataTable.Rows[i - 1], "averageQueueCount", count);
+                                                AddRow(BarLineHistoricalDataTable.Rows[i - 1], AverageQueueCount, count);
                                             }
-                                            MergeOftwoObjs = (double)BarLineHistoricalDataTable.Rows[i - 1][valueStatDescription] + (double)ObjectAverageQueueCount;
+                                            mergedValue = (double)BarLineHistoricalDataTable.Rows[i - 1][valueStatDescription] + queueValue;
                                             break;
                                         default:
                                             break;
                                     }
-                                    if (MergeOftwoObjs == null)
+                                    if (mergedValue == null)
                                     {
-                                        MergeOftwoObjs = 0;
+                                        mergedValue = 0;
                                     }
-                                    AddRow(BarLineHistoricalDataTable.Rows[i - 1], valueStatDescription, MergeOftwoObjs);
+                                    AddRow(BarLineHistoricalDataTable.Rows[i - 1], valueStatDescription, mergedValue);
                                 }
                             }
                             catch (Exception ex)
