@@ -1245,7 +1245,7 @@ namespace UnityDashboard
                         // no calls the result is zero.
                         if (totalCalls > 0)
                         {
-                            dblavgtimetime = (double)((double)totalSeconds / (double)totalCalls);
+                            dblavgtimetime = (double)totalSeconds / totalCalls;
                         }
                         // The averaged value here is in seconds, so it is converted with
                         // FromSeconds rather than FromMilliseconds.
