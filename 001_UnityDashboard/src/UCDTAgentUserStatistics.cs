@@ -660,8 +660,8 @@ namespace UnityDashboard
                                             // catch, which shows the same range message and
                                             // empties the cell.
                                             TimeSpan time = TimeSpan.Parse(Grd_columnProperties.Rows[e.RowIndex].Cells["txt_start_grd"].Value.ToString());
-                                            int val1 = time.Days;
-                                            if (val1 > 23)
+                                            int days = time.Days;
+                                            if (days > 23)
                                             {
                                                 MessageBox.Show(WallBoardApp.Instance.GetLanguageTagValue("Settings.CallCenterWallboard.Servicelevel.Time.Range"), WallBoardApp.Instance.GetLanguageTagValue("Unity.Caption"), MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                                                 Grd_columnProperties.Rows[e.RowIndex].Cells["txt_start_grd"].Value = null;
@@ -683,8 +683,8 @@ namespace UnityDashboard
                                         // inclusive. 100 passes, 101 and -1 get the percent
                                         // message, and 50.5 or other text gets the general
                                         // threshold message.
-                                        int val2 = int.Parse(Grd_columnProperties.Rows[e.RowIndex].Cells["txt_start_grd"].Value.ToString());
-                                        if (0 > val2 || val2 > 100)
+                                        int percent = int.Parse(Grd_columnProperties.Rows[e.RowIndex].Cells["txt_start_grd"].Value.ToString());
+                                        if (0 > percent || percent > 100)
                                         {
                                             
                                             MessageBox.Show(WallBoardApp.Instance.GetLanguageTagValue("DisplayTemplate.ThresholdPercentValidation"), WallBoardApp.Instance.GetLanguageTagValue("Unity.Caption"), MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
@@ -1074,8 +1074,8 @@ namespace UnityDashboard
                                         catch (Exception Ex)
                                         {
                                             TimeSpan time = TimeSpan.Parse(Grd_columnProperties.Rows[e.RowIndex].Cells["txt_end_value"].Value.ToString());
-                                            int val1 = time.Days;
-                                            if (val1 > 23)
+                                            int days = time.Days;
+                                            if (days > 23)
                                             {                                                
                                                 MessageBox.Show(WallBoardApp.Instance.GetLanguageTagValue("DisplayTemplate.ThresholdTimeValidation"), WallBoardApp.Instance.GetLanguageTagValue("Unity.Caption"), MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                                                 Grd_columnProperties.Rows[e.RowIndex].Cells["txt_end_value"].Value = null;
@@ -1093,8 +1093,8 @@ namespace UnityDashboard
                                 case StatsColumn.DataType.PERCENTAGE:
                                     try
                                     {
-                                        int val2 = int.Parse(Grd_columnProperties.Rows[e.RowIndex].Cells["txt_end_value"].Value.ToString());
-                                        if (0 > val2 || val2 > 100)
+                                        int percent = int.Parse(Grd_columnProperties.Rows[e.RowIndex].Cells["txt_end_value"].Value.ToString());
+                                        if (0 > percent || percent > 100)
                                         {
                                             
                                             MessageBox.Show(WallBoardApp.Instance.GetLanguageTagValue("DisplayTemplate.ThresholdPercentValidation"), WallBoardApp.Instance.GetLanguageTagValue("Unity.Caption"), MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
@@ -1706,14 +1706,14 @@ namespace UnityDashboard
                 // The option index is stored straight away, including -1 when nothing is selected.
                 DisplayUserStats.AgentDisplayOption = cmbx_show.SelectedIndex;
                 // With "no agents", the ranking controls and the whole column editor are hidden.
-                if (cmbx_show.SelectedIndex == 3)
+                if (cmbx_show.SelectedIndex == (int)SummaryStats.QueueDisplayOptions.Donotshow)
                 {
                     lbl_agentbasedOn.Visible = false;
                     cmbx_agentsBased.Visible = false;
                     numericUpdown_show.Visible = false;
                     tblLayoutPanlAgentUser.Visible = false;
                 }
-                else if (cmbx_show.SelectedIndex == 0)
+                else if (cmbx_show.SelectedIndex == (int)SummaryStats.QueueDisplayOptions.TopNinDescending)
                 {
 
                     lbl_agentbasedOn.Visible = true;
@@ -1733,7 +1733,7 @@ namespace UnityDashboard
                         DisplayUserStats.NumberOfAgents = 5;
                     }
                 }
-                else if (cmbx_show.SelectedIndex == 1)
+                else if (cmbx_show.SelectedIndex == (int)SummaryStats.QueueDisplayOptions.TopNinAscending)
                 {
                     lbl_agentbasedOn.Visible = true;
                     cmbx_agentsBased.Visible = true;
@@ -1749,7 +1749,7 @@ namespace UnityDashboard
                         DisplayUserStats.NumberOfAgents = 5;
                     }
                 }
-                else if (cmbx_show.SelectedIndex == 2)
+                else if (cmbx_show.SelectedIndex == (int)SummaryStats.QueueDisplayOptions.All)
                 {
                     lbl_agentbasedOn.Visible = true;
                     cmbx_agentsBased.Visible = true;
