@@ -245,8 +245,8 @@ namespace UnityDashboard
                         displayTemplateDoc.Descendants("QueueDisplayOptionList").Remove<XElement>();
                         LogInfo("Remove AgentDisplayOptionList and QueueDisplayOptionList from old dsiplaytmplate.xml");
                         // The text passed on is the re-serialized document with the old lists
-                        // removed, and changeValue overwrites DisplayTemplates.xml with it.
-                        this.changeValue(displayTemplateDoc.ToString());
+                        // removed; RewriteOldDisplayTemplates writes it to DisplayTemplates.xml.
+                        this.RewriteOldDisplayTemplates(displayTemplateDoc.ToString());
                     }
                 }
             }
@@ -256,14 +256,14 @@ namespace UnityDashboard
             }
         }
 
-        public void changeValue(string displayTemplatestring)
+        public void RewriteOldDisplayTemplates(string displayTemplatestring)
         {
             try
             {
                 // Order matters: every header for a known name is blanked before the bare ">Name<"
                 // values are renamed, so a header never keeps an old display name. Blanked headers
                 // are filled again from the enum description after deserializing.
-                string str = new StringBuilder(displayTemplatestring)
+                string upgradedXml = new StringBuilder(displayTemplatestring)
                                .Replace("<Header>Inbound Calls</Header>", "<Header/>")
                                .Replace("<Header>Answered Calls</Header>", "<Header/>")
                                .Replace("<Header>Answered Calls Percentage</Header>", "<Header/>")
@@ -416,12 +416,12 @@ namespace UnityDashboard
                                .Replace(">all agents<", ">2<")
                                .Replace(">no agents<", ">3<")
                                .ToString();
-                File.WriteAllText(Path.Combine(ApplicationFolderPath, "DisplayTemplates.xml"), str);
+                File.WriteAllText(Path.Combine(ApplicationFolderPath, "DisplayTemplates.xml"), upgradedXml);
                 LogInfo("Replaces old stats value with enum");
             }
             catch (Exception ex)
             {
-                LogException("WallBoardApp", "changeValue", ex);
+                LogException("WallBoardApp", "RewriteOldDisplayTemplates", ex);
             }
         }
 
