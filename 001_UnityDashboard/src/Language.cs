@@ -88,7 +88,7 @@ namespace UnityDashboard
         ///                 that the Dashboard needs a restart
         /// </summary>
 
-        public void Dok()
+        public void DoOk()
         {
             try
             {
@@ -103,7 +103,7 @@ namespace UnityDashboard
             }
             catch(Exception exception)
             {
-                WallBoardApp.LogException("Language", "Dok()", exception);
+                WallBoardApp.LogException("Language", "DoOk()", exception);
             }
         }
 

@@ -487,7 +487,7 @@ namespace UnityDashboard
                         objDisplay.DoOk();
                         objServiceLevel.Ok();
                         objStatistics.DoOk();
-                        objLanguage.Dok();
+                        objLanguage.DoOk();
                         objCharting.DoOk();
                         CreateFolder();
                         SaveUserSettings();
