@@ -147,7 +147,7 @@ namespace UnityDashboard
         public void Authenticate()
         { 
             this.CheckConnected();
-            string data = GetRegister2message();
+            string data = GetRegisterDashboardMessage();
             this.Write(data);
         }
         
@@ -460,7 +460,7 @@ namespace UnityDashboard
         /// <summary>
         /// MEthod to get authenicate messages
         /// </summary>
-        public string GetRegister2message()
+        public string GetRegisterDashboardMessage()
         {
             try
             {
@@ -472,7 +472,7 @@ namespace UnityDashboard
             }
             catch (Exception ex)
             {
-                WallBoardApp.LogException("IMConnection", "GetRegister2message()", ex);
+                WallBoardApp.LogException("IMConnection", "GetRegisterDashboardMessage()", ex);
                 return null;
             }
         }
