@@ -271,12 +271,12 @@ namespace UnityDashboard
                             WallBoardApp.LogInfo(objCallCenter.Name + "CumilativeServiceLevel5->result " + objCallCenter.objSettingsServiceLevel.CumilativeServiceLevel5.CallsAnsweredServiceLevel + ",%=" + objCallCenter.objSettingsServiceLevel.CumilativeServiceLevel5.PercentServiceLevel);
                             WallBoardApp.LogInfo("StartValue->" + objCallCenter.objSettingsServiceLevel.CumilativeServiceLevel5.Start + " End Value->" + objCallCenter.objSettingsServiceLevel.CumilativeServiceLevel5.End);
                         }
-                        string ActiveInconley = string.Empty;
+                        string joinedOfTotalAgents = string.Empty;
                         // The agents column is "joined\total" only when both counts are positive.
                         // Otherwise it is left empty rather than showing "0\n".
                         if (objCallCenter.NumberOfAgentsJoined > 0 && objCallCenter.NumberOfAgents > 0)
                         {
-                            ActiveInconley = objCallCenter.NumberOfAgentsJoined.ToString() + "\\" + objCallCenter.NumberOfAgents.ToString();
+                            joinedOfTotalAgents = objCallCenter.NumberOfAgentsJoined.ToString() + "\\" + objCallCenter.NumberOfAgents.ToString();
                         }
 
                         // Column order is fixed for whatever reads the CSV. The empty strings hold
@@ -294,7 +294,7 @@ namespace UnityDashboard
 + objCallCenter.InboundBouncedCalls + "," + objCallCenter.BouncedCallsPercentage + "," + objCallCenter.InboundEscapedCalls + ","
 + objCallCenter.EscapedCallsPercentage + "," + objCallCenter.InboundTransferredCalls + "," + objCallCenter.TransferredCallsPercentage + ","
 + objCallCenter.InboundOverflowedCalls + "," + objCallCenter.OverflowedCallsPercentage + "," + System.TimeSpan.FromMilliseconds(objCallCenter.InboundOverflowedCallsTime) + ","
-+ objCallCenter.InboundOverflowedCallsSize + "," + ActiveInconley + "," + System.TimeSpan.FromMilliseconds(objCallCenter.InboundTotalCallDuration) + ","
++ objCallCenter.InboundOverflowedCallsSize + "," + joinedOfTotalAgents + "," + System.TimeSpan.FromMilliseconds(objCallCenter.InboundTotalCallDuration) + ","
 + System.TimeSpan.FromMilliseconds(objCallCenter.InboundAverageCallDuration) + "," + objCallCenter.OutboundTotalCalls + "," + objCallCenter.OutboundCallsPercentage + ","
 + System.TimeSpan.FromMilliseconds(objCallCenter.OutboundTotalCallDuration) + "," + objCallCenter.InboundandOutboundTotalCalls + ","
 + System.TimeSpan.FromMilliseconds(objCallCenter.InboundandOutboundTotalCallDuration) + "," + System.TimeSpan.FromMilliseconds(objCallCenter.InboundandOutboundAverageCallDuration) + ","
