@@ -69,16 +69,16 @@ namespace UnityDashboard
                                 // "3" after the split. The live "CTILog.txt" gives ".txt", then
                                 // "", which the empty check skips. If this offset or the base name
                                 // changes, the two must be kept in step.
-                                string Number = filename.Substring(6);
-                                string Count = Number.Split('.')[0];
-                                if (Count != "")
+                                string suffix = filename.Substring(6);
+                                string rotationNumber = suffix.Split('.')[0];
+                                if (rotationNumber != "")
                                 {
                                     // A suffix that is not an integer throws here. The exception
                                     // is caught below and logged, and no rotation or write happens
                                     // for this entry.
-                                    if (Convert.ToInt32(Count) > i)
+                                    if (Convert.ToInt32(rotationNumber) > i)
                                     {
-                                        i = Convert.ToInt32(Count);
+                                        i = Convert.ToInt32(rotationNumber);
                                     }
                                 }
                             }
@@ -132,13 +132,13 @@ namespace UnityDashboard
                             {
                                 // "BrandingLog" is 11 characters, so "BrandingLog2.txt" gives "2".
                                 // The live "BrandingLog.txt" yields "" and is skipped.
-                                string Number = filename.Substring(11);
-                                string Count = Number.Split('.')[0];
-                                if (Count != "")
+                                string suffix = filename.Substring(11);
+                                string rotationNumber = suffix.Split('.')[0];
+                                if (rotationNumber != "")
                                 {
-                                    if (Convert.ToInt32(Count) > i)
+                                    if (Convert.ToInt32(rotationNumber) > i)
                                     {
-                                        i = Convert.ToInt32(Count);
+                                        i = Convert.ToInt32(rotationNumber);
                                     }
                                 }
                             }
@@ -186,13 +186,13 @@ namespace UnityDashboard
                             if (filename.Contains("OCI"))
                             {
                                 // "OCILog" is 6 characters, so "OCILog5.txt" gives "5".
-                                string Number = filename.Substring(6);
-                                string Count = Number.Split('.')[0];
-                                if (Count != "")
+                                string suffix = filename.Substring(6);
+                                string rotationNumber = suffix.Split('.')[0];
+                                if (rotationNumber != "")
                                 {
-                                    if (Convert.ToInt32(Count) > i)
+                                    if (Convert.ToInt32(rotationNumber) > i)
                                     {
-                                        i = Convert.ToInt32(Count);
+                                        i = Convert.ToInt32(rotationNumber);
                                     }
                                 }
                             }
@@ -239,13 +239,13 @@ namespace UnityDashboard
                             if (filename.Contains("License"))
                             {
                                 // "LicenseLog" is 10 characters, so "LicenseLog7.txt" gives "7".
-                                string Number = filename.Substring(10);
-                                string Count = Number.Split('.')[0];
-                                if (Count != "")
+                                string suffix = filename.Substring(10);
+                                string rotationNumber = suffix.Split('.')[0];
+                                if (rotationNumber != "")
                                 {
-                                    if (Convert.ToInt32(Count) > i)
+                                    if (Convert.ToInt32(rotationNumber) > i)
                                     {
-                                        i = Convert.ToInt32(Count);
+                                        i = Convert.ToInt32(rotationNumber);
                                     }
                                 }
                             }
@@ -292,13 +292,13 @@ namespace UnityDashboard
                             if (filename.Contains("Language"))
                             {
                                 // "LanguageLog" is 11 characters, so "LanguageLog1.txt" gives "1".
-                                string Number = filename.Substring(11);
-                                string Count = Number.Split('.')[0];
-                                if (Count != "")
+                                string suffix = filename.Substring(11);
+                                string rotationNumber = suffix.Split('.')[0];
+                                if (rotationNumber != "")
                                 {
-                                    if (Convert.ToInt32(Count) > i)
+                                    if (Convert.ToInt32(rotationNumber) > i)
                                     {
-                                        i = Convert.ToInt32(Count);
+                                        i = Convert.ToInt32(rotationNumber);
                                     }
                                 }
                             }
@@ -344,13 +344,13 @@ namespace UnityDashboard
                             if (filename.Contains("Agents"))
                             {
                                 // "AgentsLog" is 9 characters, so "AgentsLog12.txt" gives "12".
-                                string Number = filename.Substring(9);
-                                string Count = Number.Split('.')[0];
-                                if (Count != "")
+                                string suffix = filename.Substring(9);
+                                string rotationNumber = suffix.Split('.')[0];
+                                if (rotationNumber != "")
                                 {
-                                    if (Convert.ToInt32(Count) > i)
+                                    if (Convert.ToInt32(rotationNumber) > i)
                                     {
-                                        i = Convert.ToInt32(Count);
+                                        i = Convert.ToInt32(rotationNumber);
                                     }
                                 }
                             }
@@ -397,13 +397,13 @@ namespace UnityDashboard
                         {
                             // "SubscriptionLog" is 15 characters, so "SubscriptionLog4.txt" gives
                             // "4".
-                            string Number = filename.Substring(15);
-                            string Count = Number.Split('.')[0];
-                            if (Count != "")
+                            string suffix = filename.Substring(15);
+                            string rotationNumber = suffix.Split('.')[0];
+                            if (rotationNumber != "")
                             {
-                                if (Convert.ToInt32(Count) > i)
+                                if (Convert.ToInt32(rotationNumber) > i)
                                 {
-                                    i = Convert.ToInt32(Count);
+                                    i = Convert.ToInt32(rotationNumber);
                                 }
                             }
                         }
@@ -448,13 +448,13 @@ namespace UnityDashboard
                             {
                                 // "IMConnectionLog" is 15 characters, so "IMConnectionLog3.txt"
                                 // gives "3".
-                                string Number = filename.Substring(15);
-                                string Count = Number.Split('.')[0];
-                                if (Count != "")
+                                string suffix = filename.Substring(15);
+                                string rotationNumber = suffix.Split('.')[0];
+                                if (rotationNumber != "")
                                 {
-                                    if (Convert.ToInt32(Count) > i)
+                                    if (Convert.ToInt32(rotationNumber) > i)
                                     {
-                                        i = Convert.ToInt32(Count);
+                                        i = Convert.ToInt32(rotationNumber);
                                     }
                                 }
                             }
@@ -500,13 +500,13 @@ namespace UnityDashboard
                             if (filename.Contains("Portal"))
                             {
                                 // "PortalLog" is 9 characters, so "PortalLog2.txt" gives "2".
-                                string Number = filename.Substring(9);
-                                string Count = Number.Split('.')[0];
-                                if (Count != "")
+                                string suffix = filename.Substring(9);
+                                string rotationNumber = suffix.Split('.')[0];
+                                if (rotationNumber != "")
                                 {
-                                    if (Convert.ToInt32(Count) > i)
+                                    if (Convert.ToInt32(rotationNumber) > i)
                                     {
-                                        i = Convert.ToInt32(Count);
+                                        i = Convert.ToInt32(rotationNumber);
                                     }
                                 }
                             }
@@ -553,13 +553,13 @@ namespace UnityDashboard
                             {
                                 // "ContactCenterLog" is 16 characters, so "ContactCenterLog6.txt"
                                 // gives "6".
-                                string Number = filename.Substring(16);
-                                string Count = Number.Split('.')[0];
-                                if (Count != "")
+                                string suffix = filename.Substring(16);
+                                string rotationNumber = suffix.Split('.')[0];
+                                if (rotationNumber != "")
                                 {
-                                    if (Convert.ToInt32(Count) > i)
+                                    if (Convert.ToInt32(rotationNumber) > i)
                                     {
-                                        i = Convert.ToInt32(Count);
+                                        i = Convert.ToInt32(rotationNumber);
                                     }
                                 }
                             }
@@ -609,13 +609,13 @@ namespace UnityDashboard
                             {
                                 // "ConnectionLog" is 13 characters, so "ConnectionLog8.txt" gives
                                 // "8".
-                                string Number = filename.Substring(13);
-                                string Count = Number.Split('.')[0];
-                                if (Count != "")
+                                string suffix = filename.Substring(13);
+                                string rotationNumber = suffix.Split('.')[0];
+                                if (rotationNumber != "")
                                 {
-                                    if (Convert.ToInt32(Count) > i)
+                                    if (Convert.ToInt32(rotationNumber) > i)
                                     {
-                                        i = Convert.ToInt32(Count);
+                                        i = Convert.ToInt32(rotationNumber);
                                     }
                                 }
                             }
@@ -662,13 +662,13 @@ namespace UnityDashboard
                             {
                                 // "GroupConversationsLog" is 21 characters, so
                                 // "GroupConversationsLog2.txt" gives "2".
-                                string Number = filename.Substring(21);
-                                string Count = Number.Split('.')[0];
-                                if (Count != "")
+                                string suffix = filename.Substring(21);
+                                string rotationNumber = suffix.Split('.')[0];
+                                if (rotationNumber != "")
                                 {
-                                    if (Convert.ToInt32(Count) > i)
+                                    if (Convert.ToInt32(rotationNumber) > i)
                                     {
-                                        i = Convert.ToInt32(Count);
+                                        i = Convert.ToInt32(rotationNumber);
                                     }
                                 }
                             }
@@ -731,13 +731,13 @@ namespace UnityDashboard
                             {
                                 // "ACDEvents" is 9 characters, so "ACDEvents3.csv" gives "3". The
                                 // live "ACDEvents.csv" yields "" and is skipped.
-                                string Number = filename.Substring(9);
-                                string Count = Number.Split('.')[0];
-                                if (Count != "")
+                                string suffix = filename.Substring(9);
+                                string rotationNumber = suffix.Split('.')[0];
+                                if (rotationNumber != "")
                                 {
-                                    if (Convert.ToInt32(Count) > i)
+                                    if (Convert.ToInt32(rotationNumber) > i)
                                     {
-                                        i = Convert.ToInt32(Count);
+                                        i = Convert.ToInt32(rotationNumber);
                                     }
                                 }
                             }
@@ -790,13 +790,13 @@ namespace UnityDashboard
                             if (filename.Contains("CCSEvents"))
                             {
                                 // "CCSEvents" is 9 characters, so "CCSEvents4.csv" gives "4".
-                                string Number = filename.Substring(9);
-                                string Count = Number.Split('.')[0];
-                                if (Count != "")
+                                string suffix = filename.Substring(9);
+                                string rotationNumber = suffix.Split('.')[0];
+                                if (rotationNumber != "")
                                 {
-                                    if (Convert.ToInt32(Count) > i)
+                                    if (Convert.ToInt32(rotationNumber) > i)
                                     {
-                                        i = Convert.ToInt32(Count);
+                                        i = Convert.ToInt32(rotationNumber);
                                     }
                                 }
                             }
@@ -843,13 +843,13 @@ namespace UnityDashboard
                             {
                                 // "CCSAgentEvents" is 14 characters, so "CCSAgentEvents2.csv"
                                 // gives "2".
-                                string Number = filename.Substring(14);
-                                string Count = Number.Split('.')[0];
-                                if (Count != "")
+                                string suffix = filename.Substring(14);
+                                string rotationNumber = suffix.Split('.')[0];
+                                if (rotationNumber != "")
                                 {
-                                    if (Convert.ToInt32(Count) > i)
+                                    if (Convert.ToInt32(rotationNumber) > i)
                                     {
-                                        i = Convert.ToInt32(Count);
+                                        i = Convert.ToInt32(rotationNumber);
                                     }
                                 }
 
@@ -889,13 +889,13 @@ namespace UnityDashboard
                             {
                                 // "ApplicationLog" is 14 characters, so "ApplicationLog5.txt"
                                 // gives "5".
-                                string Number = filename.Substring(14);
-                                string Count = Number.Split('.')[0];
-                                if (Count != "")
+                                string suffix = filename.Substring(14);
+                                string rotationNumber = suffix.Split('.')[0];
+                                if (rotationNumber != "")
                                 {
-                                    if (Convert.ToInt32(Count) > i)
+                                    if (Convert.ToInt32(rotationNumber) > i)
                                     {
-                                        i = Convert.ToInt32(Count);
+                                        i = Convert.ToInt32(rotationNumber);
                                     }
                                 }
                             }
@@ -945,13 +945,13 @@ namespace UnityDashboard
                             {
                                 // "ExceptionLog" is 12 characters, so "ExceptionLog3.txt" gives
                                 // "3".
-                                string Number = filename.Substring(12);
-                                string Count = Number.Split('.')[0];
-                                if (Count != "")
+                                string suffix = filename.Substring(12);
+                                string rotationNumber = suffix.Split('.')[0];
+                                if (rotationNumber != "")
                                 {
-                                    if (Convert.ToInt32(Count) > i)
+                                    if (Convert.ToInt32(rotationNumber) > i)
                                     {
-                                        i = Convert.ToInt32(Count);
+                                        i = Convert.ToInt32(rotationNumber);
                                     }
                                 }
                             }
