@@ -655,8 +655,8 @@ namespace UnityDashboard
                 IEnumerable<string> stats = Enum.GetNames(typeof(StatsEnum)).Concat(app.GroupstatDictionary.Values.Concat(app.PercentageGroupstatDictionary.Values).SelectMany(group => group.GroupStatList.Select(stat => stat.Name))).Concat(new[] { "TotalCallSL" });
                 foreach (string stat in stats.Distinct())
                 {
-                    bool count = stat == "TotalCallSL" || stat.StartsWith("queueAvgServiceLevel") || (app.GeneralSummaryDictionary.ContainsKey(stat) && app.GeneralSummaryDictionary[stat].ValueType == StatsColumn.DataType.INTEGER);
-                    table.Columns.Add(stat, count ? typeof(int) : typeof(double));
+                    bool isIntegerColumn = stat == "TotalCallSL" || stat.StartsWith("queueAvgServiceLevel") || (app.GeneralSummaryDictionary.ContainsKey(stat) && app.GeneralSummaryDictionary[stat].ValueType == StatsColumn.DataType.INTEGER);
+                    table.Columns.Add(stat, isIntegerColumn ? typeof(int) : typeof(double));
                 }
             }
             catch (Exception ex)
