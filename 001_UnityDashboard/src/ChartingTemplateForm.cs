@@ -209,13 +209,13 @@ namespace UnityDashboard
                     #region Duplicate template name check
                     if (objVisualTemplate.IsAdd)
                     {
-                        foreach (VisualTemplate tem in WallBoardApp.Instance.VisualTemplateList)
+                        foreach (VisualTemplate template in WallBoardApp.Instance.VisualTemplateList)
                         {
                             try
                             {
                                 // Titles are compared case-sensitively, so "Sales" and "sales" can
                                 // both exist.
-                                if (tem.Title == txtbx_Name.Text)
+                                if (template.Title == txtbx_Name.Text)
                                 {
                                     ShowNameValidation(WallBoardApp.Instance.GetLanguageTagValue("DisplayTemplate.AlreadyExsist"));
                                     return;
@@ -230,13 +230,13 @@ namespace UnityDashboard
                     }
                     else
                     {
-                        foreach (VisualTemplate tem in WallBoardApp.Instance.VisualTemplateList)
+                        foreach (VisualTemplate template in WallBoardApp.Instance.VisualTemplateList)
                         {
                             try
                             {
                                 // In edit mode the template's own entry is skipped by Id. Saving
                                 // without renaming therefore passes.
-                                if (tem.Title == txtbx_Name.Text && tem.Id != objVisualTemplate.Id)
+                                if (template.Title == txtbx_Name.Text && template.Id != objVisualTemplate.Id)
                                 {
                                     ShowNameValidation(WallBoardApp.Instance.GetLanguageTagValue("DisplayTemplate.AlreadyExsist"));
                                     return;

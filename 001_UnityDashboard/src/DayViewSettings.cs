@@ -246,9 +246,9 @@ namespace UnityDashboard
                     endHr = endHr == 23 ? 0 : endHr + 1;
                     endMint = 0;
                 }
-                TimeSpan ts1 = new TimeSpan(startHr, startMint, 0);
-                TimeSpan ts2 = new TimeSpan(endHr, endMint, 0);
-                int compareResult = TimeSpan.Compare(ts1, ts2);
+                TimeSpan start = new TimeSpan(startHr, startMint, 0);
+                TimeSpan end = new TimeSpan(endHr, endMint, 0);
+                int compareResult = TimeSpan.Compare(start, end);
                 int validdate = 0;
                 // With a 15-minute interval, equal start and end times are accepted because
                 // compareResult is 0. With 30 or 60 minutes the start must be strictly earlier, so

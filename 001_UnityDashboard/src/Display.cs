@@ -175,7 +175,7 @@ namespace UnityDashboard
                     // A bare integer such as "1" is rejected here before TimeSpan.Parse sees it,
                     // because TimeSpan.Parse would read it as one day rather than as a time of
                     // day.
-                    int temp = int.Parse(TextBoxValue.Text);
+                    int.Parse(TextBoxValue.Text);
                     // While IsMessagePoped is true, the message box is suppressed, but the method
                     // still returns false.
                     if (!IsMessagePoped)

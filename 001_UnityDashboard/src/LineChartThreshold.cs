@@ -238,9 +238,9 @@ namespace UnityDashboard
                 // list, which the chart then holds from here on.
                 ObjLineChart.objLineChart.CheckedQueueList.Clear();
                 string chartTitle;
-                foreach (CallCenterData station in list_datasource.CheckedItems)
+                foreach (CallCenterData queue in list_datasource.CheckedItems)
                 {
-                    CheckedQueueList.Add(station.Id);
+                    CheckedQueueList.Add(queue.Id);
                 }
 
                 /// to add checked queues to ObjLineChart.objLineChart.CheckedQueueList

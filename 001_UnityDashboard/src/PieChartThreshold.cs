@@ -85,21 +85,21 @@ namespace UnityDashboard
             {
                 // This works on a copy of the keys, so the removals below leave the dictionary
                 // unchanged.
-                List<String> qsl = WallBoardApp.Instance.GroupstatDictionary.Keys.ToList<String>();
+                List<String> statNames = WallBoardApp.Instance.GroupstatDictionary.Keys.ToList<String>();
                 if (!WallBoardApp.Instance.IsContactCenterAssigned)
                 {
                     // These statistics are offered only when a contact centre is assigned. Remove
                     // does nothing if the key is absent.
-                    qsl.Remove("queueConversationLiveNow");
-                    qsl.Remove("queueTotalConversationOutcome");
+                    statNames.Remove("queueConversationLiveNow");
+                    statNames.Remove("queueTotalConversationOutcome");
                 }
                 var queueStatsList = new List<KeyValuePair<string, string>>();
-                for (int i = 0; i < qsl.Count; i++)
+                for (int i = 0; i < statNames.Count; i++)
                 {
                     // Display text is the localized description and the value is the statistic
                     // key. A key that is not a StatisticsEnum name throws, and the combo is left
                     // unbound.
-                    queueStatsList.Add(new KeyValuePair<string,string>(WallBoardApp.Instance.GetLanguageTagValue(EnumHelper.GetEnumDescription((StatisticsEnum)Enum.Parse(typeof(StatisticsEnum), qsl[i]))),qsl[i]));
+                    queueStatsList.Add(new KeyValuePair<string,string>(WallBoardApp.Instance.GetLanguageTagValue(EnumHelper.GetEnumDescription((StatisticsEnum)Enum.Parse(typeof(StatisticsEnum), statNames[i]))),statNames[i]));
                     
                 }
                 cmb_stat.DisplayMember = "Key";

@@ -45,9 +45,9 @@ namespace UnityDashboard
             {
                 // If either bound is missing or not numeric, int.Parse throws. The exception is
                 // logged and the call is not counted.
-                int sec1 = int.Parse(Start);
-                int sec2 = int.Parse(End);
-                if (AnswerTimeDuration >= sec1 && AnswerTimeDuration <= sec2)
+                int startSeconds = int.Parse(Start);
+                int endSeconds = int.Parse(End);
+                if (AnswerTimeDuration >= startSeconds && AnswerTimeDuration <= endSeconds)
                 {
                     // Only answers dated inside the current service-level window add to
                     // CallsAnswered. Answers dated after the window go to

@@ -592,8 +592,8 @@ namespace UnityDashboard
                             if (objCurrentTemplate != null || objCurrentChartTemplate != null)
                             {
                                 //Binding each viewmap to the context menu
-                                MenuItem men = ViewContextMenu.MenuItems.Add(objViewMap.Name);
-                                men.Click += new EventHandler(this.ContextMenuItemClickHandler);
+                                MenuItem menuItem = ViewContextMenu.MenuItems.Add(objViewMap.Name);
+                                menuItem.Click += new EventHandler(this.ContextMenuItemClickHandler);
                             }
                         }
                         catch (Exception exInner)
