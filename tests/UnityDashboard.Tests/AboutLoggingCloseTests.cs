@@ -8,7 +8,7 @@ using Xunit;
 
 namespace UnityDashboard.Tests
 {
-    // D23 About, D26 logging, D27 close.
+    // About, logging, close.
     public class AboutLoggingCloseTests
     {
         [Fact]

@@ -10,7 +10,7 @@ using Xunit;
 
 namespace UnityDashboard.Tests
 {
-    // D16-D19, D22: user groups, tabular and graphical templates and views, each made on its screen
+    // User groups, tabular and graphical templates and views, each made on its screen
     // from HomePage's buttons behind the licence and saved to its file.
     public class ContentConfigTests
     {

@@ -6,7 +6,7 @@ using Xunit;
 
 namespace UnityDashboard.Tests
 {
-    // X1: the registry exporter started as a process, with the regedit stand-in on PATH.
+    // The registry exporter started as a process, with the regedit stand-in on PATH.
     public class ExporterTests : IDisposable
     {
         const string KeyPath = "Software\\Kakapo\\Unity";

@@ -7,7 +7,7 @@ using Xunit;
 
 namespace UnityDashboard.Tests
 {
-    // D13, D20, D21: the graphical view's components, their threshold dialogs and the bands' menus.
+    // The graphical view's components, their threshold dialogs and the bands' menus.
     public class GraphicalViewTests
     {
         const string Queue = "w10-graphical@example.test";

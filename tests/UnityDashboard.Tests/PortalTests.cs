@@ -9,8 +9,9 @@ using Xunit;
 
 namespace UnityDashboard.Tests
 {
-    // D1's portal steps (branding, languages, licence), D10, D24, D25 and the contact centre
-    // (dashboard info, IM events), against the stand-in servers.
+    // The start's portal steps (branding, languages, licence), the language page's refresh, the
+    // cached logo, the licence re-checks and the contact centre (dashboard info, IM events), against
+    // the stand-in servers.
     public class PortalTests
     {
         const string Login = "agent1@example.test";
@@ -73,7 +74,7 @@ namespace UnityDashboard.Tests
             Assert.True(Ui.SawMessage(Ui.Run(() => WallBoardApp.Instance.GetLanguageTagValue("prompt.Licence.InvalidLicence"))));
             Assert.True(ContentDisabled(home));
 
-            // D24: the logo is downloaded into the user's Branding folder and shown from there.
+            // The logo is downloaded into the user's Branding folder and shown from there.
             string logo = Folder(Login, "Branding", "logo.jpg");
             Assert.True(File.Exists(logo));
             using (Bitmap cached = new Bitmap(logo))

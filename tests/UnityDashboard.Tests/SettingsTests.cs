@@ -8,7 +8,7 @@ using Xunit;
 
 namespace UnityDashboard.Tests
 {
-    // D2-D9, D11: the Settings screen's pages, saved by its own OK and read back at the next start.
+    // The Settings screen's pages, saved by its own OK and read back at the next start.
     public class SettingsTests
     {
         const string Login = "agent1@example.test";

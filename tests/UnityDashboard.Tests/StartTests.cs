@@ -4,7 +4,7 @@ using Xunit;
 
 namespace UnityDashboard.Tests
 {
-    // D1: the start as Program.Main runs it.
+    // The start as Program.Main runs it.
     public class StartTests
     {
         [Fact]

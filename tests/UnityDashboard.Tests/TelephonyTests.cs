@@ -5,7 +5,7 @@ using Xunit;
 
 namespace UnityDashboard.Tests
 {
-    // D1 login and CTI steps: the telephony client (WallBoardApp.Instance.App) against the telephony
+    // The start's login and CTI steps: the telephony client (WallBoardApp.Instance.App) against the telephony
     // stand-in, called as LoadingProgressForm calls it. The CTI steps lie behind the licence, whose
     // state the tests set themselves.
     public class TelephonyTests

@@ -7,7 +7,7 @@ using Xunit;
 
 namespace UnityDashboard.Tests
 {
-    // D12 tabular wallboard, D14 rotation / menu / full screen, D15 banner; behind the licence,
+    // Tabular wallboard, rotation / menu / full screen, banner; behind the licence,
     // whose state the tests set themselves.
     public class WallboardTests
     {
