@@ -14,7 +14,7 @@ namespace UnityDashboard.Tests
     // from HomePage's buttons behind the licence and saved to its file.
     public class ContentConfigTests
     {
-        const string User = "w9tests@example.test";
+        const string User = "contenttests@example.test";
 
         /// <summary>Saved settings, the licence state set by the test itself, a directory of two users and a queue, then HomePage.</summary>
         static HomePage Home()
@@ -27,8 +27,8 @@ namespace UnityDashboard.Tests
                 app.ObjLicensing.LicenseType = LicenseType.Graphical100;
                 app.ObjLicensing.LicensingResponseSuccess = true;
                 foreach (string name in new[] { "Ann", "Bob" })
-                    app.BWUserdictionary[name + "@w9"] = new BWUser { LoginID = name + "@w9", Name = name, IsSubscribedAdvancedCall = true };
-                app.BWCallCenterDictionary["sales@w9"] = new CallCenter { LoginId = "sales@w9", Name = "Sales W9" };
+                    app.BWUserdictionary[name + "@content"] = new BWUser { LoginID = name + "@content", Name = name, IsSubscribedAdvancedCall = true };
+                app.BWCallCenterDictionary["sales@content"] = new CallCenter { LoginId = "sales@content", Name = "Sales Content" };
                 HomePage home = new HomePage("StartUpComplete");
                 home.Show();
                 return home;
@@ -75,14 +75,14 @@ namespace UnityDashboard.Tests
         public void UserGroupFormSavesTheGroupToUserGroupsXml()
         {
             HomePage home = Home();
-            Ui.Run(() => WallBoardApp.Instance.BWUserGroupList.RemoveAll(g => g.Name == "Team W9"));
+            Ui.Run(() => WallBoardApp.Instance.BWUserGroupList.RemoveAll(g => g.Name == "Team Content"));
             UCManageUserGroup page = Page<UCManageUserGroup>(home, "btnUserGroup_Click", "uCManageUserGroupUerCtrl");
             UserGroupForm form = Open<UserGroupForm>(page, "btn_addusergroup_Click");
             Ui.Run(() =>
             {
-                Ui.Field<TextBox>(form, "txt_name").Text = " Team W9 ";
+                Ui.Field<TextBox>(form, "txt_name").Text = " Team Content ";
                 ListBox available = Ui.Field<ListBox>(form, "lst_available");
-                available.SelectedItem = available.Items.Cast<BWUser>().First(u => u.LoginID == "Ann@w9");
+                available.SelectedItem = available.Items.Cast<BWUser>().First(u => u.LoginID == "Ann@content");
                 Ui.Call(form, "btn_add_Click", null, EventArgs.Empty);
                 Ui.Call(form, "btn_ok_Click", null, EventArgs.Empty);
             });
@@ -94,8 +94,8 @@ namespace UnityDashboard.Tests
                 WallBoardApp.Instance.LoadUserGroups();
                 return WallBoardApp.Instance.BWUserGroupList;
             });
-            UserGroup group = loaded.Single(g => g.Name == "Team W9");
-            Assert.Equal(new[] { "Ann@w9" }, group.IncludedUserList);
+            UserGroup group = loaded.Single(g => g.Name == "Team Content");
+            Assert.Equal(new[] { "Ann@content" }, group.IncludedUserList);
             Close(home);
         }
 
@@ -103,7 +103,7 @@ namespace UnityDashboard.Tests
         public void TabularTemplateIsSavedToDisplayTemplatesXml()
         {
             HomePage home = Home();
-            Ui.Run(() => WallBoardApp.Instance.DisplayTemplateList.RemoveAll(t => t.Name == "Tab W9"));
+            Ui.Run(() => WallBoardApp.Instance.DisplayTemplateList.RemoveAll(t => t.Name == "Tab Content"));
             UCManageDisplayTemplate page = Page<UCManageDisplayTemplate>(home, "btnDisplayTemplate_Click", "uCManageDisplayTemplateUerCtrl");
             DisplayTemplateForm form = Open<DisplayTemplateForm>(page, "btn_addtabular_Click");
             string summaryColumn = null;
@@ -111,7 +111,7 @@ namespace UnityDashboard.Tests
             Ui.Run(() =>
             {
                 UCDTMain main = Ui.Field<UCDTMain>(form, "ucdtMain1");
-                main.DisplayTemplateTextbox.Text = "Tab W9";
+                main.DisplayTemplateTextbox.Text = "Tab Content";
                 ListBox available = Ui.Field<ListBox>(main.ucdtSummaryStatistics, "lst_available");
                 available.SelectedIndex = 0;
                 summaryColumn = ((SummaryStatsColumn)available.SelectedItem).Column;
@@ -129,7 +129,7 @@ namespace UnityDashboard.Tests
             {
                 WallBoardApp.Instance.DisplayTemplateList = new List<DisplayTemplate>();
                 WallBoardApp.Instance.LoadDisplayTemplates();
-                return WallBoardApp.Instance.DisplayTemplateList.Single(t => t.Name == "Tab W9");
+                return WallBoardApp.Instance.DisplayTemplateList.Single(t => t.Name == "Tab Content");
             });
             DisplayTemplate template = saved();
             Assert.Equal(new[] { summaryColumn }, template.DisplaySummaryStats.IncludedColumnsList.Select(c => c.Column));
@@ -185,7 +185,7 @@ namespace UnityDashboard.Tests
             return Ui.Run(() =>
             {
                 UCDTMain main = Ui.Field<UCDTMain>(form, "ucdtMain1");
-                main.DisplayTemplateTextbox.Text = "Thresholds W9";
+                main.DisplayTemplateTextbox.Text = "Thresholds Content";
                 ListBox available = Ui.Field<ListBox>(tab(main), "lst_available");
                 available.SelectedItem = available.Items.Cast<StatsColumn>().Single(c => c.Column == column);
                 Ui.Call(tab(main), "btn_add_Click", null, EventArgs.Empty);
@@ -199,7 +199,7 @@ namespace UnityDashboard.Tests
             {
                 WallBoardApp.Instance.DisplayTemplateList = new List<DisplayTemplate>();
                 WallBoardApp.Instance.LoadDisplayTemplates();
-                return columns(WallBoardApp.Instance.DisplayTemplateList.Single(t => t.Name == "Thresholds W9")).Single(c => c.Column == column).Thresholds;
+                return columns(WallBoardApp.Instance.DisplayTemplateList.Single(t => t.Name == "Thresholds Content")).Single(c => c.Column == column).Thresholds;
             });
         }
 
@@ -207,7 +207,7 @@ namespace UnityDashboard.Tests
         public void QueueColumnThresholdTypedIntoTheGridIsSavedAndAWrongOneRefusedOnce()
         {
             HomePage home = Home();
-            Ui.Run(() => WallBoardApp.Instance.DisplayTemplateList.RemoveAll(t => t.Name == "Thresholds W9"));
+            Ui.Run(() => WallBoardApp.Instance.DisplayTemplateList.RemoveAll(t => t.Name == "Thresholds Content"));
             UCManageDisplayTemplate page = Page<UCManageDisplayTemplate>(home, "btnDisplayTemplate_Click", "uCManageDisplayTemplateUerCtrl");
             DisplayTemplateForm form = Open<DisplayTemplateForm>(page, "btn_addtabular_Click");
             DataGridView grid = ThresholdGrid(form, main => main.ucdtSummaryStatistics, "queueCallsInQueue");
@@ -233,7 +233,7 @@ namespace UnityDashboard.Tests
         public void AgentColumnThresholdTypedIntoTheGridIsSavedAndAWrongOneRefusedOnce()
         {
             HomePage home = Home();
-            Ui.Run(() => WallBoardApp.Instance.DisplayTemplateList.RemoveAll(t => t.Name == "Thresholds W9"));
+            Ui.Run(() => WallBoardApp.Instance.DisplayTemplateList.RemoveAll(t => t.Name == "Thresholds Content"));
             UCManageDisplayTemplate page = Page<UCManageDisplayTemplate>(home, "btnDisplayTemplate_Click", "uCManageDisplayTemplateUerCtrl");
             DisplayTemplateForm form = Open<DisplayTemplateForm>(page, "btn_addtabular_Click");
             DataGridView grid = ThresholdGrid(form, main => main.ucdtAgentUserStatistics, "InboundCalls");
@@ -258,17 +258,17 @@ namespace UnityDashboard.Tests
         public void GraphicalTemplateIsSavedToVisualTemplateXml()
         {
             HomePage home = Home();
-            Ui.Run(() => WallBoardApp.Instance.VisualTemplateList.RemoveAll(t => t.Title == "Chart W9"));
+            Ui.Run(() => WallBoardApp.Instance.VisualTemplateList.RemoveAll(t => t.Title == "Chart Content"));
             UCManageDisplayTemplate page = Page<UCManageDisplayTemplate>(home, "btnDisplayTemplate_Click", "uCManageDisplayTemplateUerCtrl");
             ChartingTemplateForm form = Open<ChartingTemplateForm>(page, "btn_addcharting_Click");
             string layout = null;
             Ui.Run(() =>
             {
-                Ui.Field<TextBox>(form, "txtbx_Name").Text = "Chart W9";
+                Ui.Field<TextBox>(form, "txtbx_Name").Text = "Chart Content";
                 form.cmb_template.SelectedIndex = form.cmb_template.Items.Count - 1;
                 layout = form.cmb_template.Text;
                 DevExpress.XtraEditors.CheckedComboBoxEdit sources = Ui.Field<DevExpress.XtraEditors.CheckedComboBoxEdit>(form, "DefaultDataSource");
-                sources.Properties.Items["sales@w9"].CheckState = CheckState.Checked;
+                sources.Properties.Items["sales@content"].CheckState = CheckState.Checked;
                 Ui.Call(form, "Properties_Closed", sources, new ClosedEventArgs(PopupCloseMode.Normal));
                 Ui.Call(form, "btn_save_Click", null, EventArgs.Empty);
             });
@@ -280,10 +280,10 @@ namespace UnityDashboard.Tests
             {
                 WallBoardApp.Instance.VisualTemplateList = new List<VisualTemplate>();
                 WallBoardApp.Instance.LoadVisualDisplayTemplates();
-                return WallBoardApp.Instance.VisualTemplateList.Single(t => t.Title == "Chart W9");
+                return WallBoardApp.Instance.VisualTemplateList.Single(t => t.Title == "Chart Content");
             });
             Assert.Equal(layout, template.SelectedLayout);
-            Assert.Equal(new[] { "sales@w9" }, template.DefaultDatasourceList);
+            Assert.Equal(new[] { "sales@content" }, template.DefaultDatasourceList);
             Assert.NotEmpty(template.BandList);
             Close(home);
         }
@@ -294,23 +294,23 @@ namespace UnityDashboard.Tests
             HomePage home = Home();
             Ui.Run(() =>
             {
-                WallBoardApp.Instance.ViewMapList.RemoveAll(v => v.Name == "View W9");
+                WallBoardApp.Instance.ViewMapList.RemoveAll(v => v.Name == "View Content");
                 if (WallBoardApp.Instance.DisplayTemplateList.Count == 0)
-                    WallBoardApp.Instance.DisplayTemplateList.Add(new DisplayTemplate("Base W9", false));
+                    WallBoardApp.Instance.DisplayTemplateList.Add(new DisplayTemplate("Base Content", false));
             });
             UCManageView page = Page<UCManageView>(home, "btnView_Click", "uCManageViewUerCtrl");
             string templateId = null;
             Ui.Run(() =>
             {
                 Ui.Call(page, "btn_addview_Click", null, EventArgs.Empty);
-                Ui.Field<TextBox>(page, "txt_name").Text = "View W9";
+                Ui.Field<TextBox>(page, "txt_name").Text = "View Content";
                 Ui.Field<RadioButton>(page, "rdb_tabular").Checked = true;
                 ComboBox template = Ui.Field<ComboBox>(page, "cmb_template");
                 template.SelectedIndex = 0;
                 templateId = (string)template.SelectedValue;
                 Ui.Field<NumericUpDown>(page, "num_duration").Value = 45;
                 CheckedListBox queues = Ui.Field<CheckedListBox>(page, "chklst_queues");
-                queues.SetItemChecked(queues.Items.Cast<KeyValuePair<string, string>>().ToList().FindIndex(q => q.Key == "sales@w9"), true);
+                queues.SetItemChecked(queues.Items.Cast<KeyValuePair<string, string>>().ToList().FindIndex(q => q.Key == "sales@content"), true);
                 Ui.Call(page, "btn_ok_Click", null, EventArgs.Empty);
             });
             Assert.True(Ui.SawMessage(Tag("View.SavedSuccessfully")));
@@ -319,13 +319,13 @@ namespace UnityDashboard.Tests
             {
                 WallBoardApp.Instance.ViewMapList = new List<ViewMap>();
                 WallBoardApp.Instance.LoadViewMaps();
-                return WallBoardApp.Instance.ViewMapList.Single(v => v.Name == "View W9");
+                return WallBoardApp.Instance.ViewMapList.Single(v => v.Name == "View Content");
             });
             Assert.Equal(templateId, view.DisplayTemplateID);
             Assert.False(view.IsCharting);
             Assert.Equal(45, view.DisplayDuration);
-            Assert.Equal(new[] { "sales@w9" }, view.CheckedCallCenterList);
-            Assert.True(Ui.Run(() => WallBoardApp.Instance.ViewsToShowInDashboard.Any(v => v.Name == "View W9")));
+            Assert.Equal(new[] { "sales@content" }, view.CheckedCallCenterList);
+            Assert.True(Ui.Run(() => WallBoardApp.Instance.ViewsToShowInDashboard.Any(v => v.Name == "View Content")));
             Close(home);
         }
         [Fact]
@@ -334,8 +334,8 @@ namespace UnityDashboard.Tests
             HomePage home = Home();
             Ui.Run(() =>
             {
-                if (!WallBoardApp.Instance.BWUserGroupList.Exists(g => g.Name == "Taken W9"))
-                    WallBoardApp.Instance.BWUserGroupList.Add(new UserGroup { Name = "Taken W9", UsergroupID = "UG_@taken", IncludedUserList = new List<string> { "Bob@w9" } });
+                if (!WallBoardApp.Instance.BWUserGroupList.Exists(g => g.Name == "Taken Content"))
+                    WallBoardApp.Instance.BWUserGroupList.Add(new UserGroup { Name = "Taken Content", UsergroupID = "UG_@taken", IncludedUserList = new List<string> { "Bob@content" } });
             });
             int count = Ui.Run(() => WallBoardApp.Instance.BWUserGroupList.Count);
             UCManageUserGroup page = Page<UCManageUserGroup>(home, "btnUserGroup_Click", "uCManageUserGroupUerCtrl");
@@ -349,7 +349,7 @@ namespace UnityDashboard.Tests
                 name.Text = "  ";
             });
             Assert.Equal(new[] { Tag("UserGroup.Users.SaveValidationMessage") }, Messages(() => Ui.Call(form, "btn_ok_Click", null, EventArgs.Empty)));
-            Ui.Run(() => name.Text = "Taken W9");
+            Ui.Run(() => name.Text = "Taken Content");
             Assert.Equal(new[] { Tag("UserGroup.AlreadyExsist") }, Messages(() => Ui.Call(form, "btn_ok_Click", null, EventArgs.Empty)));
             Assert.True(Ui.Run(() => form.Visible));
             Assert.Equal(count, Ui.Run(() => WallBoardApp.Instance.BWUserGroupList.Count));
@@ -364,10 +364,10 @@ namespace UnityDashboard.Tests
             UCManageDisplayTemplate page = Page<UCManageDisplayTemplate>(home, "btnDisplayTemplate_Click", "uCManageDisplayTemplateUerCtrl");
             Ui.Run(() =>
             {
-                if (!WallBoardApp.Instance.DisplayTemplateList.Exists(t => t.Name == "Taken W9"))
-                    WallBoardApp.Instance.DisplayTemplateList.Add(new DisplayTemplate("Taken W9", false));
-                if (!WallBoardApp.Instance.VisualTemplateList.Exists(t => t.Title == "Taken W9"))
-                    WallBoardApp.Instance.VisualTemplateList.Add(new VisualTemplate("Taken W9", string.Empty, false));
+                if (!WallBoardApp.Instance.DisplayTemplateList.Exists(t => t.Name == "Taken Content"))
+                    WallBoardApp.Instance.DisplayTemplateList.Add(new DisplayTemplate("Taken Content", false));
+                if (!WallBoardApp.Instance.VisualTemplateList.Exists(t => t.Title == "Taken Content"))
+                    WallBoardApp.Instance.VisualTemplateList.Add(new VisualTemplate("Taken Content", string.Empty, false));
             });
             int tabular = Ui.Run(() => WallBoardApp.Instance.DisplayTemplateList.Count);
             int graphical = Ui.Run(() => WallBoardApp.Instance.VisualTemplateList.Count);
@@ -376,9 +376,9 @@ namespace UnityDashboard.Tests
             TextBox name = Ui.Run(() => Ui.Field<UCDTMain>(form, "ucdtMain1").DisplayTemplateTextbox);
             Ui.Run(() => name.Text = " ");
             Assert.Equal(new[] { Tag("UserGroup.Users.SaveValidationMessage") }, Messages(() => Ui.Call(form, "btn_ok_Click", null, EventArgs.Empty)));
-            Ui.Run(() => name.Text = "Taken W9");
+            Ui.Run(() => name.Text = "Taken Content");
             Assert.Equal(new[] { Tag("DisplayTemplate.AlreadyExsist") }, Messages(() => Ui.Call(form, "btn_ok_Click", null, EventArgs.Empty)));
-            Ui.Run(() => name.Text = "Empty W9");
+            Ui.Run(() => name.Text = "Empty Content");
             Assert.Equal(new[] { Tag("DisplayTemplate.Prompt.AtleastOneItemInIncludedList") }, Messages(() => Ui.Call(form, "btn_ok_Click", null, EventArgs.Empty)));
             Assert.True(Ui.Run(() => form.Visible));
             Ui.Run(() => Ui.Call(form, "btn_cancel_Click", null, EventArgs.Empty));
@@ -387,13 +387,13 @@ namespace UnityDashboard.Tests
             ChartingTemplateForm chart = Open<ChartingTemplateForm>(page, "btn_addcharting_Click");
             TextBox title = Ui.Run(() => Ui.Field<TextBox>(chart, "txtbx_Name"));
             Assert.Equal(new[] { Tag("UserGroup.Users.SaveValidationMessage") }, Messages(() => Ui.Call(chart, "btn_save_Click", null, EventArgs.Empty)));
-            Ui.Run(() => title.Text = "Chart W9 without source");
+            Ui.Run(() => title.Text = "Chart Content without source");
             Assert.Equal(new[] { Tag("ChartingTemplate.DefaultDatasource.SaveValidationMessage") }, Messages(() => Ui.Call(chart, "btn_save_Click", null, EventArgs.Empty)));
             Ui.Run(() =>
             {
-                title.Text = "Taken W9";
+                title.Text = "Taken Content";
                 DevExpress.XtraEditors.CheckedComboBoxEdit sources = Ui.Field<DevExpress.XtraEditors.CheckedComboBoxEdit>(chart, "DefaultDataSource");
-                sources.Properties.Items["sales@w9"].CheckState = CheckState.Checked;
+                sources.Properties.Items["sales@content"].CheckState = CheckState.Checked;
                 Ui.Call(chart, "Properties_Closed", sources, new ClosedEventArgs(PopupCloseMode.Normal));
             });
             Assert.Equal(new[] { Tag("DisplayTemplate.AlreadyExsist") }, Messages(() => Ui.Call(chart, "btn_save_Click", null, EventArgs.Empty)));
@@ -414,9 +414,9 @@ namespace UnityDashboard.Tests
             ViewMap view = null;
             Ui.Run(() =>
             {
-                template = new DisplayTemplate("InUse W9", false);
+                template = new DisplayTemplate("InUse Content", false);
                 WallBoardApp.Instance.DisplayTemplateList.Add(template);
-                view = new ViewMap { Id = "VM_@inuse", Name = "InUse view W9", DisplayTemplateID = template.Id, FontSize = "12", IsShowViewinDashboard = true };
+                view = new ViewMap { Id = "VM_@inuse", Name = "InUse view Content", DisplayTemplateID = template.Id, FontSize = "12", IsShowViewinDashboard = true };
                 view.CheckedUserGroupList.Add("UG_@taken");
                 WallBoardApp.Instance.ViewMapList.Add(view);
             });
@@ -472,17 +472,17 @@ namespace UnityDashboard.Tests
             Ui.Run(() =>
             {
                 if (WallBoardApp.Instance.DisplayTemplateList.Count == 0)
-                    WallBoardApp.Instance.DisplayTemplateList.Add(new DisplayTemplate("Base W9", false));
-                if (!WallBoardApp.Instance.ViewMapList.Exists(v => v.Name == "Taken W9"))
-                    WallBoardApp.Instance.ViewMapList.Add(new ViewMap { Id = "VM_@taken", Name = "Taken W9", DisplayTemplateID = WallBoardApp.Instance.DisplayTemplateList[0].Id, FontSize = "12" });
+                    WallBoardApp.Instance.DisplayTemplateList.Add(new DisplayTemplate("Base Content", false));
+                if (!WallBoardApp.Instance.ViewMapList.Exists(v => v.Name == "Taken Content"))
+                    WallBoardApp.Instance.ViewMapList.Add(new ViewMap { Id = "VM_@taken", Name = "Taken Content", DisplayTemplateID = WallBoardApp.Instance.DisplayTemplateList[0].Id, FontSize = "12" });
             });
             int count = Ui.Run(() => WallBoardApp.Instance.ViewMapList.Count);
             UCManageView page = Page<UCManageView>(home, "btnView_Click", "uCManageViewUerCtrl");
             TextBox name = Ui.Run(() => { Ui.Call(page, "btn_addview_Click", null, EventArgs.Empty); return Ui.Field<TextBox>(page, "txt_name"); });
             Assert.Equal(new[] { Tag("View.NameCannotEmpty") }, Messages(() => Ui.Call(page, "btn_ok_Click", null, EventArgs.Empty)));
-            Ui.Run(() => name.Text = "Taken W9");
+            Ui.Run(() => name.Text = "Taken Content");
             Assert.Equal(new[] { Tag("View.NameAlreadyExist") }, Messages(() => Ui.Call(page, "btn_ok_Click", null, EventArgs.Empty)));
-            Ui.Run(() => { name.Text = "No template W9"; Ui.Field<ComboBox>(page, "cmb_template").SelectedIndex = -1; });
+            Ui.Run(() => { name.Text = "No template Content"; Ui.Field<ComboBox>(page, "cmb_template").SelectedIndex = -1; });
             Assert.Equal(new[] { Tag("View.OneDisplayTemplate") }, Messages(() => Ui.Call(page, "btn_ok_Click", null, EventArgs.Empty)));
             Assert.Equal(count, Ui.Run(() => WallBoardApp.Instance.ViewMapList.Count));
             Close(home);
