@@ -102,7 +102,7 @@ namespace UnityDashboard.Tests
                 Thresholds = new List<Threshold> { new Threshold { Start = "1", End = "100", Colour = "Red" } } };
             UserStatsColumn state = new UserStatsColumn { Column = "agentAcdState", Header = "", ValueType = StatsColumn.DataType.OTHERS };
             // Top 1 agent by name, largest first: of Bob Baker and Carol Clark, Carol.
-            DisplayTemplate template = Template("DT_w8live", (int)SummaryStats.QueueDisplayOptions.TopNinDescending, 1, "Name", inQueue, state);
+            DisplayTemplate template = Template("DT_live", (int)SummaryStats.QueueDisplayOptions.TopNinDescending, 1, "Name", inQueue, state);
             ViewMap view = View("Support only", template.Id, "support@example.test");
             view.IsDisplayTotal = false;
             Use(template, view);
@@ -145,11 +145,11 @@ namespace UnityDashboard.Tests
         [Fact]
         public void AViewWithoutDataShowsHyphensForColumnsNotOfItsQueueTypeAndNoAgentRows()
         {
-            const string queue = "w8empty@example.test";
+            const string queue = "empty@example.test";
             Ui.Run(() => WallBoardApp.Instance.BWCallCenterDictionary[queue] = new CallCenter { LoginId = queue, Name = "Empty", CallcenterType = QueueType.CallCenter });
             try
             {
-                DisplayTemplate template = Template("DT_w8empty", (int)SummaryStats.QueueDisplayOptions.All, 0, null,
+                DisplayTemplate template = Template("DT_empty", (int)SummaryStats.QueueDisplayOptions.All, 0, null,
                     new SummaryStatsColumn { Column = "queueCallsInQueue", Header = "", ValueType = StatsColumn.DataType.INTEGER },
                     new SummaryStatsColumn { Column = "queueWebChatQueued", Header = "", ValueType = StatsColumn.DataType.INTEGER },
                     new UserStatsColumn { Column = "InboundCalls", Header = "", ValueType = StatsColumn.DataType.INTEGER });
@@ -171,15 +171,15 @@ namespace UnityDashboard.Tests
         [Fact]
         public void AGroupMembersRowAveragesItsCallsOverTheViewsQueues()
         {
-            const string login = "w8avg@example.test";
+            const string login = "avg@example.test";
             BWUser user = new BWUser { LoginID = login, Name = "Avery Avg", IsCallsSubscriptionSuccess = true };
-            user.CallcenterStatsDictionary["w8q1@example.test"] = new OmniChannelUser { InboundTotalCalls = 1, InboundAnsweredCalls = 1, InboundTotalCallDuration = 60000, InboundAverageCallDuration = 60000, AnsweredCallsPercentage = 100 };
-            user.CallcenterStatsDictionary["w8q2@example.test"] = new OmniChannelUser { InboundTotalCalls = 4, InboundAnsweredCalls = 3, InboundTotalCallDuration = 120000, InboundAverageCallDuration = 40000, AnsweredCallsPercentage = 75 };
-            UserGroup group = new UserGroup { UsergroupID = "UG_w8avg", Name = "Averages", IncludedUserList = new List<string> { login } };
-            DisplayTemplate template = Template("DT_w8avg", (int)SummaryStats.QueueDisplayOptions.All, 0, null,
+            user.CallcenterStatsDictionary["q1@example.test"] = new OmniChannelUser { InboundTotalCalls = 1, InboundAnsweredCalls = 1, InboundTotalCallDuration = 60000, InboundAverageCallDuration = 60000, AnsweredCallsPercentage = 100 };
+            user.CallcenterStatsDictionary["q2@example.test"] = new OmniChannelUser { InboundTotalCalls = 4, InboundAnsweredCalls = 3, InboundTotalCallDuration = 120000, InboundAverageCallDuration = 40000, AnsweredCallsPercentage = 75 };
+            UserGroup group = new UserGroup { UsergroupID = "UG_avg", Name = "Averages", IncludedUserList = new List<string> { login } };
+            DisplayTemplate template = Template("DT_avg", (int)SummaryStats.QueueDisplayOptions.All, 0, null,
                 new UserStatsColumn { Column = "InboundAverageCallDuration", Header = "", ValueType = StatsColumn.DataType.OTHERS },
                 new UserStatsColumn { Column = "AnsweredCallsPercentage", Header = "", ValueType = StatsColumn.DataType.PERCENTAGE });
-            ViewMap view = View("Averages", template.Id, "w8q1@example.test", "w8q2@example.test");
+            ViewMap view = View("Averages", template.Id, "q1@example.test", "q2@example.test");
             view.CheckedUserGroupList.Add(group.UsergroupID);
             view.IsIncludeNonCallCenterCalls = false;
             Use(template, view);
@@ -200,7 +200,7 @@ namespace UnityDashboard.Tests
         [Fact]
         public void RotationMovesToTheNextViewAndFullScreenGoesOnAndOff()
         {
-            DisplayTemplate template = Template("DT_w8rotate", (int)SummaryStats.QueueDisplayOptions.All, 0, null,
+            DisplayTemplate template = Template("DT_rotate", (int)SummaryStats.QueueDisplayOptions.All, 0, null,
                 new SummaryStatsColumn { Column = "queueCallsInQueue", Header = "", ValueType = StatsColumn.DataType.INTEGER });
             ViewMap first = View("First", template.Id), second = View("Second", template.Id);
             second.DisplayDuration = 20;
@@ -233,7 +233,7 @@ namespace UnityDashboard.Tests
         [Fact]
         public void ViewsSavedOnTheViewPageRotateWhenTheDashboardIsShownAgain()
         {
-            DisplayTemplate template = Template("DT_w8saved", (int)SummaryStats.QueueDisplayOptions.All, 0, null,
+            DisplayTemplate template = Template("DT_saved", (int)SummaryStats.QueueDisplayOptions.All, 0, null,
                 new SummaryStatsColumn { Column = "queueCallsInQueue", Header = "", ValueType = StatsColumn.DataType.INTEGER });
             ViewMap first = View("Only", template.Id);
             first.DisplayDuration = 5;
@@ -272,13 +272,13 @@ namespace UnityDashboard.Tests
         [Fact]
         public void TheViewPageAndTheDashboardFollowWhatOtherPagesChanged()
         {
-            DisplayTemplate template = Template("DT_w8lists", (int)SummaryStats.QueueDisplayOptions.All, 0, null,
+            DisplayTemplate template = Template("DT_lists", (int)SummaryStats.QueueDisplayOptions.All, 0, null,
                 new SummaryStatsColumn { Column = "queueCallsInQueue", Header = "", ValueType = StatsColumn.DataType.INTEGER });
             ViewMap view = View("Listed", template.Id);
             Use(template, view);
             UCDashboard dashboard = OpenWallboard();
-            UserGroup group = new UserGroup { UsergroupID = "UG_w8night", Name = "Night Shift" };
-            DisplayTemplate added = Template("DT_w8added", (int)SummaryStats.QueueDisplayOptions.All, 0, null);
+            UserGroup group = new UserGroup { UsergroupID = "UG_night", Name = "Night Shift" };
+            DisplayTemplate added = Template("DT_added", (int)SummaryStats.QueueDisplayOptions.All, 0, null);
             try
             {
                 // A group and a template made while away from the View page are listed when it is shown again.
@@ -314,7 +314,7 @@ namespace UnityDashboard.Tests
         [Fact]
         public void TheBannerFollowsTheConnectionStateAndTheClock()
         {
-            DisplayTemplate template = Template("DT_w8banner", (int)SummaryStats.QueueDisplayOptions.All, 0, null,
+            DisplayTemplate template = Template("DT_banner", (int)SummaryStats.QueueDisplayOptions.All, 0, null,
                 new SummaryStatsColumn { Column = "queueCallsInQueue", Header = "", ValueType = StatsColumn.DataType.INTEGER });
             ViewMap view = View("Banner view", template.Id);
             Use(template, view);
