@@ -10,7 +10,7 @@ namespace UnityDashboard.Tests
     // The graphical view's components, their threshold dialogs and the bands' menus.
     public class GraphicalViewTests
     {
-        const string Queue = "w10-graphical@example.test";
+        const string Queue = "graphical@example.test";
 
         static CallCenter Centre()
         {
@@ -267,8 +267,8 @@ namespace UnityDashboard.Tests
                 Centre();
                 WallBoardApp app = WallBoardApp.Instance;
                 string user = app.LastLoginUser;
-                app.LastLoginUser = user ?? "w10@example.test";
-                VisualTemplate template = new VisualTemplate("W10 graphical", app.LayoutTemplateDictionary.Keys.First(), true);
+                app.LastLoginUser = user ?? "graph@example.test";
+                VisualTemplate template = new VisualTemplate("Graph template", app.LayoutTemplateDictionary.Keys.First(), true);
                 ChartingTemplateForm editor = new ChartingTemplateForm(new UCManageDisplayTemplate(), template);
                 editor.Show();
                 UCHorizontalBand row = Find<UCHorizontalBand>(editor).Single();
