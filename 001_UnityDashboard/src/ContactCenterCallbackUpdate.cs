@@ -61,8 +61,7 @@ namespace UnityDashboard
                                 q.CallbackTotalAnswerDurationInSeconds += media.GetTotalSecondsWaiting(this.OriginatedTime);
                                 if (q.CallbackTotalAnswerDurationInSeconds > 0)
                                 {
-                                    var avg = ((double)q.CallbackTotalAnswerDurationInSeconds / q.CallbacksAnswered);
-                                    q.CallbackAverageAnswer = avg;
+                                    q.CallbackAverageAnswer = (double)q.CallbackTotalAnswerDurationInSeconds / q.CallbacksAnswered;
                                 }
                                 if (WallBoardApp.Instance.BWUserdictionary.ContainsKey(this.LoginId))
                                 {
@@ -74,8 +73,7 @@ namespace UnityDashboard
 
                                         if (agent.CallbackTotalAnswerDurationInSeconds > 0)
                                         {
-                                            var avg = ((double)agent.CallbackTotalAnswerDurationInSeconds / agent.CallbackAnswered);
-                                            agent.CallbackAverageAnswer = avg;
+                                            agent.CallbackAverageAnswer = (double)agent.CallbackTotalAnswerDurationInSeconds / agent.CallbackAnswered;
                                         }
                                         if (agent.CallcenterStatsDictionary.ContainsKey(this.QueueId))
                                         {
@@ -87,8 +85,7 @@ namespace UnityDashboard
 
                                                 if (queueStats.CallbackTotalAnswerDurationInSeconds > 0)
                                                 {
-                                                    var avg = ((double)queueStats.CallbackTotalAnswerDurationInSeconds / queueStats.CallbackAnswered);
-                                                    queueStats.CallbackAverageAnswer = avg;
+                                                    queueStats.CallbackAverageAnswer = (double)queueStats.CallbackTotalAnswerDurationInSeconds / queueStats.CallbackAnswered;
                                                 }
                                             }
                                         }
@@ -105,8 +102,7 @@ namespace UnityDashboard
                                 q.EmailTotalAnswerDurationInSeconds += media.GetTotalSecondsWaiting(this.OriginatedTime);
                                 if (q.EmailTotalAnswerDurationInSeconds > 0)
                                 {
-                                    var avg = ((double)q.EmailTotalAnswerDurationInSeconds / q.EmailsAnswered);
-                                    q.EmailsAverageAnswer = avg;
+                                    q.EmailsAverageAnswer = (double)q.EmailTotalAnswerDurationInSeconds / q.EmailsAnswered;
                                 }
                                 if (WallBoardApp.Instance.BWUserdictionary.ContainsKey(this.LoginId))
                                 {
@@ -117,8 +113,7 @@ namespace UnityDashboard
                                         agent.EmailTotalAnswerDurationInSeconds += media.GetTotalSecondsWaiting(this.OriginatedTime);
                                         if (agent.EmailTotalAnswerDurationInSeconds > 0)
                                         {
-                                            var avg = ((double)agent.EmailTotalAnswerDurationInSeconds / agent.EmailAnswered);
-                                            agent.EmailAverageAnswer = avg;
+                                            agent.EmailAverageAnswer = (double)agent.EmailTotalAnswerDurationInSeconds / agent.EmailAnswered;
                                         }
                                         if (agent.CallcenterStatsDictionary.ContainsKey(this.QueueId))
                                         {
@@ -129,8 +124,7 @@ namespace UnityDashboard
                                                 queueStats.EmailTotalAnswerDurationInSeconds += media.GetTotalSecondsWaiting(this.OriginatedTime);
                                                 if (queueStats.EmailTotalAnswerDurationInSeconds > 0)
                                                 {
-                                                    var avg = ((double)queueStats.EmailTotalAnswerDurationInSeconds / queueStats.EmailAnswered);
-                                                    queueStats.EmailAverageAnswer = avg;
+                                                    queueStats.EmailAverageAnswer = (double)queueStats.EmailTotalAnswerDurationInSeconds / queueStats.EmailAnswered;
                                                 }
                                             }
 
@@ -148,8 +142,7 @@ namespace UnityDashboard
                                 q.TweetsTotalAnswerDurationInSeconds += media.GetTotalSecondsWaiting(this.OriginatedTime);
                                 if (q.TweetsTotalAnswerDurationInSeconds > 0)
                                 {
-                                    var avg = ((double)q.TweetsTotalAnswerDurationInSeconds / q.TweetsAnswered);
-                                    q.TwitterAverageAnswer = avg;
+                                    q.TwitterAverageAnswer = (double)q.TweetsTotalAnswerDurationInSeconds / q.TweetsAnswered;
                                 }
                                 if (WallBoardApp.Instance.BWUserdictionary.ContainsKey(this.LoginId))
                                 {
@@ -161,8 +154,7 @@ namespace UnityDashboard
 
                                         if (agent.TwitterTotalAnswerDurationInSeconds > 0)
                                         {
-                                            var avg = ((double)agent.TwitterTotalAnswerDurationInSeconds / agent.TweetsAnswered);
-                                            agent.TwitterAverageAnswer = avg;
+                                            agent.TwitterAverageAnswer = (double)agent.TwitterTotalAnswerDurationInSeconds / agent.TweetsAnswered;
                                         }
                                         if (agent.CallcenterStatsDictionary.ContainsKey(this.QueueId))
                                         {
@@ -174,8 +166,7 @@ namespace UnityDashboard
 
                                                 if (queueStats.TwitterTotalAnswerDurationInSeconds > 0)
                                                 {
-                                                    var avg = ((double)queueStats.TwitterTotalAnswerDurationInSeconds / queueStats.TweetsAnswered);
-                                                    queueStats.TwitterAverageAnswer = avg;
+                                                    queueStats.TwitterAverageAnswer = (double)queueStats.TwitterTotalAnswerDurationInSeconds / queueStats.TweetsAnswered;
                                                 }
                                             }
                                         }
@@ -191,8 +182,7 @@ namespace UnityDashboard
                                 q.SMSTotalAnswerDurationInSeconds += media.GetTotalSecondsWaiting(this.OriginatedTime);
                                 if (q.SMSTotalAnswerDurationInSeconds > 0)
                                 {
-                                    var avg = ((double)q.SMSTotalAnswerDurationInSeconds / q.SMSAnswered);
-                                    q.SMSAverageAnswer = avg;
+                                    q.SMSAverageAnswer = (double)q.SMSTotalAnswerDurationInSeconds / q.SMSAnswered;
                                 }
                                 if (WallBoardApp.Instance.BWUserdictionary.ContainsKey(this.LoginId))
                                 {
@@ -204,8 +194,7 @@ namespace UnityDashboard
 
                                         if (agent.SMSTotalAnswerDurationInSeconds > 0)
                                         {
-                                            var avg = ((double)agent.SMSTotalAnswerDurationInSeconds / agent.SMSAnswered);
-                                            agent.SMSAverageAnswer = avg;
+                                            agent.SMSAverageAnswer = (double)agent.SMSTotalAnswerDurationInSeconds / agent.SMSAnswered;
                                         }
                                         if (agent.CallcenterStatsDictionary.ContainsKey(this.QueueId))
                                         {
@@ -217,8 +206,7 @@ namespace UnityDashboard
 
                                                 if (queueStats.SMSTotalAnswerDurationInSeconds > 0)
                                                 {
-                                                    var avg = ((double)queueStats.SMSTotalAnswerDurationInSeconds / queueStats.SMSAnswered);
-                                                    queueStats.SMSAverageAnswer = avg;
+                                                    queueStats.SMSAverageAnswer = (double)queueStats.SMSTotalAnswerDurationInSeconds / queueStats.SMSAnswered;
                                                 }
                                             }
                                         }

@@ -132,8 +132,7 @@ namespace UnityDashboard
                                 // s.
                                 if (queue.CallbackTotalAnswerDurationInSeconds > 0)
                                 {
-                                    Double answeredCallback = (Double)queue.CallbackTotalAnswerDurationInSeconds / queue.CallbacksAnswered;
-                                    queue.CallbackAverageAnswer = answeredCallback;
+                                    queue.CallbackAverageAnswer = (Double)queue.CallbackTotalAnswerDurationInSeconds / queue.CallbacksAnswered;
                                 }
 
                                 // Agent counters are only updated when the target agent is known;
@@ -150,8 +149,7 @@ namespace UnityDashboard
 
                                         if (bwUser.CallbackTotalAnswerDurationInSeconds > 0)
                                         {
-                                            Double bwUserCallbackAnswer = (Double)bwUser.CallbackTotalAnswerDurationInSeconds / bwUser.CallbackAnswered;
-                                            bwUser.CallbackAverageAnswer = bwUserCallbackAnswer;
+                                            bwUser.CallbackAverageAnswer = (Double)bwUser.CallbackTotalAnswerDurationInSeconds / bwUser.CallbackAnswered;
                                         }
 
                                         // Per-queue agent stats are keyed by the queue's LoginId,
@@ -168,8 +166,7 @@ namespace UnityDashboard
 
                                                 if (omniUser.CallbackTotalAnswerDurationInSeconds > 0)
                                                 {
-                                                    Double omniUserCallbackAnswer = (Double)omniUser.CallbackTotalAnswerDurationInSeconds / omniUser.CallbackAnswered;
-                                                    omniUser.CallbackAverageAnswer = omniUserCallbackAnswer;
+                                                    omniUser.CallbackAverageAnswer = (Double)omniUser.CallbackTotalAnswerDurationInSeconds / omniUser.CallbackAnswered;
                                                 }
                                             }
                                         }
@@ -190,8 +187,7 @@ namespace UnityDashboard
 
                                 if (queue.EmailTotalAnswerDurationInSeconds > 0)
                                 {
-                                    Double answeredEmail = (Double)queue.EmailTotalAnswerDurationInSeconds / queue.EmailsAnswered;
-                                    queue.EmailsAverageAnswer = answeredEmail;
+                                    queue.EmailsAverageAnswer = (Double)queue.EmailTotalAnswerDurationInSeconds / queue.EmailsAnswered;
                                 }
 
                                 if (WallBoardApp.Instance.BWUserdictionary.ContainsKey(TargetLoginId))
@@ -205,8 +201,7 @@ namespace UnityDashboard
 
                                         if (bwUser.EmailTotalAnswerDurationInSeconds > 0)
                                         {
-                                            Double bwUserEmailAnswer = (Double)bwUser.EmailTotalAnswerDurationInSeconds / bwUser.EmailAnswered;
-                                            bwUser.EmailAverageAnswer = bwUserEmailAnswer;
+                                            bwUser.EmailAverageAnswer = (Double)bwUser.EmailTotalAnswerDurationInSeconds / bwUser.EmailAnswered;
                                         }
 
                                         if (bwUser.CallcenterStatsDictionary.ContainsKey(QueueId))
@@ -221,8 +216,7 @@ namespace UnityDashboard
 
                                                 if (omniUser.EmailTotalAnswerDurationInSeconds > 0)
                                                 {
-                                                    Double omniUserEmailAnswer = (Double)omniUser.EmailTotalAnswerDurationInSeconds / omniUser.EmailAnswered;
-                                                    omniUser.EmailAverageAnswer = omniUserEmailAnswer;
+                                                    omniUser.EmailAverageAnswer = (Double)omniUser.EmailTotalAnswerDurationInSeconds / omniUser.EmailAnswered;
                                                 }
                                             }
                                         }
@@ -259,8 +253,7 @@ namespace UnityDashboard
 
                                 if (queue.TweetsTotalAnswerDurationInSeconds > 0)
                                 {
-                                    Double answeredTweet = (Double)queue.TweetsTotalAnswerDurationInSeconds / queue.TweetsAnswered;
-                                    queue.TwitterAverageAnswer = answeredTweet;
+                                    queue.TwitterAverageAnswer = (Double)queue.TweetsTotalAnswerDurationInSeconds / queue.TweetsAnswered;
                                 }
 
                                 if (WallBoardApp.Instance.BWUserdictionary.ContainsKey(TargetLoginId))
@@ -274,8 +267,7 @@ namespace UnityDashboard
 
                                         if (bwUser.TwitterTotalAnswerDurationInSeconds > 0)
                                         {
-                                            Double bwUserTwitterAnswer = (Double)bwUser.TwitterTotalAnswerDurationInSeconds / bwUser.TweetsAnswered;
-                                            bwUser.TwitterAverageAnswer = bwUserTwitterAnswer;
+                                            bwUser.TwitterAverageAnswer = (Double)bwUser.TwitterTotalAnswerDurationInSeconds / bwUser.TweetsAnswered;
                                         }
 
                                         if (bwUser.CallcenterStatsDictionary.ContainsKey(QueueId))
@@ -290,8 +282,7 @@ namespace UnityDashboard
 
                                                 if (omniUser.TwitterTotalAnswerDurationInSeconds > 0)
                                                 {
-                                                    Double omniUserTwitterAnswer = (Double)omniUser.TwitterTotalAnswerDurationInSeconds / omniUser.TweetsAnswered;
-                                                    omniUser.TwitterAverageAnswer = omniUserTwitterAnswer;
+                                                    omniUser.TwitterAverageAnswer = (Double)omniUser.TwitterTotalAnswerDurationInSeconds / omniUser.TweetsAnswered;
                                                 }
                                             }
                                         }
@@ -321,8 +312,7 @@ namespace UnityDashboard
 
                                 if (queue.SMSTotalAnswerDurationInSeconds > 0)
                                 {
-                                    Double answeredSMS = (Double)queue.SMSTotalAnswerDurationInSeconds / queue.SMSAnswered;
-                                    queue.SMSAverageAnswer = answeredSMS;
+                                    queue.SMSAverageAnswer = (Double)queue.SMSTotalAnswerDurationInSeconds / queue.SMSAnswered;
                                 }
 
                                 if (WallBoardApp.Instance.BWUserdictionary.ContainsKey(TargetLoginId))
@@ -336,8 +326,7 @@ namespace UnityDashboard
 
                                         if (bwUser.SMSTotalAnswerDurationInSeconds > 0)
                                         {
-                                            Double bwUserSMSAnswer = (Double)bwUser.SMSTotalAnswerDurationInSeconds / bwUser.SMSAnswered;
-                                            bwUser.SMSAverageAnswer = bwUserSMSAnswer;
+                                            bwUser.SMSAverageAnswer = (Double)bwUser.SMSTotalAnswerDurationInSeconds / bwUser.SMSAnswered;
                                         }
 
                                         if (bwUser.CallcenterStatsDictionary.ContainsKey(QueueId))
@@ -352,8 +341,7 @@ namespace UnityDashboard
 
                                                 if (omniUser.SMSTotalAnswerDurationInSeconds > 0)
                                                 {
-                                                    Double omniUserSMSAnswer = (Double)omniUser.SMSTotalAnswerDurationInSeconds / omniUser.SMSAnswered;
-                                                    omniUser.SMSAverageAnswer = omniUserSMSAnswer;
+                                                    omniUser.SMSAverageAnswer = (Double)omniUser.SMSTotalAnswerDurationInSeconds / omniUser.SMSAnswered;
                                                 }
                                             }
                                         }

@@ -62,8 +62,7 @@ namespace UnityDashboard
                             myCallCenter.WebChatsTotalAbandonedDurationInSeconds = myCallCenter.WebChatsTotalAbandonedDurationInSeconds + queuedMediaStream.GetTotalSecondsWaiting(OriginatedTime);
                             if (myCallCenter.WebChatsTotalAbandonedDurationInSeconds > 0)
                             {
-                                double webchatAvgMissed = (double)myCallCenter.WebChatsTotalAbandonedDurationInSeconds / myCallCenter.WebChatsMissed;
-                                myCallCenter.WebChatAverageMissed = webchatAvgMissed;
+                                myCallCenter.WebChatAverageMissed = (double)myCallCenter.WebChatsTotalAbandonedDurationInSeconds / myCallCenter.WebChatsMissed;
 
                             }
 

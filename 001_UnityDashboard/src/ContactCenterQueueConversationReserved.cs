@@ -78,8 +78,7 @@ namespace UnityDashboard
                             myCallCenter.WebChatsTotalAnswerDurationInSeconds = myCallCenter.WebChatsTotalAnswerDurationInSeconds + mediaStreamDuration;
                             if (myCallCenter.WebChatsTotalAnswerDurationInSeconds > 0)
                             {
-                                double webchatAnsweredDuration = (double)myCallCenter.WebChatsTotalAnswerDurationInSeconds / myCallCenter.WebChatsAnswered;
-                                myCallCenter.WebChatAverageAnswer = webchatAnsweredDuration;
+                                myCallCenter.WebChatAverageAnswer = (double)myCallCenter.WebChatsTotalAnswerDurationInSeconds / myCallCenter.WebChatsAnswered;
                             }
                             // Agent stats are updated only if UserId is a known user, and the
                             // per-queue figures only if that user has stats for this queue.
@@ -92,8 +91,7 @@ namespace UnityDashboard
                                     myBwUser.WebChatsTotalAnswerDurationInSeconds = myBwUser.WebChatsTotalAnswerDurationInSeconds + mediaStreamDuration;
                                     if (myBwUser.WebChatsTotalAnswerDurationInSeconds > 0)
                                     {
-                                        double webchatAnsweredDuration = (double)myBwUser.WebChatsTotalAnswerDurationInSeconds / myBwUser.WebChatAnswered;
-                                        myBwUser.WebChatAverageAnswer = webchatAnsweredDuration;
+                                        myBwUser.WebChatAverageAnswer = (double)myBwUser.WebChatsTotalAnswerDurationInSeconds / myBwUser.WebChatAnswered;
                                     }
                                     if (myBwUser.CallcenterStatsDictionary.ContainsKey(QueueId))
                                     {
@@ -104,8 +102,7 @@ namespace UnityDashboard
                                             myOmniUser.WebChatsTotalAnswerDurationInSeconds = myOmniUser.WebChatsTotalAnswerDurationInSeconds + mediaStreamDuration;
                                             if (myOmniUser.WebChatsTotalAnswerDurationInSeconds > 0)
                                             {
-                                                double webchatAnsweredDuration = (double)myOmniUser.WebChatsTotalAnswerDurationInSeconds / myOmniUser.WebChatAnswered;
-                                                myOmniUser.WebChatAverageAnswer = webchatAnsweredDuration;
+                                                myOmniUser.WebChatAverageAnswer = (double)myOmniUser.WebChatsTotalAnswerDurationInSeconds / myOmniUser.WebChatAnswered;
                                             }
                                         }
                                     }
@@ -181,8 +178,7 @@ namespace UnityDashboard
                             myCallCenter.EmailTotalAnswerDurationInSeconds = myCallCenter.EmailTotalAnswerDurationInSeconds + mediaStreamDuration;
                             if (myCallCenter.EmailTotalAnswerDurationInSeconds > 0)
                             {
-                                double emailAnsweredDuration = (double)myCallCenter.EmailTotalAnswerDurationInSeconds / myCallCenter.EmailsAnswered;
-                                myCallCenter.EmailsAverageAnswer = emailAnsweredDuration;
+                                myCallCenter.EmailsAverageAnswer = (double)myCallCenter.EmailTotalAnswerDurationInSeconds / myCallCenter.EmailsAnswered;
                             }
                             if (WallBoardApp.Instance.BWUserdictionary.ContainsKey(UserId))
                             {
@@ -193,8 +189,7 @@ namespace UnityDashboard
                                     myBwUser.EmailTotalAnswerDurationInSeconds = myBwUser.EmailTotalAnswerDurationInSeconds + mediaStreamDuration;
                                     if (myBwUser.EmailTotalAnswerDurationInSeconds > 0)
                                     {
-                                        double emailAnsweredDuration = (double)myBwUser.EmailTotalAnswerDurationInSeconds / myBwUser.EmailAnswered;
-                                        myBwUser.EmailAverageAnswer = emailAnsweredDuration;
+                                        myBwUser.EmailAverageAnswer = (double)myBwUser.EmailTotalAnswerDurationInSeconds / myBwUser.EmailAnswered;
                                     }
                                     if (myBwUser.CallcenterStatsDictionary.ContainsKey(QueueId))
                                     {
@@ -205,8 +200,7 @@ namespace UnityDashboard
                                             myOmniUser.EmailTotalAnswerDurationInSeconds = myOmniUser.EmailTotalAnswerDurationInSeconds + mediaStreamDuration;
                                             if (myOmniUser.EmailTotalAnswerDurationInSeconds > 0)
                                             {
-                                                double emailAnsweredDuration = (double)myOmniUser.EmailTotalAnswerDurationInSeconds / myOmniUser.EmailAnswered;
-                                                myOmniUser.EmailAverageAnswer = emailAnsweredDuration;
+                                                myOmniUser.EmailAverageAnswer = (double)myOmniUser.EmailTotalAnswerDurationInSeconds / myOmniUser.EmailAnswered;
                                             }
                                         }
                                     }
@@ -243,8 +237,7 @@ namespace UnityDashboard
                             myCallCenter.TweetsTotalAnswerDurationInSeconds = myCallCenter.TweetsTotalAnswerDurationInSeconds + mediaStreamDuration;
                             if (myCallCenter.TweetsTotalAnswerDurationInSeconds > 0)
                             {
-                                double tweetAnsweredDuration = (double)myCallCenter.TweetsTotalAnswerDurationInSeconds / myCallCenter.TweetsAnswered;
-                                myCallCenter.TwitterAverageAnswer = tweetAnsweredDuration;
+                                myCallCenter.TwitterAverageAnswer = (double)myCallCenter.TweetsTotalAnswerDurationInSeconds / myCallCenter.TweetsAnswered;
                             }
                             if (WallBoardApp.Instance.BWUserdictionary.ContainsKey(UserId))
                             {
@@ -255,8 +248,7 @@ namespace UnityDashboard
                                     myBwUser.TwitterTotalAnswerDurationInSeconds = myBwUser.TwitterTotalAnswerDurationInSeconds + mediaStreamDuration;
                                     if (myBwUser.TwitterTotalAnswerDurationInSeconds > 0)
                                     {
-                                        double tweetAnsweredDuration = (double)myBwUser.TwitterTotalAnswerDurationInSeconds / myBwUser.TweetsAnswered;
-                                        myBwUser.TwitterAverageAnswer = tweetAnsweredDuration;
+                                        myBwUser.TwitterAverageAnswer = (double)myBwUser.TwitterTotalAnswerDurationInSeconds / myBwUser.TweetsAnswered;
                                     }
                                     if (myBwUser.CallcenterStatsDictionary.ContainsKey(QueueId))
                                     {
@@ -267,8 +259,7 @@ namespace UnityDashboard
                                             myOmniUser.TwitterTotalAnswerDurationInSeconds = myOmniUser.TwitterTotalAnswerDurationInSeconds + mediaStreamDuration;
                                             if (myOmniUser.TwitterTotalAnswerDurationInSeconds > 0)
                                             {
-                                                double tweetAnsweredDuration = (double)myOmniUser.TwitterTotalAnswerDurationInSeconds / myOmniUser.TweetsAnswered;
-                                                myOmniUser.TwitterAverageAnswer = tweetAnsweredDuration;
+                                                myOmniUser.TwitterAverageAnswer = (double)myOmniUser.TwitterTotalAnswerDurationInSeconds / myOmniUser.TweetsAnswered;
                                             }
                                         }
                                     }
@@ -303,8 +294,7 @@ namespace UnityDashboard
                             myCallCenter.SMSTotalAnswerDurationInSeconds = myCallCenter.SMSTotalAnswerDurationInSeconds + mediaStreamDuration;
                             if (myCallCenter.SMSTotalAnswerDurationInSeconds > 0)
                             {
-                                double smsAnsweredDuration = (double)myCallCenter.SMSTotalAnswerDurationInSeconds / myCallCenter.SMSAnswered;
-                                myCallCenter.SMSAverageAnswer = smsAnsweredDuration;
+                                myCallCenter.SMSAverageAnswer = (double)myCallCenter.SMSTotalAnswerDurationInSeconds / myCallCenter.SMSAnswered;
                             }
                             if (WallBoardApp.Instance.BWUserdictionary.ContainsKey(UserId))
                             {
@@ -315,8 +305,7 @@ namespace UnityDashboard
                                     myBwUser.SMSTotalAnswerDurationInSeconds = myBwUser.SMSTotalAnswerDurationInSeconds + mediaStreamDuration;
                                     if (myBwUser.SMSTotalAnswerDurationInSeconds > 0)
                                     {
-                                        double smsAnsweredDuration = (double)myBwUser.SMSTotalAnswerDurationInSeconds / myBwUser.SMSAnswered;
-                                        myBwUser.SMSAverageAnswer = smsAnsweredDuration;
+                                        myBwUser.SMSAverageAnswer = (double)myBwUser.SMSTotalAnswerDurationInSeconds / myBwUser.SMSAnswered;
                                     }
                                     if (myBwUser.CallcenterStatsDictionary.ContainsKey(QueueId))
                                     {
@@ -327,8 +316,7 @@ namespace UnityDashboard
                                             myOmniUser.SMSTotalAnswerDurationInSeconds = myOmniUser.SMSTotalAnswerDurationInSeconds + mediaStreamDuration;
                                             if (myOmniUser.SMSTotalAnswerDurationInSeconds > 0)
                                             {
-                                                double smsAnsweredDuration = (double)myOmniUser.SMSTotalAnswerDurationInSeconds / myOmniUser.SMSAnswered;
-                                                myOmniUser.SMSAverageAnswer = smsAnsweredDuration;
+                                                myOmniUser.SMSAverageAnswer = (double)myOmniUser.SMSTotalAnswerDurationInSeconds / myOmniUser.SMSAnswered;
                                             }
                                         }
                                     }
