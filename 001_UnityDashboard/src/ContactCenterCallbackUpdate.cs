@@ -61,7 +61,7 @@ namespace UnityDashboard
                                 q.CallbackTotalAnswerDurationInSeconds += media.GetTotalSecondsWaiting(this.OriginatedTime);
                                 if (q.CallbackTotalAnswerDurationInSeconds > 0)
                                 {
-                                    q.CallbackAverageAnswer = (double)q.CallbackTotalAnswerDurationInSeconds / q.CallbacksAnswered;
+                                    q.CallbackAverageAnswer = q.CallbackTotalAnswerDurationInSeconds / q.CallbacksAnswered;
                                 }
                                 if (WallBoardApp.Instance.BWUserdictionary.ContainsKey(this.LoginId))
                                 {
@@ -73,7 +73,7 @@ namespace UnityDashboard
 
                                         if (agent.CallbackTotalAnswerDurationInSeconds > 0)
                                         {
-                                            agent.CallbackAverageAnswer = (double)agent.CallbackTotalAnswerDurationInSeconds / agent.CallbackAnswered;
+                                            agent.CallbackAverageAnswer = agent.CallbackTotalAnswerDurationInSeconds / agent.CallbackAnswered;
                                         }
                                         if (agent.CallcenterStatsDictionary.ContainsKey(this.QueueId))
                                         {
@@ -85,7 +85,7 @@ namespace UnityDashboard
 
                                                 if (queueStats.CallbackTotalAnswerDurationInSeconds > 0)
                                                 {
-                                                    queueStats.CallbackAverageAnswer = (double)queueStats.CallbackTotalAnswerDurationInSeconds / queueStats.CallbackAnswered;
+                                                    queueStats.CallbackAverageAnswer = queueStats.CallbackTotalAnswerDurationInSeconds / queueStats.CallbackAnswered;
                                                 }
                                             }
                                         }
@@ -102,7 +102,7 @@ namespace UnityDashboard
                                 q.EmailTotalAnswerDurationInSeconds += media.GetTotalSecondsWaiting(this.OriginatedTime);
                                 if (q.EmailTotalAnswerDurationInSeconds > 0)
                                 {
-                                    q.EmailsAverageAnswer = (double)q.EmailTotalAnswerDurationInSeconds / q.EmailsAnswered;
+                                    q.EmailsAverageAnswer = q.EmailTotalAnswerDurationInSeconds / q.EmailsAnswered;
                                 }
                                 if (WallBoardApp.Instance.BWUserdictionary.ContainsKey(this.LoginId))
                                 {
@@ -113,7 +113,7 @@ namespace UnityDashboard
                                         agent.EmailTotalAnswerDurationInSeconds += media.GetTotalSecondsWaiting(this.OriginatedTime);
                                         if (agent.EmailTotalAnswerDurationInSeconds > 0)
                                         {
-                                            agent.EmailAverageAnswer = (double)agent.EmailTotalAnswerDurationInSeconds / agent.EmailAnswered;
+                                            agent.EmailAverageAnswer = agent.EmailTotalAnswerDurationInSeconds / agent.EmailAnswered;
                                         }
                                         if (agent.CallcenterStatsDictionary.ContainsKey(this.QueueId))
                                         {
@@ -124,7 +124,7 @@ namespace UnityDashboard
                                                 queueStats.EmailTotalAnswerDurationInSeconds += media.GetTotalSecondsWaiting(this.OriginatedTime);
                                                 if (queueStats.EmailTotalAnswerDurationInSeconds > 0)
                                                 {
-                                                    queueStats.EmailAverageAnswer = (double)queueStats.EmailTotalAnswerDurationInSeconds / queueStats.EmailAnswered;
+                                                    queueStats.EmailAverageAnswer = queueStats.EmailTotalAnswerDurationInSeconds / queueStats.EmailAnswered;
                                                 }
                                             }
 
@@ -142,7 +142,7 @@ namespace UnityDashboard
                                 q.TweetsTotalAnswerDurationInSeconds += media.GetTotalSecondsWaiting(this.OriginatedTime);
                                 if (q.TweetsTotalAnswerDurationInSeconds > 0)
                                 {
-                                    q.TwitterAverageAnswer = (double)q.TweetsTotalAnswerDurationInSeconds / q.TweetsAnswered;
+                                    q.TwitterAverageAnswer = q.TweetsTotalAnswerDurationInSeconds / q.TweetsAnswered;
                                 }
                                 if (WallBoardApp.Instance.BWUserdictionary.ContainsKey(this.LoginId))
                                 {
@@ -154,7 +154,7 @@ namespace UnityDashboard
 
                                         if (agent.TwitterTotalAnswerDurationInSeconds > 0)
                                         {
-                                            agent.TwitterAverageAnswer = (double)agent.TwitterTotalAnswerDurationInSeconds / agent.TweetsAnswered;
+                                            agent.TwitterAverageAnswer = agent.TwitterTotalAnswerDurationInSeconds / agent.TweetsAnswered;
                                         }
                                         if (agent.CallcenterStatsDictionary.ContainsKey(this.QueueId))
                                         {
@@ -166,7 +166,7 @@ namespace UnityDashboard
 
                                                 if (queueStats.TwitterTotalAnswerDurationInSeconds > 0)
                                                 {
-                                                    queueStats.TwitterAverageAnswer = (double)queueStats.TwitterTotalAnswerDurationInSeconds / queueStats.TweetsAnswered;
+                                                    queueStats.TwitterAverageAnswer = queueStats.TwitterTotalAnswerDurationInSeconds / queueStats.TweetsAnswered;
                                                 }
                                             }
                                         }
@@ -182,7 +182,7 @@ namespace UnityDashboard
                                 q.SMSTotalAnswerDurationInSeconds += media.GetTotalSecondsWaiting(this.OriginatedTime);
                                 if (q.SMSTotalAnswerDurationInSeconds > 0)
                                 {
-                                    q.SMSAverageAnswer = (double)q.SMSTotalAnswerDurationInSeconds / q.SMSAnswered;
+                                    q.SMSAverageAnswer = q.SMSTotalAnswerDurationInSeconds / q.SMSAnswered;
                                 }
                                 if (WallBoardApp.Instance.BWUserdictionary.ContainsKey(this.LoginId))
                                 {
@@ -194,7 +194,7 @@ namespace UnityDashboard
 
                                         if (agent.SMSTotalAnswerDurationInSeconds > 0)
                                         {
-                                            agent.SMSAverageAnswer = (double)agent.SMSTotalAnswerDurationInSeconds / agent.SMSAnswered;
+                                            agent.SMSAverageAnswer = agent.SMSTotalAnswerDurationInSeconds / agent.SMSAnswered;
                                         }
                                         if (agent.CallcenterStatsDictionary.ContainsKey(this.QueueId))
                                         {
@@ -206,7 +206,7 @@ namespace UnityDashboard
 
                                                 if (queueStats.SMSTotalAnswerDurationInSeconds > 0)
                                                 {
-                                                    queueStats.SMSAverageAnswer = (double)queueStats.SMSTotalAnswerDurationInSeconds / queueStats.SMSAnswered;
+                                                    queueStats.SMSAverageAnswer = queueStats.SMSTotalAnswerDurationInSeconds / queueStats.SMSAnswered;
                                                 }
                                             }
                                         }

@@ -132,7 +132,7 @@ namespace UnityDashboard
                                 // s.
                                 if (queue.CallbackTotalAnswerDurationInSeconds > 0)
                                 {
-                                    queue.CallbackAverageAnswer = (Double)queue.CallbackTotalAnswerDurationInSeconds / queue.CallbacksAnswered;
+                                    queue.CallbackAverageAnswer = queue.CallbackTotalAnswerDurationInSeconds / queue.CallbacksAnswered;
                                 }
 
                                 // Agent counters are only updated when the target agent is known;
@@ -149,7 +149,7 @@ namespace UnityDashboard
 
                                         if (bwUser.CallbackTotalAnswerDurationInSeconds > 0)
                                         {
-                                            bwUser.CallbackAverageAnswer = (Double)bwUser.CallbackTotalAnswerDurationInSeconds / bwUser.CallbackAnswered;
+                                            bwUser.CallbackAverageAnswer = bwUser.CallbackTotalAnswerDurationInSeconds / bwUser.CallbackAnswered;
                                         }
 
                                         // Per-queue agent stats are keyed by the queue's LoginId,
@@ -166,7 +166,7 @@ namespace UnityDashboard
 
                                                 if (omniUser.CallbackTotalAnswerDurationInSeconds > 0)
                                                 {
-                                                    omniUser.CallbackAverageAnswer = (Double)omniUser.CallbackTotalAnswerDurationInSeconds / omniUser.CallbackAnswered;
+                                                    omniUser.CallbackAverageAnswer = omniUser.CallbackTotalAnswerDurationInSeconds / omniUser.CallbackAnswered;
                                                 }
                                             }
                                         }
@@ -187,7 +187,7 @@ namespace UnityDashboard
 
                                 if (queue.EmailTotalAnswerDurationInSeconds > 0)
                                 {
-                                    queue.EmailsAverageAnswer = (Double)queue.EmailTotalAnswerDurationInSeconds / queue.EmailsAnswered;
+                                    queue.EmailsAverageAnswer = queue.EmailTotalAnswerDurationInSeconds / queue.EmailsAnswered;
                                 }
 
                                 if (WallBoardApp.Instance.BWUserdictionary.ContainsKey(TargetLoginId))
@@ -201,7 +201,7 @@ namespace UnityDashboard
 
                                         if (bwUser.EmailTotalAnswerDurationInSeconds > 0)
                                         {
-                                            bwUser.EmailAverageAnswer = (Double)bwUser.EmailTotalAnswerDurationInSeconds / bwUser.EmailAnswered;
+                                            bwUser.EmailAverageAnswer = bwUser.EmailTotalAnswerDurationInSeconds / bwUser.EmailAnswered;
                                         }
 
                                         if (bwUser.CallcenterStatsDictionary.ContainsKey(QueueId))
@@ -216,7 +216,7 @@ namespace UnityDashboard
 
                                                 if (omniUser.EmailTotalAnswerDurationInSeconds > 0)
                                                 {
-                                                    omniUser.EmailAverageAnswer = (Double)omniUser.EmailTotalAnswerDurationInSeconds / omniUser.EmailAnswered;
+                                                    omniUser.EmailAverageAnswer = omniUser.EmailTotalAnswerDurationInSeconds / omniUser.EmailAnswered;
                                                 }
                                             }
                                         }
@@ -253,7 +253,7 @@ namespace UnityDashboard
 
                                 if (queue.TweetsTotalAnswerDurationInSeconds > 0)
                                 {
-                                    queue.TwitterAverageAnswer = (Double)queue.TweetsTotalAnswerDurationInSeconds / queue.TweetsAnswered;
+                                    queue.TwitterAverageAnswer = queue.TweetsTotalAnswerDurationInSeconds / queue.TweetsAnswered;
                                 }
 
                                 if (WallBoardApp.Instance.BWUserdictionary.ContainsKey(TargetLoginId))
@@ -267,7 +267,7 @@ namespace UnityDashboard
 
                                         if (bwUser.TwitterTotalAnswerDurationInSeconds > 0)
                                         {
-                                            bwUser.TwitterAverageAnswer = (Double)bwUser.TwitterTotalAnswerDurationInSeconds / bwUser.TweetsAnswered;
+                                            bwUser.TwitterAverageAnswer = bwUser.TwitterTotalAnswerDurationInSeconds / bwUser.TweetsAnswered;
                                         }
 
                                         if (bwUser.CallcenterStatsDictionary.ContainsKey(QueueId))
@@ -282,7 +282,7 @@ namespace UnityDashboard
 
                                                 if (omniUser.TwitterTotalAnswerDurationInSeconds > 0)
                                                 {
-                                                    omniUser.TwitterAverageAnswer = (Double)omniUser.TwitterTotalAnswerDurationInSeconds / omniUser.TweetsAnswered;
+                                                    omniUser.TwitterAverageAnswer = omniUser.TwitterTotalAnswerDurationInSeconds / omniUser.TweetsAnswered;
                                                 }
                                             }
                                         }
@@ -312,7 +312,7 @@ namespace UnityDashboard
 
                                 if (queue.SMSTotalAnswerDurationInSeconds > 0)
                                 {
-                                    queue.SMSAverageAnswer = (Double)queue.SMSTotalAnswerDurationInSeconds / queue.SMSAnswered;
+                                    queue.SMSAverageAnswer = queue.SMSTotalAnswerDurationInSeconds / queue.SMSAnswered;
                                 }
 
                                 if (WallBoardApp.Instance.BWUserdictionary.ContainsKey(TargetLoginId))
@@ -326,7 +326,7 @@ namespace UnityDashboard
 
                                         if (bwUser.SMSTotalAnswerDurationInSeconds > 0)
                                         {
-                                            bwUser.SMSAverageAnswer = (Double)bwUser.SMSTotalAnswerDurationInSeconds / bwUser.SMSAnswered;
+                                            bwUser.SMSAverageAnswer = bwUser.SMSTotalAnswerDurationInSeconds / bwUser.SMSAnswered;
                                         }
 
                                         if (bwUser.CallcenterStatsDictionary.ContainsKey(QueueId))
@@ -341,7 +341,7 @@ namespace UnityDashboard
 
                                                 if (omniUser.SMSTotalAnswerDurationInSeconds > 0)
                                                 {
-                                                    omniUser.SMSAverageAnswer = (Double)omniUser.SMSTotalAnswerDurationInSeconds / omniUser.SMSAnswered;
+                                                    omniUser.SMSAverageAnswer = omniUser.SMSTotalAnswerDurationInSeconds / omniUser.SMSAnswered;
                                                 }
                                             }
                                         }

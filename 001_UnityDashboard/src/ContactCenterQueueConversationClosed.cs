@@ -80,7 +80,7 @@ namespace UnityDashboard
                             // which also keeps a zero total from producing a 0/0 result.
                             if (myCallCenter.WebChatsTotalAbandonedDurationInSeconds > 0)
                             {
-                                myCallCenter.WebChatAverageMissed = (double)myCallCenter.WebChatsTotalAbandonedDurationInSeconds / myCallCenter.WebChatsMissed;
+                                myCallCenter.WebChatAverageMissed = myCallCenter.WebChatsTotalAbandonedDurationInSeconds / myCallCenter.WebChatsMissed;
 
                             }
 

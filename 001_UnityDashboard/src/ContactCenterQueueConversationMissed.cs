@@ -62,7 +62,7 @@ namespace UnityDashboard
                             myCallCenter.WebChatsTotalAbandonedDurationInSeconds = myCallCenter.WebChatsTotalAbandonedDurationInSeconds + queuedMediaStream.GetTotalSecondsWaiting(OriginatedTime);
                             if (myCallCenter.WebChatsTotalAbandonedDurationInSeconds > 0)
                             {
-                                myCallCenter.WebChatAverageMissed = (double)myCallCenter.WebChatsTotalAbandonedDurationInSeconds / myCallCenter.WebChatsMissed;
+                                myCallCenter.WebChatAverageMissed = myCallCenter.WebChatsTotalAbandonedDurationInSeconds / myCallCenter.WebChatsMissed;
 
                             }
 

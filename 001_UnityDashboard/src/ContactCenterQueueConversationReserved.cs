@@ -78,7 +78,7 @@ namespace UnityDashboard
                             myCallCenter.WebChatsTotalAnswerDurationInSeconds = myCallCenter.WebChatsTotalAnswerDurationInSeconds + mediaStreamDuration;
                             if (myCallCenter.WebChatsTotalAnswerDurationInSeconds > 0)
                             {
-                                myCallCenter.WebChatAverageAnswer = (double)myCallCenter.WebChatsTotalAnswerDurationInSeconds / myCallCenter.WebChatsAnswered;
+                                myCallCenter.WebChatAverageAnswer = myCallCenter.WebChatsTotalAnswerDurationInSeconds / myCallCenter.WebChatsAnswered;
                             }
                             // Agent stats are updated only if UserId is a known user, and the
                             // per-queue figures only if that user has stats for this queue.
@@ -91,7 +91,7 @@ namespace UnityDashboard
                                     myBwUser.WebChatsTotalAnswerDurationInSeconds = myBwUser.WebChatsTotalAnswerDurationInSeconds + mediaStreamDuration;
                                     if (myBwUser.WebChatsTotalAnswerDurationInSeconds > 0)
                                     {
-                                        myBwUser.WebChatAverageAnswer = (double)myBwUser.WebChatsTotalAnswerDurationInSeconds / myBwUser.WebChatAnswered;
+                                        myBwUser.WebChatAverageAnswer = myBwUser.WebChatsTotalAnswerDurationInSeconds / myBwUser.WebChatAnswered;
                                     }
                                     if (myBwUser.CallcenterStatsDictionary.ContainsKey(QueueId))
                                     {
@@ -102,7 +102,7 @@ namespace UnityDashboard
                                             myOmniUser.WebChatsTotalAnswerDurationInSeconds = myOmniUser.WebChatsTotalAnswerDurationInSeconds + mediaStreamDuration;
                                             if (myOmniUser.WebChatsTotalAnswerDurationInSeconds > 0)
                                             {
-                                                myOmniUser.WebChatAverageAnswer = (double)myOmniUser.WebChatsTotalAnswerDurationInSeconds / myOmniUser.WebChatAnswered;
+                                                myOmniUser.WebChatAverageAnswer = myOmniUser.WebChatsTotalAnswerDurationInSeconds / myOmniUser.WebChatAnswered;
                                             }
                                         }
                                     }
@@ -178,7 +178,7 @@ namespace UnityDashboard
                             myCallCenter.EmailTotalAnswerDurationInSeconds = myCallCenter.EmailTotalAnswerDurationInSeconds + mediaStreamDuration;
                             if (myCallCenter.EmailTotalAnswerDurationInSeconds > 0)
                             {
-                                myCallCenter.EmailsAverageAnswer = (double)myCallCenter.EmailTotalAnswerDurationInSeconds / myCallCenter.EmailsAnswered;
+                                myCallCenter.EmailsAverageAnswer = myCallCenter.EmailTotalAnswerDurationInSeconds / myCallCenter.EmailsAnswered;
                             }
                             if (WallBoardApp.Instance.BWUserdictionary.ContainsKey(UserId))
                             {
@@ -189,7 +189,7 @@ namespace UnityDashboard
                                     myBwUser.EmailTotalAnswerDurationInSeconds = myBwUser.EmailTotalAnswerDurationInSeconds + mediaStreamDuration;
                                     if (myBwUser.EmailTotalAnswerDurationInSeconds > 0)
                                     {
-                                        myBwUser.EmailAverageAnswer = (double)myBwUser.EmailTotalAnswerDurationInSeconds / myBwUser.EmailAnswered;
+                                        myBwUser.EmailAverageAnswer = myBwUser.EmailTotalAnswerDurationInSeconds / myBwUser.EmailAnswered;
                                     }
                                     if (myBwUser.CallcenterStatsDictionary.ContainsKey(QueueId))
                                     {
@@ -200,7 +200,7 @@ namespace UnityDashboard
                                             myOmniUser.EmailTotalAnswerDurationInSeconds = myOmniUser.EmailTotalAnswerDurationInSeconds + mediaStreamDuration;
                                             if (myOmniUser.EmailTotalAnswerDurationInSeconds > 0)
                                             {
-                                                myOmniUser.EmailAverageAnswer = (double)myOmniUser.EmailTotalAnswerDurationInSeconds / myOmniUser.EmailAnswered;
+                                                myOmniUser.EmailAverageAnswer = myOmniUser.EmailTotalAnswerDurationInSeconds / myOmniUser.EmailAnswered;
                                             }
                                         }
                                     }
@@ -237,7 +237,7 @@ namespace UnityDashboard
                             myCallCenter.TweetsTotalAnswerDurationInSeconds = myCallCenter.TweetsTotalAnswerDurationInSeconds + mediaStreamDuration;
                             if (myCallCenter.TweetsTotalAnswerDurationInSeconds > 0)
                             {
-                                myCallCenter.TwitterAverageAnswer = (double)myCallCenter.TweetsTotalAnswerDurationInSeconds / myCallCenter.TweetsAnswered;
+                                myCallCenter.TwitterAverageAnswer = myCallCenter.TweetsTotalAnswerDurationInSeconds / myCallCenter.TweetsAnswered;
                             }
                             if (WallBoardApp.Instance.BWUserdictionary.ContainsKey(UserId))
                             {
@@ -248,7 +248,7 @@ namespace UnityDashboard
                                     myBwUser.TwitterTotalAnswerDurationInSeconds = myBwUser.TwitterTotalAnswerDurationInSeconds + mediaStreamDuration;
                                     if (myBwUser.TwitterTotalAnswerDurationInSeconds > 0)
                                     {
-                                        myBwUser.TwitterAverageAnswer = (double)myBwUser.TwitterTotalAnswerDurationInSeconds / myBwUser.TweetsAnswered;
+                                        myBwUser.TwitterAverageAnswer = myBwUser.TwitterTotalAnswerDurationInSeconds / myBwUser.TweetsAnswered;
                                     }
                                     if (myBwUser.CallcenterStatsDictionary.ContainsKey(QueueId))
                                     {
@@ -259,7 +259,7 @@ namespace UnityDashboard
                                             myOmniUser.TwitterTotalAnswerDurationInSeconds = myOmniUser.TwitterTotalAnswerDurationInSeconds + mediaStreamDuration;
                                             if (myOmniUser.TwitterTotalAnswerDurationInSeconds > 0)
                                             {
-                                                myOmniUser.TwitterAverageAnswer = (double)myOmniUser.TwitterTotalAnswerDurationInSeconds / myOmniUser.TweetsAnswered;
+                                                myOmniUser.TwitterAverageAnswer = myOmniUser.TwitterTotalAnswerDurationInSeconds / myOmniUser.TweetsAnswered;
                                             }
                                         }
                                     }
@@ -294,7 +294,7 @@ namespace UnityDashboard
                             myCallCenter.SMSTotalAnswerDurationInSeconds = myCallCenter.SMSTotalAnswerDurationInSeconds + mediaStreamDuration;
                             if (myCallCenter.SMSTotalAnswerDurationInSeconds > 0)
                             {
-                                myCallCenter.SMSAverageAnswer = (double)myCallCenter.SMSTotalAnswerDurationInSeconds / myCallCenter.SMSAnswered;
+                                myCallCenter.SMSAverageAnswer = myCallCenter.SMSTotalAnswerDurationInSeconds / myCallCenter.SMSAnswered;
                             }
                             if (WallBoardApp.Instance.BWUserdictionary.ContainsKey(UserId))
                             {
@@ -305,7 +305,7 @@ namespace UnityDashboard
                                     myBwUser.SMSTotalAnswerDurationInSeconds = myBwUser.SMSTotalAnswerDurationInSeconds + mediaStreamDuration;
                                     if (myBwUser.SMSTotalAnswerDurationInSeconds > 0)
                                     {
-                                        myBwUser.SMSAverageAnswer = (double)myBwUser.SMSTotalAnswerDurationInSeconds / myBwUser.SMSAnswered;
+                                        myBwUser.SMSAverageAnswer = myBwUser.SMSTotalAnswerDurationInSeconds / myBwUser.SMSAnswered;
                                     }
                                     if (myBwUser.CallcenterStatsDictionary.ContainsKey(QueueId))
                                     {
@@ -316,7 +316,7 @@ namespace UnityDashboard
                                             myOmniUser.SMSTotalAnswerDurationInSeconds = myOmniUser.SMSTotalAnswerDurationInSeconds + mediaStreamDuration;
                                             if (myOmniUser.SMSTotalAnswerDurationInSeconds > 0)
                                             {
-                                                myOmniUser.SMSAverageAnswer = (double)myOmniUser.SMSTotalAnswerDurationInSeconds / myOmniUser.SMSAnswered;
+                                                myOmniUser.SMSAverageAnswer = myOmniUser.SMSTotalAnswerDurationInSeconds / myOmniUser.SMSAnswered;
                                             }
                                         }
                                     }
