@@ -114,15 +114,15 @@ namespace UnityDashboard
                                         int overallWebChatAnswered = 0;
                                         int overallWebChatMissed = 0;
                                         int overallWebChatUnstaffed = 0;
-                                        // Despite the Avg prefix, these hold summed seconds across
-                                        // streams. They become averages only after division below.
-                                        double AvgofOverallWebChatTotalAnswerDurationInSeconds = 0;
-                                        double AvgofOverallWebChatTotalAbandonedDurationInSeconds = 0;
-                                        double AvgofOverallCallbacksTotalAnswerDurationInSeconds = 0;
+                                        // These totals hold summed seconds across streams. They
+                                        // become averages only after division below.
+                                        double overallWebChatTotalAnswerSeconds = 0;
+                                        double overallWebChatTotalAbandonedSeconds = 0;
+                                        double overallCallbacksTotalAnswerSeconds = 0;
                                         int overallCallbacksClosedBySupervisor = 0;
-                                        double AvgofOverallTweetsTotalAnswerDurationInSeconds = 0;
-                                        double AvgOfOverallSmsMessagesTotalAnswerDurationInSeconds = 0;
-                                        double AvgOfOverallEmailsTotalAnswerDurationInSeconds = 0;
+                                        double overallTweetsTotalAnswerSeconds = 0;
+                                        double overallSmsMessagesTotalAnswerSeconds = 0;
+                                        double overallEmailsTotalAnswerSeconds = 0;
                                         int overallCallbacksReceived = 0;
                                         int overallCallbacksAnswered = 0;
                                         int overallEmailsReceived = 0;
@@ -151,19 +151,19 @@ namespace UnityDashboard
                                                 overallWebChatMissed = overallWebChatMissed + Convert.ToInt32(medStreamStats.OverallWebChatsMissedCount);
                                                 overallWebChatUnstaffed = overallWebChatUnstaffed + Convert.ToInt32(medStreamStats.OverallWebChatsUnstaffedCount);
 
-                                                AvgofOverallWebChatTotalAnswerDurationInSeconds = AvgofOverallWebChatTotalAnswerDurationInSeconds + Convert.ToInt32(medStreamStats.OverallWebChatsTotalAnswerDurationInSeconds);
+                                                overallWebChatTotalAnswerSeconds = overallWebChatTotalAnswerSeconds + Convert.ToInt32(medStreamStats.OverallWebChatsTotalAnswerDurationInSeconds);
 
-                                                AvgofOverallWebChatTotalAbandonedDurationInSeconds = AvgofOverallWebChatTotalAbandonedDurationInSeconds + Convert.ToInt32(medStreamStats.OverallWebChatsTotalAbandonedDurationInSeconds);
+                                                overallWebChatTotalAbandonedSeconds = overallWebChatTotalAbandonedSeconds + Convert.ToInt32(medStreamStats.OverallWebChatsTotalAbandonedDurationInSeconds);
 
-                                                AvgofOverallCallbacksTotalAnswerDurationInSeconds = AvgofOverallCallbacksTotalAnswerDurationInSeconds + Convert.ToInt32(medStreamStats.OverallCallbacksTotalAnswerDurationInSeconds);
+                                                overallCallbacksTotalAnswerSeconds = overallCallbacksTotalAnswerSeconds + Convert.ToInt32(medStreamStats.OverallCallbacksTotalAnswerDurationInSeconds);
 
                                                 overallCallbacksClosedBySupervisor = overallCallbacksClosedBySupervisor + Convert.ToInt32(medStreamStats.overallCallbacksClosedBySupervisorCount);
 
-                                                AvgofOverallTweetsTotalAnswerDurationInSeconds = AvgofOverallTweetsTotalAnswerDurationInSeconds + Convert.ToInt32(medStreamStats.OverallTweetsTotalAnswerDurationInSeconds);
+                                                overallTweetsTotalAnswerSeconds = overallTweetsTotalAnswerSeconds + Convert.ToInt32(medStreamStats.OverallTweetsTotalAnswerDurationInSeconds);
 
-                                                AvgOfOverallSmsMessagesTotalAnswerDurationInSeconds = AvgOfOverallSmsMessagesTotalAnswerDurationInSeconds + Convert.ToInt32(medStreamStats.OverallSmsMessagesTotalAnswerDurationInSeconds);
+                                                overallSmsMessagesTotalAnswerSeconds = overallSmsMessagesTotalAnswerSeconds + Convert.ToInt32(medStreamStats.OverallSmsMessagesTotalAnswerDurationInSeconds);
 
-                                                AvgOfOverallEmailsTotalAnswerDurationInSeconds = AvgOfOverallEmailsTotalAnswerDurationInSeconds + Convert.ToInt32(medStreamStats.OverallEmailsTotalAnswerDurationInSeconds);
+                                                overallEmailsTotalAnswerSeconds = overallEmailsTotalAnswerSeconds + Convert.ToInt32(medStreamStats.OverallEmailsTotalAnswerDurationInSeconds);
 
                                                 overallCallbacksReceived = overallCallbacksReceived + Convert.ToInt32(medStreamStats.OverallCallbacksReceivedCount);
                                                 overallCallbacksAnswered = overallCallbacksAnswered + Convert.ToInt32(medStreamStats.OverallCallbacksAnsweredCount);
@@ -209,7 +209,7 @@ namespace UnityDashboard
                                         // chats gives 75 s.
                                         if (overallWebChatAnswered > 0)
                                         {
-                                            double avg_WebChat_TotalAnswerDurationInSeconds = ((double)AvgofOverallWebChatTotalAnswerDurationInSeconds / (double)overallWebChatAnswered);
+                                            double avg_WebChat_TotalAnswerDurationInSeconds = ((double)overallWebChatTotalAnswerSeconds / (double)overallWebChatAnswered);
                                             overall_avg_WebChat_TotalAnswerDurationInSeconds_Final = avg_WebChat_TotalAnswerDurationInSeconds;
                                         }
 
@@ -218,31 +218,31 @@ namespace UnityDashboard
                                         // missed gives 30 s.
                                         if (overallWebChatMissed > 0)
                                         {
-                                            double avg_WebChat_TotalAbandonedDurationInSeconds = ((double)AvgofOverallWebChatTotalAbandonedDurationInSeconds / (double)overallWebChatMissed);
+                                            double avg_WebChat_TotalAbandonedDurationInSeconds = ((double)overallWebChatTotalAbandonedSeconds / (double)overallWebChatMissed);
                                             overall_avg_WebChat_TotalAbandonedDurationInSeconds_Final = avg_WebChat_TotalAbandonedDurationInSeconds;
                                         }
 
                                         if (overallCallbacksAnswered > 0)
                                         {
-                                            double avg_Callback_TotalAnswerDurationInSeconds = ((double)AvgofOverallCallbacksTotalAnswerDurationInSeconds / (double)overallCallbacksAnswered);
+                                            double avg_Callback_TotalAnswerDurationInSeconds = ((double)overallCallbacksTotalAnswerSeconds / (double)overallCallbacksAnswered);
                                             overall_avg_Callback_TotalAnswerDurationInSeconds_Final = avg_Callback_TotalAnswerDurationInSeconds;
                                         }
 
                                         if (overallEmailsAnswered > 0)
                                         {
-                                            double avg_Email_TotalAnswerDurationInSeconds = ((double)AvgOfOverallEmailsTotalAnswerDurationInSeconds / (double)overallEmailsAnswered);
+                                            double avg_Email_TotalAnswerDurationInSeconds = ((double)overallEmailsTotalAnswerSeconds / (double)overallEmailsAnswered);
                                             overall_avg_Email_TotalAnswerDurationInSeconds_Final = avg_Email_TotalAnswerDurationInSeconds;
                                         }
 
                                         if (overallTweetsAnswered > 0)
                                         {
-                                            double avg_Tween_TotalAnswerDurationInSeconds = ((double)AvgofOverallTweetsTotalAnswerDurationInSeconds / (double)overallTweetsAnswered);
+                                            double avg_Tween_TotalAnswerDurationInSeconds = ((double)overallTweetsTotalAnswerSeconds / (double)overallTweetsAnswered);
                                             overall_avg_Tween_TotalAnswerDurationInSeconds_Final = avg_Tween_TotalAnswerDurationInSeconds;
                                         }
 
                                         if (overallSmsMessagesAnswered > 0)
                                         {
-                                            double avg_SMS_TotalAnswerDurationInSeconds = ((double)AvgOfOverallSmsMessagesTotalAnswerDurationInSeconds / (double)overallSmsMessagesAnswered);
+                                            double avg_SMS_TotalAnswerDurationInSeconds = ((double)overallSmsMessagesTotalAnswerSeconds / (double)overallSmsMessagesAnswered);
                                             overall_avg_SMS_TotalAnswerDurationInSeconds_Final = avg_SMS_TotalAnswerDurationInSeconds;
                                         }
 
@@ -261,10 +261,10 @@ namespace UnityDashboard
                                             objCallCenter.WebChatsAnswered = overallWebChatAnswered;
                                             objCallCenter.WebChatsMissed = overallWebChatMissed;
                                             objCallCenter.WebChatsUnstaffed = overallWebChatUnstaffed;
-                                            objCallCenter.WebChatsTotalAnswerDurationInSeconds = AvgofOverallWebChatTotalAnswerDurationInSeconds;
+                                            objCallCenter.WebChatsTotalAnswerDurationInSeconds = overallWebChatTotalAnswerSeconds;
                                             objCallCenter.WebChatAverageAnswer = overall_avg_WebChat_TotalAnswerDurationInSeconds_Final;
 
-                                            objCallCenter.WebChatsTotalAbandonedDurationInSeconds = AvgofOverallWebChatTotalAbandonedDurationInSeconds;
+                                            objCallCenter.WebChatsTotalAbandonedDurationInSeconds = overallWebChatTotalAbandonedSeconds;
                                             objCallCenter.WebChatAverageMissed = overall_avg_WebChat_TotalAbandonedDurationInSeconds_Final;
 
                                             objCallCenter.CallbacksQueued = 0;
@@ -275,7 +275,7 @@ namespace UnityDashboard
                                             objCallCenter.CallbackUnAnswered = 0;
                                             // Both the raw total and the average are stored, so
                                             // either can be shown without recomputing.
-                                            objCallCenter.CallbackTotalAnswerDurationInSeconds = AvgofOverallCallbacksTotalAnswerDurationInSeconds;
+                                            objCallCenter.CallbackTotalAnswerDurationInSeconds = overallCallbacksTotalAnswerSeconds;
                                             objCallCenter.CallbackAverageAnswer = overall_avg_Callback_TotalAnswerDurationInSeconds_Final;
 
                                             objCallCenter.EmailsQueued = 0;
@@ -284,7 +284,7 @@ namespace UnityDashboard
                                             objCallCenter.EmailsReceived = overallEmailsReceived;
                                             objCallCenter.EmailsAnswered = overallEmailsAnswered;
                                             objCallCenter.EmailUnanswered = 0;
-                                            objCallCenter.EmailTotalAnswerDurationInSeconds = AvgOfOverallEmailsTotalAnswerDurationInSeconds;
+                                            objCallCenter.EmailTotalAnswerDurationInSeconds = overallEmailsTotalAnswerSeconds;
                                             objCallCenter.EmailsAverageAnswer = overall_avg_Email_TotalAnswerDurationInSeconds_Final;
 
                                             objCallCenter.TweetsQueued = 0;
@@ -293,7 +293,7 @@ namespace UnityDashboard
                                             objCallCenter.TweetsReceived = overallTweetsReceived;
                                             objCallCenter.TweetsAnswered = overallTweetsAnswered;
                                             objCallCenter.TwitterUnanswered = 0;
-                                            objCallCenter.TweetsTotalAnswerDurationInSeconds = AvgofOverallTweetsTotalAnswerDurationInSeconds;
+                                            objCallCenter.TweetsTotalAnswerDurationInSeconds = overallTweetsTotalAnswerSeconds;
                                             objCallCenter.TwitterAverageAnswer = overall_avg_Tween_TotalAnswerDurationInSeconds_Final;
 
 
@@ -303,7 +303,7 @@ namespace UnityDashboard
                                             objCallCenter.SMSReceived = overallSmsMessagesReceived;
                                             objCallCenter.SMSAnswered = overallSmsMessagesAnswered;
                                             objCallCenter.SMSUnAnswered = 0;
-                                            objCallCenter.SMSTotalAnswerDurationInSeconds = AvgOfOverallSmsMessagesTotalAnswerDurationInSeconds;
+                                            objCallCenter.SMSTotalAnswerDurationInSeconds = overallSmsMessagesTotalAnswerSeconds;
                                             objCallCenter.SMSAverageAnswer = overall_avg_SMS_TotalAnswerDurationInSeconds_Final;
 
                                             objCallCenter.TotalConversationsQueued = 0;
