@@ -209,8 +209,7 @@ namespace UnityDashboard
                                         // chats gives 75 s.
                                         if (overallWebChatAnswered > 0)
                                         {
-                                            double avg_WebChat_TotalAnswerDurationInSeconds = ((double)overallWebChatTotalAnswerSeconds / (double)overallWebChatAnswered);
-                                            overall_avg_WebChat_TotalAnswerDurationInSeconds_Final = avg_WebChat_TotalAnswerDurationInSeconds;
+                                            overall_avg_WebChat_TotalAnswerDurationInSeconds_Final = (double)overallWebChatTotalAnswerSeconds / (double)overallWebChatAnswered;
                                         }
 
                                         // The abandoned-duration average is divided by missed
@@ -218,32 +217,27 @@ namespace UnityDashboard
                                         // missed gives 30 s.
                                         if (overallWebChatMissed > 0)
                                         {
-                                            double avg_WebChat_TotalAbandonedDurationInSeconds = ((double)overallWebChatTotalAbandonedSeconds / (double)overallWebChatMissed);
-                                            overall_avg_WebChat_TotalAbandonedDurationInSeconds_Final = avg_WebChat_TotalAbandonedDurationInSeconds;
+                                            overall_avg_WebChat_TotalAbandonedDurationInSeconds_Final = (double)overallWebChatTotalAbandonedSeconds / (double)overallWebChatMissed;
                                         }
 
                                         if (overallCallbacksAnswered > 0)
                                         {
-                                            double avg_Callback_TotalAnswerDurationInSeconds = ((double)overallCallbacksTotalAnswerSeconds / (double)overallCallbacksAnswered);
-                                            overall_avg_Callback_TotalAnswerDurationInSeconds_Final = avg_Callback_TotalAnswerDurationInSeconds;
+                                            overall_avg_Callback_TotalAnswerDurationInSeconds_Final = (double)overallCallbacksTotalAnswerSeconds / (double)overallCallbacksAnswered;
                                         }
 
                                         if (overallEmailsAnswered > 0)
                                         {
-                                            double avg_Email_TotalAnswerDurationInSeconds = ((double)overallEmailsTotalAnswerSeconds / (double)overallEmailsAnswered);
-                                            overall_avg_Email_TotalAnswerDurationInSeconds_Final = avg_Email_TotalAnswerDurationInSeconds;
+                                            overall_avg_Email_TotalAnswerDurationInSeconds_Final = (double)overallEmailsTotalAnswerSeconds / (double)overallEmailsAnswered;
                                         }
 
                                         if (overallTweetsAnswered > 0)
                                         {
-                                            double avg_Tween_TotalAnswerDurationInSeconds = ((double)overallTweetsTotalAnswerSeconds / (double)overallTweetsAnswered);
-                                            overall_avg_Tween_TotalAnswerDurationInSeconds_Final = avg_Tween_TotalAnswerDurationInSeconds;
+                                            overall_avg_Tween_TotalAnswerDurationInSeconds_Final = (double)overallTweetsTotalAnswerSeconds / (double)overallTweetsAnswered;
                                         }
 
                                         if (overallSmsMessagesAnswered > 0)
                                         {
-                                            double avg_SMS_TotalAnswerDurationInSeconds = ((double)overallSmsMessagesTotalAnswerSeconds / (double)overallSmsMessagesAnswered);
-                                            overall_avg_SMS_TotalAnswerDurationInSeconds_Final = avg_SMS_TotalAnswerDurationInSeconds;
+                                            overall_avg_SMS_TotalAnswerDurationInSeconds_Final = (double)overallSmsMessagesTotalAnswerSeconds / (double)overallSmsMessagesAnswered;
                                         }
 
                                         // Queues unknown to the dictionary get no queue totals,
