@@ -209,7 +209,7 @@ namespace UnityDashboard
                                         // chats gives 75 s.
                                         if (overallWebChatAnswered > 0)
                                         {
-                                            overall_avg_WebChat_TotalAnswerDurationInSeconds_Final = (double)overallWebChatTotalAnswerSeconds / (double)overallWebChatAnswered;
+                                            overall_avg_WebChat_TotalAnswerDurationInSeconds_Final = overallWebChatTotalAnswerSeconds / overallWebChatAnswered;
                                         }
 
                                         // The abandoned-duration average is divided by missed
@@ -217,27 +217,27 @@ namespace UnityDashboard
                                         // missed gives 30 s.
                                         if (overallWebChatMissed > 0)
                                         {
-                                            overall_avg_WebChat_TotalAbandonedDurationInSeconds_Final = (double)overallWebChatTotalAbandonedSeconds / (double)overallWebChatMissed;
+                                            overall_avg_WebChat_TotalAbandonedDurationInSeconds_Final = overallWebChatTotalAbandonedSeconds / overallWebChatMissed;
                                         }
 
                                         if (overallCallbacksAnswered > 0)
                                         {
-                                            overall_avg_Callback_TotalAnswerDurationInSeconds_Final = (double)overallCallbacksTotalAnswerSeconds / (double)overallCallbacksAnswered;
+                                            overall_avg_Callback_TotalAnswerDurationInSeconds_Final = overallCallbacksTotalAnswerSeconds / overallCallbacksAnswered;
                                         }
 
                                         if (overallEmailsAnswered > 0)
                                         {
-                                            overall_avg_Email_TotalAnswerDurationInSeconds_Final = (double)overallEmailsTotalAnswerSeconds / (double)overallEmailsAnswered;
+                                            overall_avg_Email_TotalAnswerDurationInSeconds_Final = overallEmailsTotalAnswerSeconds / overallEmailsAnswered;
                                         }
 
                                         if (overallTweetsAnswered > 0)
                                         {
-                                            overall_avg_Tween_TotalAnswerDurationInSeconds_Final = (double)overallTweetsTotalAnswerSeconds / (double)overallTweetsAnswered;
+                                            overall_avg_Tween_TotalAnswerDurationInSeconds_Final = overallTweetsTotalAnswerSeconds / overallTweetsAnswered;
                                         }
 
                                         if (overallSmsMessagesAnswered > 0)
                                         {
-                                            overall_avg_SMS_TotalAnswerDurationInSeconds_Final = (double)overallSmsMessagesTotalAnswerSeconds / (double)overallSmsMessagesAnswered;
+                                            overall_avg_SMS_TotalAnswerDurationInSeconds_Final = overallSmsMessagesTotalAnswerSeconds / overallSmsMessagesAnswered;
                                         }
 
                                         // Queues unknown to the dictionary get no queue totals,
