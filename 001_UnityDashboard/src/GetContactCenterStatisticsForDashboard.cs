@@ -201,7 +201,7 @@ namespace UnityDashboard
                                         double overall_avg_WebChat_TotalAbandonedDurationInSeconds_Final = 0;
                                         double overall_avg_Callback_TotalAnswerDurationInSeconds_Final = 0;
                                         double overall_avg_Email_TotalAnswerDurationInSeconds_Final = 0;
-                                        double overall_avg_Tween_TotalAnswerDurationInSeconds_Final = 0;
+                                        double overall_avg_Tweet_TotalAnswerDurationInSeconds_Final = 0;
                                         double overall_avg_SMS_TotalAnswerDurationInSeconds_Final = 0;
 
                                         // Average answer time is total answer seconds over
@@ -232,7 +232,7 @@ namespace UnityDashboard
 
                                         if (overallTweetsAnswered > 0)
                                         {
-                                            overall_avg_Tween_TotalAnswerDurationInSeconds_Final = overallTweetsTotalAnswerSeconds / overallTweetsAnswered;
+                                            overall_avg_Tweet_TotalAnswerDurationInSeconds_Final = overallTweetsTotalAnswerSeconds / overallTweetsAnswered;
                                         }
 
                                         if (overallSmsMessagesAnswered > 0)
@@ -288,7 +288,7 @@ namespace UnityDashboard
                                             objCallCenter.TweetsAnswered = overallTweetsAnswered;
                                             objCallCenter.TwitterUnanswered = 0;
                                             objCallCenter.TweetsTotalAnswerDurationInSeconds = overallTweetsTotalAnswerSeconds;
-                                            objCallCenter.TwitterAverageAnswer = overall_avg_Tween_TotalAnswerDurationInSeconds_Final;
+                                            objCallCenter.TwitterAverageAnswer = overall_avg_Tweet_TotalAnswerDurationInSeconds_Final;
 
 
                                             objCallCenter.SMSQueued = 0;
