@@ -891,18 +891,18 @@ namespace UnityDashboard
                                         // the start of the wait-time measure.
                                         TimeZoneInfo.ClearCachedData();
                                         long t = new DateTime(1970, 1, 1, 0, 0, 0, DateTimeKind.Utc).Ticks;
-                                        DateTime stamt = new DateTime(t + ((long.Parse(AddTime)) * TimeSpan.TicksPerMillisecond));
-                                        long temp = stamt.Ticks;
+                                        DateTime timestamp = new DateTime(t + ((long.Parse(AddTime)) * TimeSpan.TicksPerMillisecond));
+                                        long queuedAtTicks = timestamp.Ticks;
                                         // Dictionary.Add throws on a repeated call id, which drops
                                         // the rest of this event. The counters above have already
                                         // been incremented by then.
-                                        objCallCenter.CallsInQueueDictionary.Add(callId, temp);
+                                        objCallCenter.CallsInQueueDictionary.Add(callId, queuedAtTicks);
                                         objCallCenter.InboundTotalCalls++;
                                         objCallCenter.InboundandOutboundTotalCalls++;
                                         // This division has no zero guard. The count was
                                         // incremented on the line above, so it is at least 1 here.
                                         objCallCenter.InboundandOutboundAverageCallDuration = objCallCenter.InboundandOutboundTotalCallDuration / objCallCenter.InboundandOutboundTotalCalls;
-                                        AverageWaitTimeCall objAverageWaitTimeCall = new AverageWaitTimeCall(temp);
+                                        AverageWaitTimeCall objAverageWaitTimeCall = new AverageWaitTimeCall(queuedAtTicks);
                                         objCallCenter.AverageWaitCallsDictionary.Add(callId, objAverageWaitTimeCall);
                                     }
                                     SaveSubscriptionId(TargetId, eventXML);
@@ -2037,21 +2037,21 @@ namespace UnityDashboard
         /// </summary>
         private long GetStartTime(string LongestWaitTime)
         {
-            long temp = 0;
+            long startTicks = 0;
             try
             {
-                double LongestWaitTime1 = double.Parse(LongestWaitTime);
-                if (LongestWaitTime1 > 0)
+                double longestWaitMs = double.Parse(LongestWaitTime);
+                if (longestWaitMs > 0)
                 {
-                    TimeSpan span = TimeSpan.FromMilliseconds(LongestWaitTime1);
-                    temp = DateTime.UtcNow.Ticks - span.Ticks;
+                    TimeSpan span = TimeSpan.FromMilliseconds(longestWaitMs);
+                    startTicks = DateTime.UtcNow.Ticks - span.Ticks;
                 }
             }
             catch (Exception exp)
             {
                 WallBoardApp.LogException("EventListener", "GetStartTime()", exp);
             }
-            return temp;
+            return startTicks;
         }
         /// <summary>
         /// Adds the longest waiter's start under a fresh key, then removes every entry that started
@@ -2103,16 +2103,16 @@ namespace UnityDashboard
                         //Check Call alreay Exists
                         if (objBWUser.CallDictionary.ContainsKey(objCall.CallId))
                         {
-                            Call objCall1 = objBWUser.CallDictionary[objCall.CallId];
-                            if (objCall1 != null)
+                            Call existingCall = objBWUser.CallDictionary[objCall.CallId];
+                            if (existingCall != null)
                             {
-                                objCall1.Personality = objCall.Personality;
-                                objCall1.State = objCall.State;
-                                objCall1.StartTime = objCall.StartTime;
-                                objCall1.AnswerTime = objCall.AnswerTime;
+                                existingCall.Personality = objCall.Personality;
+                                existingCall.State = objCall.State;
+                                existingCall.StartTime = objCall.StartTime;
+                                existingCall.AnswerTime = objCall.AnswerTime;
                             }
                             //Remove Call in case it is detached or released or Idle
-                            if (objCall1.State == CallState.Detached || objCall1.State == CallState.Released || objCall1.State == CallState.Idle)
+                            if (existingCall.State == CallState.Detached || existingCall.State == CallState.Released || existingCall.State == CallState.Idle)
                             {
                                 objBWUser.CallDictionary.Remove(objCall.CallId);
                             }
@@ -2191,16 +2191,16 @@ namespace UnityDashboard
                                 //Check Call alreay Exists
                                 if (objBWUser.CallDictionary.ContainsKey(objCall.CallId))
                                 {
-                                    Call objCall1 = objBWUser.CallDictionary[objCall.CallId];
-                                    if (objCall1 != null)
+                                    Call existingCall = objBWUser.CallDictionary[objCall.CallId];
+                                    if (existingCall != null)
                                     {
-                                        objCall1.Personality = objCall.Personality;
-                                        objCall1.State = objCall.State;
-                                        objCall1.StartTime = objCall.StartTime;
-                                        objCall1.AnswerTime = objCall.AnswerTime;
+                                        existingCall.Personality = objCall.Personality;
+                                        existingCall.State = objCall.State;
+                                        existingCall.StartTime = objCall.StartTime;
+                                        existingCall.AnswerTime = objCall.AnswerTime;
                                     }
                                     //Remove Call in case it is detached or released or Idle
-                                    if (objCall1.State == CallState.Detached || objCall1.State == CallState.Released || objCall1.State == CallState.Idle)
+                                    if (existingCall.State == CallState.Detached || existingCall.State == CallState.Released || existingCall.State == CallState.Idle)
                                     {
                                         objBWUser.CallDictionary.Remove(objCall.CallId);
                                     }
@@ -2272,18 +2272,18 @@ namespace UnityDashboard
             try
             {
                 List<long> lstTimes = new List<long>();
-                foreach (Call objxcall in bwuser.CallDictionary.Values)
+                foreach (Call call in bwuser.CallDictionary.Values)
                 {
-                    if (objxcall.Personality == Personality.Originator.ToString())
+                    if (call.Personality == Personality.Originator.ToString())
                     {
-                        long start_Date1 = long.Parse(objxcall.StartTime);
+                        long start_Date1 = long.Parse(call.StartTime);
                         lstTimes.Add(start_Date1);
                     }
                     else
                     {
-                        if (!string.IsNullOrEmpty(objxcall.AnswerTime))
+                        if (!string.IsNullOrEmpty(call.AnswerTime))
                         {
-                            long answer_Date1 = long.Parse(objxcall.AnswerTime);
+                            long answer_Date1 = long.Parse(call.AnswerTime);
                             lstTimes.Add(answer_Date1);
                         }
                     }
@@ -2299,8 +2299,8 @@ namespace UnityDashboard
                     // Unix epoch.
                     long minTime = lstTimes.Count > 0 ? lstTimes.Min() : 0;
                     long t = new DateTime(1970, 1, 1, 0, 0, 0, DateTimeKind.Utc).Ticks;
-                    DateTime stamt = new DateTime(t + ((minTime) * TimeSpan.TicksPerMillisecond));
-                    bwuser.HookStateStartTime = stamt.ToLocalTime();
+                    DateTime timestamp = new DateTime(t + ((minTime) * TimeSpan.TicksPerMillisecond));
+                    bwuser.HookStateStartTime = timestamp.ToLocalTime();
                 }
                 //Handling Idel for InBound Outbound User
                 int incomingCalls = bwuser.CallDictionary.Values.Where(q => q.Personality == Personality.Terminator.ToString()).ToList().Count;
