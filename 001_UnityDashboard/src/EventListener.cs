@@ -1387,8 +1387,7 @@ namespace UnityDashboard
                                         // The state timestamp is epoch milliseconds, turned into a
                                         // UTC DateTime the same way as the queue add time.
                                         long t = new DateTime(1970, 1, 1, 0, 0, 0, DateTimeKind.Utc).Ticks;
-                                        DateTime stamt = new DateTime(t + ((timeinMilliSeconds) * TimeSpan.TicksPerMillisecond));
-                                        objBWUser.ACDStateStartTime = stamt;
+                                        objBWUser.ACDStateStartTime = new DateTime(t + ((timeinMilliSeconds) * TimeSpan.TicksPerMillisecond));
                                         #region Set User Online or Offline
                                         if (objBWUser != null)
                                         {
@@ -1483,8 +1482,7 @@ namespace UnityDashboard
                                             objBWUser.PreviousACDState = objBWUser.ACDState.Copy();
                                             objBWUser.ACDState = AgentState;
                                             long t = new DateTime(1970, 1, 1, 0, 0, 0, DateTimeKind.Utc).Ticks;
-                                            DateTime stamt = new DateTime(t + ((timeinMilliSeconds) * TimeSpan.TicksPerMillisecond));
-                                            objBWUser.ACDStateStartTime = stamt;
+                                            objBWUser.ACDStateStartTime = new DateTime(t + ((timeinMilliSeconds) * TimeSpan.TicksPerMillisecond));
                                             #region Set User Online or Offline
                                             if (objBWUser != null)
                                             {
@@ -2276,15 +2274,13 @@ namespace UnityDashboard
                 {
                     if (call.Personality == Personality.Originator.ToString())
                     {
-                        long start_Date1 = long.Parse(call.StartTime);
-                        lstTimes.Add(start_Date1);
+                        lstTimes.Add(long.Parse(call.StartTime));
                     }
                     else
                     {
                         if (!string.IsNullOrEmpty(call.AnswerTime))
                         {
-                            long answer_Date1 = long.Parse(call.AnswerTime);
-                            lstTimes.Add(answer_Date1);
+                            lstTimes.Add(long.Parse(call.AnswerTime));
                         }
                     }
                 }
