@@ -23,9 +23,7 @@ namespace UnityDashboard
         {
             try
             {
-                long ticksWaited = endTime - this.StartTime;
-                TimeSpan ts = TimeSpan.FromTicks(ticksWaited);
-                return ts.TotalSeconds;
+                return TimeSpan.FromTicks(endTime - this.StartTime).TotalSeconds;
             }
             catch (Exception ex)
             {
