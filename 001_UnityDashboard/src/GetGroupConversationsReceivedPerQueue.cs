@@ -35,7 +35,7 @@ namespace UnityDashboard
 
                 // The end minute is snapped to an interval boundary. A result of 0 from a minute past
                 // the half hour means the next hour, which is why the hour is bumped below.
-                string endMinute = Convert.ToString(RoundToNearestMinute(Convert.ToInt32(sampleDuration), Convert.ToInt32(dateEnd.Minute)));
+                string endMinute = Convert.ToString(RoundToNearestMinute(Convert.ToInt32(sampleDuration), dateEnd.Minute));
                 string endHour = Convert.ToString(dateEnd.Hour);
                 // Example: dateEnd 10:53 with Fifteen rounds to minute 0, so endHour becomes 11.
                 if(Convert.ToInt32(endMinute) == 0 && dateEnd.Minute > 30) endHour = (Convert.ToInt32(endHour) + 1).ToString();
