@@ -42,7 +42,7 @@ namespace UnityDashboard
                 // After 23:45 the bump would give hour 24, so the 15 minute case falls back to 23
                 // and the unrounded minute. The 30 and 60 minute cases are not covered by this
                 // branch.
-                if (endHour == "24" && endMinute == "0" && Convert.ToInt32(sampleDuration) == 15)
+                if (endHour == "24" && endMinute == "0" && sampleDuration == SampleDuration.Fifteen)
                 {
                     endHour = "23";
                     endMinute = dateEnd.Minute.ToString();
@@ -392,17 +392,17 @@ namespace UnityDashboard
                 int currentMinute = DateTime.Now.Minute;
 
                 WallBoardApp.LogInfo("CSSConversations timer CurrentMinute as: " + currentMinute);
-                if (currentMinute % 15 == 0)
+                if (currentMinute % (int)SampleDuration.Fifteen == 0)
                 {
                     SendGroupConversationsReceivedPerQueueRequest(SampleDuration.Fifteen, false);
                     WallBoardApp.LogInfo("CSSConversations timer called webservice at 15 min ");
                 }
-                if (currentMinute % 30 == 0)
+                if (currentMinute % (int)SampleDuration.Thirty == 0)
                 {
                     SendGroupConversationsReceivedPerQueueRequest(SampleDuration.Thirty, false);
                     WallBoardApp.LogInfo("CSSConversations timer called webservice at 30 min ");
                 }
-                if (currentMinute % 60 == 0)
+                if (currentMinute % (int)SampleDuration.Sixty == 0)
                 {
                     SendGroupConversationsReceivedPerQueueRequest(SampleDuration.Sixty, false);
                     WallBoardApp.LogInfo("CSSConversations timer called webservice at 60 min ");
