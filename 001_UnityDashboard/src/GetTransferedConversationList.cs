@@ -47,7 +47,7 @@ namespace UnityDashboard
             {
                 XmlDocument doc = new XmlDocument();
                 doc.LoadXml(xmlGetTransferredConversations);
-                XmlHelper.SetElementValue(doc, "kempConversationId", Convert.ToString(kempConversationId));
+                XmlHelper.SetElementValue(doc, "kempConversationId", kempConversationId);
                 // The checksum is the encrypted conversation id alone.
                 XmlHelper.SetElementValue(doc, "checksum", WallBoardApp.Instance.ObjDesCodec.Encrypt(kempConversationId));
                 return doc.OuterXml;
