@@ -67,8 +67,7 @@ namespace UnityDashboard
                 settings.XmlResolver = null;
                 using (XmlReader reader = XmlReader.Create(memStream, settings))
                 {
-                    T result = (T)ser.Deserialize(reader);
-                    return result;
+                    return (T)ser.Deserialize(reader);
                 }
             }
 
