@@ -327,7 +327,7 @@ namespace UnityDashboard
                                                     double avg_WebChat_TotalAnswerDurationInSeconds_Final = 0;
                                                     double avg_Callback_TotalAnswerDurationInSeconds_Final = 0;
                                                     double avg_Email_TotalAnswerDurationInSeconds_Final = 0;
-                                                    double avg_Tween_TotalAnswerDurationInSeconds_Final = 0;
+                                                    double avg_Tweet_TotalAnswerDurationInSeconds_Final = 0;
                                                     double avg_SMS_TotalAnswerDurationInSeconds_Final = 0;
                                                     BWUser objUser = WallBoardApp.Instance.BWUserdictionary[agentStats.Identifier];
                                                     if (objUser != null)
@@ -374,9 +374,9 @@ namespace UnityDashboard
 
                                                         if (objUser.TweetsAnswered > 0)
                                                         {
-                                                            double avg_Tween_TotalAnswerDurationInSeconds = (objUser.TwitterTotalAnswerDurationInSeconds / objUser.TweetsAnswered);
-                                                            avg_Tween_TotalAnswerDurationInSeconds_Final = avg_Tween_TotalAnswerDurationInSeconds;
-                                                            objUser.TwitterAverageAnswer = avg_Tween_TotalAnswerDurationInSeconds_Final;
+                                                            double avg_Tweet_TotalAnswerDurationInSeconds = (objUser.TwitterTotalAnswerDurationInSeconds / objUser.TweetsAnswered);
+                                                            avg_Tweet_TotalAnswerDurationInSeconds_Final = avg_Tweet_TotalAnswerDurationInSeconds;
+                                                            objUser.TwitterAverageAnswer = avg_Tweet_TotalAnswerDurationInSeconds_Final;
                                                         }
 
                                                         if (objUser.SMSAnswered > 0)
@@ -433,9 +433,9 @@ namespace UnityDashboard
 
                                                                 if (objOmniChannelUser.TweetsAnswered > 0)
                                                                 {
-                                                                    double avg_Tween_TotalAnswerDurationInSeconds = (objOmniChannelUser.TwitterTotalAnswerDurationInSeconds / objOmniChannelUser.TweetsAnswered);
-                                                                    avg_Tween_TotalAnswerDurationInSeconds_Final = avg_Tween_TotalAnswerDurationInSeconds;
-                                                                    objOmniChannelUser.TwitterAverageAnswer = avg_Tween_TotalAnswerDurationInSeconds_Final;
+                                                                    double avg_Tweet_TotalAnswerDurationInSeconds = (objOmniChannelUser.TwitterTotalAnswerDurationInSeconds / objOmniChannelUser.TweetsAnswered);
+                                                                    avg_Tweet_TotalAnswerDurationInSeconds_Final = avg_Tweet_TotalAnswerDurationInSeconds;
+                                                                    objOmniChannelUser.TwitterAverageAnswer = avg_Tweet_TotalAnswerDurationInSeconds_Final;
                                                                 }
 
                                                                 if (objOmniChannelUser.SMSAnswered > 0)
