@@ -34,17 +34,17 @@ namespace UnityDashboard
                 switch (objDispTemplate.DisplayUserStats.AgentDisplayOption)
                 {
                     case (int)SummaryStats.QueueDisplayOptions.TopNinDescending:
-                        SortTakeAgentbasedOnOrderByAscending(AgentBasedOnValue, numberOfAgents);
+                        TakeTopAgentsHighestFirst(AgentBasedOnValue, numberOfAgents);
                         if (isSortOrderEnabled)
                         {
-                            SortTakeAgentbasedOnOrderByDescending(selectedView.SortOrderofAgent, numberOfAgents);
+                            TakeTopAgentsLowestFirst(selectedView.SortOrderofAgent, numberOfAgents);
                         }
                         break;
                     case (int)SummaryStats.QueueDisplayOptions.TopNinAscending:
-                        SortTakeAgentbasedOnOrderByDescending(AgentBasedOnValue, numberOfAgents);
+                        TakeTopAgentsLowestFirst(AgentBasedOnValue, numberOfAgents);
                         if (isSortOrderEnabled)
                         {
-                            SortTakeAgentbasedOnOrderByAscending(selectedView.SortOrderofAgent, numberOfAgents);
+                            TakeTopAgentsHighestFirst(selectedView.SortOrderofAgent, numberOfAgents);
                         }
                         break;
                     case (int)SummaryStats.QueueDisplayOptions.Donotshow:
@@ -52,11 +52,11 @@ namespace UnityDashboard
                     default:
                         if (SortDirectionAgent == "Descending")
                         {
-                            SortTakeAgentbasedOnOrderByDescending(AgentBasedOnValue, TempIncludedUserAgentList.Count);
+                            TakeTopAgentsLowestFirst(AgentBasedOnValue, TempIncludedUserAgentList.Count);
                         }
                         else
                         {
-                            SortTakeAgentbasedOnOrderByAscending(AgentBasedOnValue, TempIncludedUserAgentList.Count);
+                            TakeTopAgentsHighestFirst(AgentBasedOnValue, TempIncludedUserAgentList.Count);
                         }
                         break;
                 }

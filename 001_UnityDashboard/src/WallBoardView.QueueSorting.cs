@@ -13,7 +13,7 @@ namespace UnityDashboard
             /// Reorders TempIncludedCallCenterList by the statistic named in QueueBasedOnValue. The
             /// display option is checked first. SortDirectionQueue is consulted only when neither
             /// top-N option is set. If SortDirectionQueue is neither "Ascending" nor "Descending",
-            /// the final else uses the ascending helper, so null or an unexpected direction still
+            /// the final else uses the highest-first helper, so null or an unexpected direction still
             /// produces a sort. Every step replaces the list rather than editing it in place. Any
             /// exception is logged and swallowed, so callers always get back whatever list was last
             /// assigned.
@@ -29,37 +29,37 @@ namespace UnityDashboard
                     // it already had, and the direction and statistic arguments are ignored.
                     if (objDispTemplate.DisplaySummaryStats.QueueDisplayOption != (int) SummaryStats.QueueDisplayOptions.Donotshow) 
                     {
-                        // This branch sorts by QueueBasedOnValue through the ascending take helper
+                        // This branch sorts by QueueBasedOnValue through the highest-first take helper
                         // with NumberOfQueues. It then runs an optional second pass.
                         if (objDispTemplate.DisplaySummaryStats.QueueDisplayOption == (int)SummaryStats.QueueDisplayOptions.TopNinDescending)
                         {
                             // This pass must run before the optional one below. The second call
                             // works on its output, so the second ordering is the one that ends up
                             // on screen.
-                            this.SortTakeQueuebasedOnOrderByAscending(QueueBasedOnValue, objDispTemplate.DisplaySummaryStats.NumberOfQueues); 
+                            this.TakeTopQueuesHighestFirst(QueueBasedOnValue, objDispTemplate.DisplaySummaryStats.NumberOfQueues); 
                             // The second pass applies only when a wallboard view is selected and
                             // its EnableSortOrderofCallcenter flag is true. The null check comes
                             // first, so a missing view skips the pass instead of throwing.
                             // NumberOfQueues is passed again, so the second pass is limited by the
                             // same count.
                             if (WallBoardApp.Instance.SelectedWallBoardView != null && WallBoardApp.Instance.SelectedWallBoardView.EnableSortOrderofCallcenter == true)
-                                this.SortTakeQueuebasedOnOrderByDescending(WallBoardApp.Instance.SelectedWallBoardView.SortOrderofCallcenter, objDispTemplate.DisplaySummaryStats.NumberOfQueues);
+                                this.TakeTopQueuesLowestFirst(WallBoardApp.Instance.SelectedWallBoardView.SortOrderofCallcenter, objDispTemplate.DisplaySummaryStats.NumberOfQueues);
                         }
                         else if (objDispTemplate.DisplaySummaryStats.QueueDisplayOption == (int)SummaryStats.QueueDisplayOptions.TopNinAscending)
                         {
                             // This branch mirrors the one above with the helpers swapped. The
-                            // descending take helper runs first with QueueBasedOnValue. The
-                            // ascending take helper then runs with the view's
+                            // lowest-first take helper runs first with QueueBasedOnValue. The
+                            // highest-first take helper then runs with the view's
                             // SortOrderofCallcenter, under the same selected-view and flag
                             // conditions.
-                            this.SortTakeQueuebasedOnOrderByDescending(QueueBasedOnValue, objDispTemplate.DisplaySummaryStats.NumberOfQueues);
+                            this.TakeTopQueuesLowestFirst(QueueBasedOnValue, objDispTemplate.DisplaySummaryStats.NumberOfQueues);
                             // The same guard as above applies. With no selected view, or with the
                             // flag off, only the first sort is kept.
                             if (WallBoardApp.Instance.SelectedWallBoardView != null && WallBoardApp.Instance.SelectedWallBoardView.EnableSortOrderofCallcenter == true)
-                                this.SortTakeQueuebasedOnOrderByAscending(WallBoardApp.Instance.SelectedWallBoardView.SortOrderofCallcenter, objDispTemplate.DisplaySummaryStats.NumberOfQueues);
+                                this.TakeTopQueuesHighestFirst(WallBoardApp.Instance.SelectedWallBoardView.SortOrderofCallcenter, objDispTemplate.DisplaySummaryStats.NumberOfQueues);
                         }
                         else if (SortDirectionQueue == "Ascending")
-                        { this.SortQueuebasedOnOrderByAscending(QueueBasedOnValue); }
+                        { this.SortQueuesHighestFirst(QueueBasedOnValue); }
                         else if (SortDirectionQueue == "Descending")
                         {
                             // Each statistic can arrive under two spellings: a "queue"-prefixed
@@ -529,7 +529,7 @@ namespace UnityDashboard
                             }
                         }
                         else
-                        { this.SortQueuebasedOnOrderByAscending(QueueBasedOnValue); }
+                        { this.SortQueuesHighestFirst(QueueBasedOnValue); }
                     }
                 }
                 catch (Exception ex)

@@ -7,14 +7,14 @@ namespace UnityDashboard
     {
         /// <summary>
         /// Reorders TempIncludedCallCenterList in place by the statistic named in
-        /// QueueBasedOnValue, always highest value first, whatever the method name says. Each
+        /// QueueBasedOnValue, always highest value first. Each
         /// statistic can arrive under two keys, a "queue"-prefixed one and a plain one, and both
         /// map to the same property. Matching is exact and case-sensitive, so "servicelevel1" falls
         /// through to the default branch. A null key also reaches the default branch, because a
         /// switch on a null string matches no case label and throws nothing. The sort never adds or
         /// drops entries. It only replaces the list reference with a new, reordered list.
         /// </summary>
-        private void SortQueuebasedOnOrderByAscending(string QueueBasedOnValue)
+        private void SortQueuesHighestFirst(string QueueBasedOnValue)
         {
             // Any exception thrown while the key selectors are evaluated is logged and swallowed,
             // so callers never see a failure. The field is assigned only after ToList finishes, so

@@ -11,7 +11,7 @@ namespace UnityDashboard
         /// short and the long or "agent"-prefixed key for the same statistic. Take returns every
         /// entry when NumberOfAgents exceeds the list size, and none when it is zero or negative.
         /// </summary>
-        private void SortTakeAgentbasedOnOrderByAscending(string AgentBasedOnValue, int NumberOfAgents)
+        private void TakeTopAgentsHighestFirst(string AgentBasedOnValue, int NumberOfAgents)
         {
             try
             {

@@ -16,7 +16,7 @@ namespace UnityDashboard
         /// or negative the list becomes empty. If it is larger than the list, every agent is kept.
         /// For example, with 10 agents and NumberOfAgents 3, the three lowest remain.
         /// </summary>
-        private void SortTakeAgentbasedOnOrderByDescending(string AgentBasedOnValue, int NumberOfAgents)
+        private void TakeTopAgentsLowestFirst(string AgentBasedOnValue, int NumberOfAgents)
         {
             // The list is only reassigned after ToList has finished. So if a key selector or
             // helper throws, the list keeps its previous contents and the error is only logged. A

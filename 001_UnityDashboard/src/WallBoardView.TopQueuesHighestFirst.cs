@@ -15,7 +15,7 @@ namespace UnityDashboard
         /// TempIncludedCallCenterList sees the shortened, reordered list. Calling it twice in a row
         /// can only shrink the list further, never restore queues that an earlier call dropped.
         /// </summary>
-        private void SortTakeQueuebasedOnOrderByAscending(string QueueBasedOnValue, int NumberOfQueues)
+        private void TakeTopQueuesHighestFirst(string QueueBasedOnValue, int NumberOfQueues)
         {
             // Any exception is caught and logged below. Because the assignment happens only after
             // ToList has finished, a failure partway through the sort leaves

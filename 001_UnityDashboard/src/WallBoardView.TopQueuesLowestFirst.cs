@@ -15,7 +15,7 @@ namespace UnityDashboard
         /// the name matches a case and the sort and cut finish. If the name is unknown, or the work
         /// throws, the list keeps its previous contents and length.
         /// </summary>
-        private void SortTakeQueuebasedOnOrderByDescending(string QueueBasedOnValue, int NumberOfQueues)
+        private void TakeTopQueuesLowestFirst(string QueueBasedOnValue, int NumberOfQueues)
         {
             // Every failure ends in the catch below, including a null TempIncludedCallCenterList
             // or a null sub-object reached by a key selector. The caller is never told that the
