@@ -373,10 +373,9 @@ namespace UnityDashboard
 
                 if (currentbwuser != null)
                 {
-                    long l1 = currentbwuser.OutboundIdleDuration;
                     // A stored value of -1 or less means no idle period is being tracked, so the
                     // result is 0 and the stored value stays as it is.
-                    if (l1 > -1)
+                    if (currentbwuser.OutboundIdleDuration > -1)
                     {
                         // Clearing cached time-zone data makes DateTime.Now use the current system
                         // zone settings, not ones cached when the process started.
@@ -414,8 +413,7 @@ namespace UnityDashboard
 
                 if (currentbwuser != null)
                 {
-                    long l1 = currentbwuser.InboundIdleDuration;
-                    if (l1 > -1)
+                    if (currentbwuser.InboundIdleDuration > -1)
                     {
                         TimeZoneInfo.ClearCachedData();
                         long tick = DateTime.Now.Ticks;
@@ -445,9 +443,7 @@ namespace UnityDashboard
                 // changes, before DateTime.Now is read.
                 TimeZoneInfo.ClearCachedData();
                 long currentTicks = DateTime.Now.Ticks;
-                long acdStateStartTicks = dateValue.Ticks;
-                long result = currentTicks - acdStateStartTicks;
-                return TimeSpan.FromTicks(result);
+                return TimeSpan.FromTicks(currentTicks - dateValue.Ticks);
             }
             catch (Exception ex)
             {
@@ -504,29 +500,29 @@ namespace UnityDashboard
                         callCenter.AvailableAgentList.Clear();
                         callCenter.CallAwaitingAgentList.Clear();
 
-                        foreach (string l4 in callCenter.IncludedUserList)
+                        foreach (string userId in callCenter.IncludedUserList)
                         {
                             try
                             {
-                                if (WallBoardApp.Instance.BWUserdictionary.ContainsKey(l4))
+                                if (WallBoardApp.Instance.BWUserdictionary.ContainsKey(userId))
                                 {
-                                    BWUser tempbwuser = WallBoardApp.Instance.BWUserdictionary[l4];
+                                    BWUser user = WallBoardApp.Instance.BWUserdictionary[userId];
 
                                     // An agent counts as available only when its ACD state is
                                     // "Available" and its joined flag for this particular queue is
                                     // true. A missing joined entry counts as not joined.
-                                    if (tempbwuser.ACDState.Equals("Available") &&
-                                        tempbwuser.AgentJoinedStatedictionary.ContainsKey(CallcenterId) &&
-                                        tempbwuser.AgentJoinedStatedictionary[CallcenterId])
+                                    if (user.ACDState.Equals("Available") &&
+                                        user.AgentJoinedStatedictionary.ContainsKey(CallcenterId) &&
+                                        user.AgentJoinedStatedictionary[CallcenterId])
                                     {
                                         agentsAvailable++;
-                                        callCenter.AvailableAgentList.Add(l4);
+                                        callCenter.AvailableAgentList.Add(userId);
                                         // An available agent with an empty HookState is also
                                         // counted as awaiting a call, so AgentsAwaitingCall is
                                         // never larger than AgentsAvailable.
-                                        if (tempbwuser.HookState.Equals(String.Empty))
+                                        if (user.HookState.Equals(String.Empty))
                                         {
-                                            callCenter.CallAwaitingAgentList.Add(l4);
+                                            callCenter.CallAwaitingAgentList.Add(userId);
                                             agentsAwaitingCall++;
                                         }
                                     }

@@ -423,8 +423,8 @@ namespace UnityDashboard
 
                                                     // A login for which CheckBwUserInUserGroup returns
                                                     // true gets no call-centre row here.
-                                                    bool BwUserAlreadyMM = CheckBwUserInUserGroup(objIncludedUserdata);
-                                                    if (!BwUserAlreadyMM)
+                                                    bool isInCheckedUserGroup = CheckBwUserInUserGroup(objIncludedUserdata);
+                                                    if (!isInCheckedUserGroup)
                                                     {
                                                         objIncludedUser = null;
                                                         if (WallBoardApp.Instance.BWUserdictionary.ContainsKey(objIncludedUserdata))
@@ -708,8 +708,8 @@ namespace UnityDashboard
                             {
                                 try
                                 {
-                                    bool BwUserAlreadyMM = CheckBwUserInUserGroup(AgentLoginId);
-                                    if (!BwUserAlreadyMM)
+                                    bool isInCheckedUserGroup = CheckBwUserInUserGroup(AgentLoginId);
+                                    if (!isInCheckedUserGroup)
                                     {
                                         BWUser objIncludedUser = null;
                                         if (WallBoardApp.Instance.BWUserdictionary.ContainsKey(AgentLoginId))
@@ -799,8 +799,8 @@ namespace UnityDashboard
                             {
                                 try
                                 {
-                                    bool BwUserAlreadyMM = CheckBwUserInUserGroup(AgentLoginId);
-                                    if (!BwUserAlreadyMM)
+                                    bool isInCheckedUserGroup = CheckBwUserInUserGroup(AgentLoginId);
+                                    if (!isInCheckedUserGroup)
                                     {
                                         BWUser objIncludedUser = null;
                                         if (WallBoardApp.Instance.BWUserdictionary.ContainsKey(AgentLoginId))
@@ -1042,8 +1042,8 @@ namespace UnityDashboard
                                         // is built.
                                         long OutboundIdleDuration = 0;
                                         OutboundIdleDuration = GetOutboundIdleDuration(objIncludedUser.LoginID);
-                                        TimeSpan OutboundIdleDurationAsTimeSpan2 = TimeSpan.FromTicks(OutboundIdleDuration);
-                                        row.OutboundIdleDuration = OutboundIdleDurationAsTimeSpan2.ToString(StringFormatter(OutboundIdleDurationAsTimeSpan2));
+                                        TimeSpan OutboundIdleDurationAsTimeSpan = TimeSpan.FromTicks(OutboundIdleDuration);
+                                        row.OutboundIdleDuration = OutboundIdleDurationAsTimeSpan.ToString(StringFormatter(OutboundIdleDurationAsTimeSpan));
 
                                         long InboundIdleDuration = 0;
                                         InboundIdleDuration = GetInboundIdleDuration(objIncludedUser.LoginID);
