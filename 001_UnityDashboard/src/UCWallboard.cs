@@ -88,8 +88,8 @@ namespace UnityDashboard
                 {
                     fontSize = 12f;
                 }
-                bool showQueues = objDisplayTemplate.DisplaySummaryStats.QueueDisplayOption != 3 && objDisplayTemplate.DisplaySummaryStats.IncludedColumnsList.Count > 0;
-                bool showAgents = objDisplayTemplate.DisplayUserStats.AgentDisplayOption != 3 && objDisplayTemplate.DisplayUserStats.IncludedColumnsList.Count > 0;
+                bool showQueues = objDisplayTemplate.DisplaySummaryStats.QueueDisplayOption != (int)SummaryStats.QueueDisplayOptions.Donotshow && objDisplayTemplate.DisplaySummaryStats.IncludedColumnsList.Count > 0;
+                bool showAgents = objDisplayTemplate.DisplayUserStats.AgentDisplayOption != (int)SummaryStats.QueueDisplayOptions.Donotshow && objDisplayTemplate.DisplayUserStats.IncludedColumnsList.Count > 0;
                 BuildColumns(grd_queues, objDisplayTemplate.DisplaySummaryStats.IncludedColumnsList, typeof(WallBoardViewSummaryRow), fontSize);
                 BuildColumns(grd_agents, objDisplayTemplate.DisplayUserStats.IncludedColumnsList, typeof(WallBoardViewUserRow), fontSize);
                 SetGridSortGlyph(grd_queues, objWallBoardView.SortOrderofCallcenter, objWallBoardView.SortDirectionCallcenter);

@@ -108,10 +108,10 @@ namespace UnityDashboard
                                 UserGroup objCheckedUserGroup = GetUserGroupByID(strUserGroupID);//getusergroup by id
                                 if (objCheckedUserGroup != null)
                                 {
-                                    // An AgentDisplayOption of 3 turns off user rows that come
+                                    // An AgentDisplayOption of Donotshow turns off user rows that come
                                     // from user groups. The same value is also tested before
                                     // call-centre agents and before building the agent grid.
-                                    if(objDisplayTemplate.DisplayUserStats.AgentDisplayOption != 3)
+                                    if(objDisplayTemplate.DisplayUserStats.AgentDisplayOption != (int)SummaryStats.QueueDisplayOptions.Donotshow)
                                     {
                                         foreach (string objIncludedUserdata in objCheckedUserGroup.IncludedUserList)// included bwuser
                                         {
@@ -385,7 +385,7 @@ namespace UnityDashboard
                                         // Agents are walked only when agent rows are enabled and
                                         // at least one agent column is selected. Otherwise the
                                         // joined counts are not updated for this rebuild.
-                                        if (objDisplayTemplate.DisplayUserStats.AgentDisplayOption != 3 && objDisplayTemplate.DisplayUserStats.IncludedColumnsList.Count > 0)
+                                        if (objDisplayTemplate.DisplayUserStats.AgentDisplayOption != (int)SummaryStats.QueueDisplayOptions.Donotshow && objDisplayTemplate.DisplayUserStats.IncludedColumnsList.Count > 0)
                                         {
                                             foreach (string objIncludedUserdata in IncludedUser)
                                             {
@@ -884,7 +884,7 @@ namespace UnityDashboard
 
                         #region UserStats
                         // Populate Agent stats
-                        if (WallBoardApp.Instance.GetDisplayTemplateByID(ViewOfWallBoard.DisplayTemplateID).DisplayUserStats.AgentDisplayOption != 3 && WallBoardApp.Instance.GetDisplayTemplateByID(ViewOfWallBoard.DisplayTemplateID).DisplayUserStats.IncludedColumnsList.Count > 0)
+                        if (WallBoardApp.Instance.GetDisplayTemplateByID(ViewOfWallBoard.DisplayTemplateID).DisplayUserStats.AgentDisplayOption != (int)SummaryStats.QueueDisplayOptions.Donotshow && WallBoardApp.Instance.GetDisplayTemplateByID(ViewOfWallBoard.DisplayTemplateID).DisplayUserStats.IncludedColumnsList.Count > 0)
                         {
                             string SelectedAgentBasedOnValue = objDisplayTemplate.DisplayUserStats.AgentBasedOnSelectedValue;
 
@@ -1424,7 +1424,7 @@ namespace UnityDashboard
 
                         #region Handle Callcenter
                         //Populate Queue Stats
-                        if (objDisplayTemplate.DisplaySummaryStats.QueueDisplayOption != 3 && objDisplayTemplate.DisplaySummaryStats.IncludedColumnsList.Count > 0)
+                        if (objDisplayTemplate.DisplaySummaryStats.QueueDisplayOption != (int)SummaryStats.QueueDisplayOptions.Donotshow && objDisplayTemplate.DisplaySummaryStats.IncludedColumnsList.Count > 0)
                         {
                             DisplayTemplate newDisplayTemplate = null;
                             newDisplayTemplate = WallBoardApp.Instance.GetDisplayTemplateByID(ViewOfWallBoard.DisplayTemplateID);
