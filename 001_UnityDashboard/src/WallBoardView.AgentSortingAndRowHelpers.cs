@@ -50,7 +50,7 @@ namespace UnityDashboard
                     case (int)SummaryStats.QueueDisplayOptions.Donotshow:
                         break;
                     default:
-                        if (SortDirectionAgent == "Descending")
+                        if (SortDirectionAgent == "Ascending")
                         {
                             TakeTopAgentsLowestFirst(AgentBasedOnValue, TempIncludedUserAgentList.Count);
                         }

@@ -58,9 +58,9 @@ namespace UnityDashboard
                             if (WallBoardApp.Instance.SelectedWallBoardView != null && WallBoardApp.Instance.SelectedWallBoardView.EnableSortOrderofCallcenter == true)
                                 this.TakeTopQueuesHighestFirst(WallBoardApp.Instance.SelectedWallBoardView.SortOrderofCallcenter, objDispTemplate.DisplaySummaryStats.NumberOfQueues);
                         }
-                        else if (SortDirectionQueue == "Ascending")
-                        { this.SortQueuesHighestFirst(QueueBasedOnValue); }
                         else if (SortDirectionQueue == "Descending")
+                        { this.SortQueuesHighestFirst(QueueBasedOnValue); }
+                        else if (SortDirectionQueue == "Ascending")
                         {
                             // Each statistic can arrive under two spellings: a "queue"-prefixed
                             // name and the plain name. Both spellings fall through to the same

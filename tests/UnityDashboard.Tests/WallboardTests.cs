@@ -169,6 +169,68 @@ namespace UnityDashboard.Tests
         }
 
         [Fact]
+        public void AHeaderClickOrdersTheQueuesAndAgentsTheWayItsArrowPoints()
+        {
+            string[] queues = { "alpha@example.test", "beta@example.test" };
+            BWUser[] users = { new BWUser { LoginID = "avery@example.test", Name = "Avery", IsCallsSubscriptionSuccess = true },
+                new BWUser { LoginID = "blake@example.test", Name = "Blake", IsCallsSubscriptionSuccess = true } };
+            foreach (BWUser user in users)
+                foreach (string queue in queues)
+                    user.CallcenterStatsDictionary[queue] = new OmniChannelUser();
+            UserGroup group = new UserGroup { UsergroupID = "UG_sort", Name = "Sorted", IncludedUserList = users.Select(user => user.LoginID).ToList() };
+            DisplayTemplate template = Template("DT_sort", (int)SummaryStats.QueueDisplayOptions.All, 0, "Name",
+                new SummaryStatsColumn { Column = "queueCallsInQueue", Header = "", ValueType = StatsColumn.DataType.INTEGER },
+                new UserStatsColumn { Column = "InboundCalls", Header = "", ValueType = StatsColumn.DataType.INTEGER });
+            template.DisplaySummaryStats.QueueBasedOnSelectedValue = "Name";
+            ViewMap view = View("Sorted", template.Id, queues);
+            view.CheckedUserGroupList.Add(group.UsergroupID);
+            view.IsIncludeNonCallCenterCalls = false;
+            view.IsDisplayTotal = false;
+            Use(template, view);
+            UCDashboard dashboard = OpenWallboard();
+            Ui.Run(() =>
+            {
+                WallBoardApp app = WallBoardApp.Instance;
+                foreach (string queue in queues)
+                    app.BWCallCenterDictionary[queue] = new CallCenter { LoginId = queue, Name = queue == queues[0] ? "Alpha" : "Beta", CallcenterType = QueueType.CallCenter };
+                foreach (BWUser user in users)
+                    app.BWUserdictionary[user.LoginID] = user;
+                app.BWUserGroupList.Add(group);
+            });
+            try
+            {
+                UCWallboard wallboard = dashboard.ucWallboardUserCtrl;
+                Ui.Run(() => wallboard.ShowTabularViewInDashboard(view));
+                // The first click on a header points its arrow up (lowest first), the second down.
+                foreach (string[] expected in new[] { new[] { "Alpha", "Beta", "Avery", "Blake" }, new[] { "Beta", "Alpha", "Blake", "Avery" } })
+                {
+                    string[] names = Ui.Run(() =>
+                    {
+                        foreach (string grid in new[] { "grd_queues", "grd_agents" })
+                            Ui.Call(wallboard, "Grid_ColumnHeaderMouseClick", Ui.Field<DataGridView>(wallboard, grid), new DataGridViewCellMouseEventArgs(0, -1, 0, 0, new MouseEventArgs(MouseButtons.Left, 1, 0, 0, 0)));
+                        // Every other refresh rebuilds the rows in the new order.
+                        Ui.Call(wallboard, "RefreshTimer_Tick", null, EventArgs.Empty);
+                        Ui.Call(wallboard, "RefreshTimer_Tick", null, EventArgs.Empty);
+                        return Rows(dashboard, "grd_queues").Concat(Rows(dashboard, "grd_agents")).Select(row => row[0]).ToArray();
+                    });
+                    Assert.Equal(expected, names);
+                }
+            }
+            finally
+            {
+                Ui.Run(() =>
+                {
+                    WallBoardApp app = WallBoardApp.Instance;
+                    foreach (string queue in queues)
+                        app.BWCallCenterDictionary.Remove(queue);
+                    foreach (BWUser user in users)
+                        app.BWUserdictionary.Remove(user.LoginID);
+                    app.BWUserGroupList.Remove(group);
+                });
+            }
+        }
+
+        [Fact]
         public void AGroupMembersRowAveragesItsCallsOverTheViewsQueues()
         {
             const string login = "avg@example.test";
